@@ -1,0 +1,10 @@
+namespace OPCClient.LibUtil
+{
+    class CalcProc
+    {
+        private int SystemMode;
+
+        public CalcProc()
+        { }
+    }
+}

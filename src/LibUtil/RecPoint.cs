@@ -1,0 +1,10 @@
+namespace OPCClient.LibUtil 
+{
+    class RecPoint
+    {
+        public float rx, ry;
+
+        public RecPoint() 
+        { }
+    }
+}

@@ -1,0 +1,168 @@
+using System;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using System.Data;
+using System.IO;
+using System.Data.OleDb;
+
+using OPCClient.LibUtil;
+using System.Threading;
+
+namespace OPCClient
+{
+    public class UTNetServer
+    {
+        private TcpListener lst;
+        private int CChResp = 17121979, CChSend = 1;
+        private int CCommand;
+        private NetworkStream MyStream;
+       
+
+     
+        public int NumPort = 10001;
+        
+
+        public ClProject CurProject;
+
+        public UTNetServer()
+        {
+            int Flag = 0; 
+            do
+            {
+                try
+                {
+                    lst = new TcpListener(NumPort);
+                    lst.Start();
+                    Flag = 1;
+                }
+                catch
+                {
+                    Flag = 0;
+                    NumPort++;
+                }            
+            } while (Flag==0 || NumPort>10099);          
+
+            lst.BeginAcceptTcpClient(new AsyncCallback(ClientReceivedCallback), null);
+        }
+
+        ~UTNetServer() 
+        {
+            lst.Stop(); 
+        }
+
+        public void FStop() { }
+
+        
+        private void ClientReceivedCallback(IAsyncResult asyncResult)
+        {
+            try
+            {
+                TcpClient clnt = lst.EndAcceptTcpClient(asyncResult);
+                lst.BeginAcceptTcpClient(new AsyncCallback(ClientReceivedCallback), null);
+               
+                this.MyStream = clnt.GetStream();
+
+                CCommand = ReadInt(MyStream);
+
+                switch (CCommand)
+                {
+                    case 1:
+                        this.SendInt(this.MyStream, 2);
+                        break;
+                   
+                    case 2:
+                        CheckLogin();
+                        break;
+                    case 3:
+                        ReadDA();
+                        break;
+                    case 10:
+                        int LenFileName = ReadInt(MyStream);
+                        byte[] MGName = new byte[LenFileName];
+                        try
+                        {
+                        this.MyStream.Read(MGName, 0, LenFileName);
+                        String FileName = System.Text.Encoding.Unicode.GetString(MGName);
+
+                        if (File.Exists(FileName))
+                        {
+                            FileStream MFStream = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read, 64, false);
+                            int LenDoc = (int)MFStream.Length;
+                            MGName = new byte[LenDoc];
+                            MFStream.Read(MGName, 0, LenDoc);
+                            MFStream.Close();
+                            this.SendInt(this.MyStream, LenDoc);
+                            Thread.Sleep(100);                           
+                            this.MyStream.Write(MGName, 0, LenDoc);
+                        }
+                        else
+                        {
+                            this.SendInt(this.MyStream, -1);                            
+                        }
+                        }
+                        catch
+                        {
+                            this.SendInt(this.MyStream, -1);
+                        }
+                        break;
+                }
+            }
+            catch (Exception E)
+            { System.Windows.Forms.MessageBox.Show(E.Message); }
+        }
+
+        private void ReadDA()
+        {
+            int iTag= ReadInt(this.MyStream);
+
+            CurProject.HandReadDA(iTag); 
+        }
+
+        private void CheckLogin()
+        {
+            int Ln = ReadInt(this.MyStream);
+            byte[] Bt = new byte[Ln];
+            this.MyStream.Read(Bt, 0, Ln);
+
+            int Lp = ReadInt(this.MyStream);
+            byte[] Bp = new byte[Lp];
+            this.MyStream.Read(Bp, 0, Lp);
+           
+            SendInt(this.MyStream, 1);
+        }
+        
+
+
+        #region MyReadWrite
+
+
+
+        private void SendInt(NetworkStream CStream, int nPar)
+        {
+            byte[] MBuf = new byte[4];
+            MBuf[3] = System.Convert.ToByte(nPar % 255);
+            MBuf[2] = System.Convert.ToByte(nPar / 255);
+            MBuf[1] = System.Convert.ToByte(nPar / 65535);
+            MBuf[0] = System.Convert.ToByte(nPar / 16777215);
+            CStream.Write(MBuf, 0, 4);
+        }
+
+        private int ReadInt(NetworkStream CStream)
+        {
+            int nPar = 0;
+            byte[] MBuf = new byte[4];
+            CStream.Read(MBuf, 0, 4);
+            for (int i = 0; i < 4; i++)
+            {
+                nPar = nPar * 255 + System.Convert.ToInt32(MBuf[i]);
+            }
+            return (nPar);
+        }
+        #endregion
+
+    }
+
+
+
+}
