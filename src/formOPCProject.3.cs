@@ -18,8 +18,6 @@ namespace OPCClient
     public partial class FormOPCProject : Form
     {
         private delegate void SetStatusRCallback(int CStatusReq);
-        private delegate void SetStopDACallBAck();
-        private delegate void SetStopHDACallBAck();
         private delegate void SetTextCallback(TreeData pData, RetValue pValue);
 
 
