@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
-using System.Data;
 using System.IO;
 using System.Windows.Forms;
 
 using OPCClient.LibUtil;
 using OPCClient.Actions;
 using OPCClient.UpdateControl;
+using OPCClient.DataSets;
 using OPCClient.DataSets.DataSetPriborTableAdapters;
 
 namespace OPCClient
@@ -185,7 +185,7 @@ namespace OPCClient
             {
                 return (-1);
             }
-            OPCClient.DataSets.DBSchema.CreateDatabase(pFile, "Project");
+            DBSchema.CreateDatabase(pFile, "Project");
             SetProject(new ClProject(pName, CProjectLib, pFile, 1));
             // В новой базе сразу сохраняются оба корня - текущие и архивные данные
             CurProject.SaveProject(pFile);
@@ -295,11 +295,12 @@ namespace OPCClient
         /// </summary>
         public string[] GetRecentProjects()
         {
-            DataTable TProjects = new DBProjectListTA().GetData();
-            string[] MSProjects = new string[TProjects.Rows.Count];
+            DataSetPribor CDSPribor = new DataSetPribor();
+            new DBProjectListTA().Fill(CDSPribor.DBProjectList);
+            string[] MSProjects = new string[CDSPribor.DBProjectList.Rows.Count];
             for (int i = 0; i < MSProjects.Length; i++)
             {
-                MSProjects[i] = (string)TProjects.Rows[i]["DBName"];
+                MSProjects[i] = (string)CDSPribor.DBProjectList.Rows[i]["DBName"];
             }
             return MSProjects;
         }
