@@ -1,15 +1,9 @@
 namespace OPCClient
 {
-    using Community.CsharpSqlite.SQLiteClient;
     using MSDASC;
-    using Microsoft.Web.Services2;
     using NPlot;
-    using OPCClient.dsBaseTableAdapters;
-    using OPCClient.dsPriborTableAdapters;
     using OPCClient.LibUtil;
     using OPCClient.OPC_Lib;
-    using OPCClient.UserControls;
-    using OPCClient.ws.localhost;
     using System;
     using System.Collections;
     using System.Collections.Generic;

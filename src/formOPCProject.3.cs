@@ -1,5 +1,3 @@
-using Community.CsharpSqlite.SQLiteClient;
-using HTA_NET.PropertyGridEx;
 using NPlot;         //Пакет для работы с графиками
 using OPCClient.LibUtil;
 using OPCClient.OPC_Lib;

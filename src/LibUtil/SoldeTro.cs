@@ -1,8 +1,5 @@
 using System;
-using Microsoft.Web.Services2;
-using Microsoft.Web.Services2.Addressing;
 using System.Data.OleDb;
-using ADODB;
 
 
 namespace OPCClient.LibUtil

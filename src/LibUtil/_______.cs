@@ -5,8 +5,6 @@ namespace OPCClient.LibUtil
 	using System.Windows.Forms;
 	using System.Collections;
 	using OPCClient.DataSets;
-	using Community.CsharpSqlite;
-	using Community.CsharpSqlite.SQLiteClient;
 	using System.Xml;
 	using System.Security.Cryptography;
 

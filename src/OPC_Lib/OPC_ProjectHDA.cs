@@ -9,7 +9,6 @@ using OPCClient.LibUtil;
 using OpcRcw.Da;
 using OpcRcw.Comn;
 using OpcRcw.Hda;
-using OPCClient.My;
 
 
 namespace OPCClient.OPC_Lib
