@@ -53,7 +53,7 @@ namespace FastReport
 
     /// <summary>
     /// A report object: its element in the template. Properties are read from and written to the
-    /// element's attributes.
+    /// element's attributes. Every object other than a memo serves as a band.
     /// </summary>
     public class TfrxDispatchableComponent : IfrxDataBand
     {

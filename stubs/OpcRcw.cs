@@ -74,6 +74,7 @@ namespace OpcRcw.Da
         void RemoteNext(int celt, string[] rgelt, out int pceltFetched);
     }
 
+    // The server object also serves as IOPCBrowseServerAddressSpace.
     public interface IOPCServer
     {
         // ppUnk receives the group object, which implements IOPCItemMgt, IOPCAsyncIO2 and
@@ -192,6 +193,8 @@ namespace OpcRcw.Hda
         void GetItemID(string szNode, out string pszItemID);
     }
 
+    // The server object also serves as IOPCHDA_SyncRead and IOPCHDA_AsyncRead, and the latter as
+    // IConnectionPointContainer for the IOPCHDA_DataCallback sink.
     public interface IOPCHDA_Server
     {
         // ppdwAttrID points to pdwCount ints, ppvtAttrDataType to pdwCount shorts.
