@@ -1,0 +1,2 @@
+-- База отчетов (настройка DBReportConnectionString): пустая. Таблицы TableReport_*, PropRep
+-- ClProject удаляет и создает сам перед каждым отчетом.
