@@ -29,10 +29,14 @@ namespace OPCClient
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-            CalendarEditingControl ctl = (CalendarEditingControl)DataGridView.EditingControl;
-            // Пустое значение правится от текущего времени.
-            object val = GetValue(rowIndex);
-            ctl.Value = (val is DateTime) ? (DateTime)val : DateTime.Now;
+            // Под Mono DataGridViewTextBoxCell ставит свой TextBox, и время правится текстом.
+            CalendarEditingControl ctl = DataGridView.EditingControl as CalendarEditingControl;
+            if (ctl != null)
+            {
+                // Пустое значение правится от текущего времени.
+                object val = GetValue(rowIndex);
+                ctl.Value = (val is DateTime) ? (DateTime)val : DateTime.Now;
+            }
         }
     }
 
