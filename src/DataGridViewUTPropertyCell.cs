@@ -70,7 +70,7 @@ namespace OPCClient
             DataRowView drv = DataGridView.Rows[RowIndex].DataBoundItem as DataRowView;
             if (drv != null)
             {
-                drv.Row[field] = val;
+                drv[field] = val;
             }
             return prop;
         }
