@@ -28,6 +28,506 @@ namespace OPCClient
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Проект, которому принадлежит окно (задает ClProject)
+        /// </summary>
+        public ClProject CurProject;
+        /// <summary>
+        /// Конфигурационный сервер приборов
+        /// </summary>
+        public IUTConfigServer MyConfig;
+        /// <summary>
+        /// Главное окно программы (для InitPath)
+        /// </summary>
+        private MainForm CMainForm;
+
+        /// <summary>
+        /// Выбранный узел дерева проекта и его данные
+        /// </summary>
+        public TreeNode MyNode;
+        public TreeData CurData;
+        public TreeData MyData;
+
+        /// <summary>
+        /// Время последнего ответа сервера; BIntRet = 1 - состояние чтения нужно обновить
+        /// </summary>
+        public DateTime DateRet;
+        public int BIntRet;
+
+        /// <summary>
+        /// Год первой строки списка годов ведомости
+        /// </summary>
+        public int BaseYearVed = 2009;
+
+        private FastReport.TfrxReportClass FRep;
+        /// <summary>
+        /// Способ задания периода данных ветви: 1 - дата, месяц или интервал дат, 2 - число в TBHoursDataBranch
+        /// </summary>
+        private int EnterMode;
+        private int KeyK;
+        private int NCheckDate;
+        private int PrbDataCode;
+        /// <summary>
+        /// Следующий код нового свойства; -1 - код еще не получен из базы
+        /// </summary>
+        private int PropNewCode = -1;
+        private string PrbNameTu;
+        private ArrayList ListTypeconnected;
+        private DateTime GraphDateBeg;
+        private DateTime GraphDateEnd;
+
+        /// <summary>
+        /// Архивы прибора в порядке колонок таблиц последних записей
+        /// </summary>
+        private static readonly string[] SArhLast = { "почасовой архив", "посуточный архив", "помесячный архив", "почасовой аварийный", "посуточный аварийный" };
+
+        #region Методы для проекта
+        /// <summary>
+        /// Список DA-серверов компьютера (Компьютер - Данные)
+        /// </summary>
+        public void SetListServersDA(string[] pServers, string[] pGuids)
+        {
+            AddServers(pServers, pGuids, "DA");
+        }
+
+        /// <summary>
+        /// Список HDA-серверов компьютера (Компьютер - Данные)
+        /// </summary>
+        public void SetListServersHDA(string[] pServers, string[] pGuids)
+        {
+            AddServers(pServers, pGuids, "HDA");
+        }
+
+        private void AddServers(string[] pServers, string[] pGuids, string pType)
+        {
+            // Списки не заполнены, если главное окно их не запрашивало
+            if (pServers == null) return;
+            for (int i = 0; i < pServers.Length; i++)
+            {
+                int Nr = dataGridView3.Rows.Add();
+                dataGridView3.Rows[Nr].Cells[0].Value = pServers[i];
+                dataGridView3.Rows[Nr].Cells[1].Value = pGuids[i];
+                dataGridView3.Rows[Nr].Cells[2].Value = pType;
+            }
+        }
+
+        // Начало и конец загрузки дерева проекта
+        public void BegUpd()
+        {
+            TWTreeMain.BeginUpdate();
+        }
+
+        public void EndUpd()
+        {
+            TWTreeMain.EndUpdate();
+        }
+
+        /// <summary>
+        /// Вызывается, когда строки соединения указывают на базу проекта
+        /// </summary>
+        public void BaseInit()
+        {
+            PropNewCode = -1;
+            refPropertyTypeTableAdapter.Fill(dataSetPribor.refPropertyType);
+        }
+
+        /// <summary>
+        /// Добавляет корневой узел дерева проекта
+        /// </summary>
+        public TreeNode AddNode(TreeData pData)
+        {
+            TreeNode NewNode = new TreeNode(pData.Name);
+            NewNode.Tag = pData;
+            pData.pNode = NewNode;
+            TWTreeMain.Nodes.Add(NewNode);
+            return NewNode;
+        }
+
+        /// <summary>
+        /// Добавляет подчиненный узел с именем pName
+        /// </summary>
+        public TreeNode AddSimpNode(TreeNode pNode, string pName)
+        {
+            return pNode.Nodes.Add(pName);
+        }
+
+        /// <summary>
+        /// Удаляет выбранный узел из дерева и возвращает его данные
+        /// </summary>
+        public void RemoveNode(out TreeData pData)
+        {
+            pData = (TreeData)MyNode.Tag;
+            MyNode.Remove();
+        }
+
+        /// <summary>
+        /// Состояние чтения узла по его листьям: 1, если хоть один лист читается,
+        /// иначе последнее ненулевое состояние
+        /// </summary>
+        public int GetStatusReq(TreeNode pNode)
+        {
+            if (pNode == null || pNode.Tag == null) return 0;
+            TreeData PData = (TreeData)pNode.Tag;
+            IList CList = (PData.TechType == 1) ? (IList)pNode.Nodes : PData.TechNodes;
+            if (CList == null || CList.Count == 0) return PData.StReq;
+            int Status = 0;
+            foreach (TreeNode CNode in CList)
+            {
+                int CStatus = GetStatusReq(CNode);
+                if (CStatus == 1) return 1;
+                if (CStatus != 0) Status = CStatus;
+            }
+            return Status;
+        }
+
+        /// <summary>
+        /// Показывает состояние чтения; вызывается и из потоков OPC-серверов
+        /// </summary>
+        public void SetStatusLabel(int CStatusReq)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new SetStatusRCallback(SetStatusLabel), new object[] { CStatusReq });
+                return;
+            }
+            string SStatus;
+            switch (CStatusReq)
+            {
+                case 0: SStatus = "Нет запросов"; break;
+                case 1: SStatus = "Идет чтение"; break;
+                case 2:
+                case 31: SStatus = "Данные считаны"; break;
+                case 3: SStatus = "Ожидание данных по подписке"; break;
+                case 4: SStatus = "Считывание завершено - нет сохраненных данных за данный период"; break;
+                case 5:
+                case 7:
+                case 32: SStatus = "Считывание завершено - нет данных"; break;
+                case 6: SStatus = "Чтение остановлено"; break;
+                case 8: SStatus = "Ошибка запроса"; break;
+                default: SStatus = "Состояние " + CStatusReq.ToString(); break;
+            }
+            LStatus.Text = SStatus;
+            LBranchStatusReq.Text = SStatus;
+            // Полоса движется, пока идет чтение
+            PBRead.Visible = (CStatusReq == 1);
+            ProgressTimer.Enabled = (CStatusReq == 1);
+        }
+
+        /// <summary>
+        /// Добавляет считанное значение в таблицу Компьютер - Данные
+        /// </summary>
+        public void DGVAdd(string pName, string pValue)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string, string>(DGVAdd), new object[] { pName, pValue });
+                return;
+            }
+            int Nr = dataGridView3.Rows.Add();
+            dataGridView3.Rows[Nr].Cells[0].Value = pName;
+            dataGridView3.Rows[Nr].Cells[1].Value = pValue;
+        }
+
+        /// <summary>
+        /// Дата последней записи архива или "НЕТ"
+        /// </summary>
+        private string GetLastTimeText(TreeNode pArhNode)
+        {
+            if (pArhNode == null) return "НЕТ";
+            DateTime LastTime;
+            int LastTimeStatus;
+            CurProject.GetLastTimeArh(pArhNode, out LastTime, out LastTimeStatus, 0);
+            if (LastTime == DateTime.MinValue) return "НЕТ";
+            return LastTime.ToString();
+        }
+
+        // Последние записи архивов выбранного прибора
+        private void BuildLastTimePrb()
+        {
+            DGVLastDataTime.Rows.Clear();
+            int Nr = DGVLastDataTime.Rows.Add();
+            for (int i = 0; i < SArhLast.Length; i++)
+            {
+                DGVLastDataTime.Rows[Nr].Cells[i].Value = GetLastTimeText(CurProject.FindMonthNode(MyNode, SArhLast[i]));
+            }
+        }
+
+        // Последняя запись выбранного архива
+        private void BuildLastTimeArh()
+        {
+            LLastDate.Text = "Последние данные: " + GetLastTimeText(MyNode);
+        }
+
+        // Последние записи архивов всех приборов HDA-сервера
+        private void BuildLastTimeHDA()
+        {
+            DGVHDALastTime.Rows.Clear();
+            foreach (TreeNode PNode in MyNode.Nodes)
+            {
+                int Nr = DGVHDALastTime.Rows.Add();
+                DGVHDALastTime.Rows[Nr].Cells[0].Value = PNode.Text;
+                for (int i = 0; i < SArhLast.Length; i++)
+                {
+                    DGVHDALastTime.Rows[Nr].Cells[i + 1].Value = GetLastTimeText(CurProject.FindMonthNode(PNode, SArhLast[i]));
+                }
+            }
+        }
+        #endregion
+
+        #region Обработчики формы
+        private void FormOPCProject_Load(object sender, EventArgs e)
+        {
+            CMainForm = CurProject.CProjectLib.CMainForm;
+            // Индекс года ведомости отсчитывается от BaseYearVed; список доводится до текущего года
+            for (int y = BaseYearVed + CBVedYear.Items.Count; y <= DateTime.Today.Year; y++)
+            {
+                CBVedYear.Items.Add(y.ToString());
+            }
+            CBVedYear.SelectedIndex = DateTime.Today.Year - BaseYearVed;
+            CBVedMonth.SelectedIndex = DateTime.Today.Month - 1;
+        }
+
+        // Выбор узла дерева проекта: вкладка по типу узла и ее данные
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            MyNode = e.Node;
+            CurData = (TreeData)MyNode.Tag;
+            MyData = CurData;
+            if (CurData == null) return;
+            if (CurData.Type == 1)
+            {
+                TBProjectName.Text = CurProject.ProjectName;
+                TCCom.SelectedTab = PageProject;
+            }
+            else if (CurData.Type == 2)
+            {
+                TBCompName.Text = MyNode.Text;
+                TCCom.SelectedTab = PageComp;
+            }
+            else if (CurData.Type == 3)
+            {
+                TBDAServerName.Text = MyNode.Text;
+                // Список приборов сервера читается заново при открытии его закладки
+                TVDAItem.Nodes.Clear();
+                TCDAServer.SelectedIndex = 0;
+                TCCom.SelectedTab = PageServerDA;
+            }
+            else if (CurData.Type == 4)
+            {
+                TBHDAServerName.Text = MyNode.Text;
+                TVHDAItem.Nodes.Clear();
+                TCHDAServer.SelectedIndex = 0;
+                TCCom.SelectedTab = PageServerHDA;
+            }
+            else if (CurData.Type == 5)
+            {
+                TBBranchName.Text = MyNode.Text;
+                RBReport1.Text = (CurData.SReport1 != null && CurData.SReport1 != "") ? CurData.SReport1 : "Не назначен";
+                RBReport2.Text = (CurData.SReport2 != null && CurData.SReport2 != "") ? CurData.SReport2 : "Не назначен";
+                RBReport3.Text = (CurData.SReport3 != null && CurData.SReport3 != "") ? CurData.SReport3 : "Не назначен";
+                // Единица интервала та же, что в GetPeriodtext
+                if (CurData.TypeArh == 3 || CurData.TypeArh == 8)
+                    LShowPeriod.Text = "дней";
+                else if (CurData.TypeArh == 4 || CurData.TypeArh == 5)
+                    LShowPeriod.Text = "месяцев";
+                else
+                    LShowPeriod.Text = "часов";
+                SetStatusLabel(GetStatusReq(MyNode));
+                PrbDataCode = CurData.DataCode;
+                if (CurData.TypeArh == 10)
+                {
+                    tPriborRaspTableAdapter1.FillBy(dataSetPribor.TPriborRasp, PrbDataCode);
+                    MyUpdate();
+                    BuildLastTimePrb();
+                }
+                else if (CurData.TypeArh >= 1 && CurData.TypeArh < 6)
+                {
+                    BuildLastTimeArh();
+                }
+                TCCom.SelectedTab = PageBranch;
+            }
+            else if (CurData.Type == 6)
+            {
+                TBTagName.Text = MyNode.Text;
+                LTagType.Text = CurData.VarType.ToString();
+                SetStatusLabel(GetStatusReq(MyNode));
+                TCCom.SelectedTab = PageTag;
+            }
+        }
+
+        private void treeView1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void splitContainer9_Panel1_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        // Закладки DA-сервера: список приборов читается с сервера
+        private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (TCDAServer.SelectedTab == PageConfig && CurData != null && CurData.Type == 3)
+            {
+                OPC_ProjectDA MyOPC = CurProject.CArrayDA[CurData.MyIndex];
+                TVDAItem.Nodes.Clear();
+                TVDAItem.AfterCheck -= new TreeViewEventHandler(TVDAItem_AfterCheck);
+                MyOPC.Connect();
+                MyOPC.GetTree(TVDAItem);
+                TVDAItem.AfterCheck += new TreeViewEventHandler(TVDAItem_AfterCheck);
+                if (MyOPC.QList.Count == 0)
+                {
+                    MyOPC.Disconnect();
+                }
+            }
+        }
+
+        // Закладки HDA-сервера: список приборов читается с сервера
+        private void TCHDAServer_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (TCHDAServer.SelectedTab == PageConfigHDA && CurData != null && CurData.Type == 4)
+            {
+                OPC_ProjectHDA MyOPC = CurProject.CArrayHDA[CurData.MyIndex];
+                TVHDAItem.AfterCheck -= new TreeViewEventHandler(TVHDAItem_AfterCheck);
+                MyOPC.Connect();
+                MyOPC.GetTree(TVHDAItem);
+                TVHDAItem.AfterCheck += new TreeViewEventHandler(TVHDAItem_AfterCheck);
+                if (MyOPC.QList.Count == 0)
+                {
+                    MyOPC.Disconnect();
+                }
+            }
+        }
+
+        // "Применить" DA: отмеченные теги переносятся в проект и регистрируются в базе
+        private void BApply_Click(object sender, EventArgs e)
+        {
+            if (TVDAItem.Nodes.Count == 0 || CurData == null || CurData.Type != 3) return;
+            CurProject.WaitThreads(4);
+            ApplyTree(TVDAItem, MyNode);
+            CurProject.DAApply();
+        }
+
+        // "Применить" HDA: отмеченные архивы переносятся в проект и регистрируются в базе
+        private void BApplyHDA_Click(object sender, EventArgs e)
+        {
+            if (TVHDAItem.Nodes.Count == 0 || CurData == null || CurData.Type != 4) return;
+            CurProject.WaitThreads(4);
+            ApplyTree(TVHDAItem, MyNode);
+            // HDAApply читает атрибуты тегов, для этого нужно соединение с сервером
+            CurProject.CArrayHDA[CurData.MyIndex].Connect();
+            CurProject.HDAApply();
+        }
+
+        private void BApplyDAComm_Click(object sender, EventArgs e)
+        {
+            MyNode.Text = TBDAServerName.Text;
+            CurProject.CArrayDA[CurData.MyIndex].ServerName = TBDAServerName.Text;
+        }
+
+        private void BApplyHDAProp_Click(object sender, EventArgs e)
+        {
+            MyNode.Text = TBHDAServerName.Text;
+            CurProject.CArrayHDA[CurData.MyIndex].ServerName = TBHDAServerName.Text;
+        }
+        #endregion
+
+        #region Перенос отмеченных узлов сервера в проект
+        /// <summary>
+        /// Заменяет ветви сервера pServerNode отмеченными узлами дерева сервера pTV.
+        /// Прежние ветви удаляются из базы при сохранении проекта, показания остаются.
+        /// </summary>
+        private void ApplyTree(TreeView pTV, TreeNode pServerNode)
+        {
+            TreeNode Root = pTV.Nodes[0];
+            KeepChecked(Root, Root.Checked);
+            foreach (TreeNode OldNode in pServerNode.Nodes)
+            {
+                CurProject.MDelNode.Add(OldNode);
+            }
+            pServerNode.Nodes.Clear();
+            while (Root.Nodes.Count > 0)
+            {
+                TreeNode CNode = Root.Nodes[0];
+                CNode.Remove();
+                pServerNode.Nodes.Add(CNode);
+                SetApplyData(CNode, (TreeData)pServerNode.Tag, 1);
+            }
+            pTV.Nodes.Clear();
+            CurProject.ProjectChange = 1;
+        }
+
+        /// <summary>
+        /// Оставляет в ветви только отмеченные узлы; скрытые узлы (TechNodes) идут вместе
+        /// с отмеченным родителем. Возвращает false, если в ветви ничего не отмечено.
+        /// </summary>
+        private bool KeepChecked(TreeNode pNode, bool pAll)
+        {
+            TreeData PData = (TreeData)pNode.Tag;
+            bool bKeep = pAll;
+            if (PData.TechType == 1)
+            {
+                for (int i = pNode.Nodes.Count - 1; i >= 0; i--)
+                {
+                    TreeNode CNode = pNode.Nodes[i];
+                    if (KeepChecked(CNode, pAll || CNode.Checked))
+                        bKeep = true;
+                    else
+                        CNode.Remove();
+                }
+            }
+            return bKeep;
+        }
+
+        /// <summary>
+        /// Данные перенесенного узла: родитель, заголовки и полное имя, как при чтении проекта
+        /// </summary>
+        private void SetApplyData(TreeNode pNode, TreeData pPData, int pLevel)
+        {
+            TreeData CData = (TreeData)pNode.Tag;
+            CData.pNode = pNode;
+            CData.PParent = pPData;
+            CData.OrigName = pNode.Text;
+            CData.TypeReq = pPData.TypeReq;
+            CData.ProjHead = pPData.ProjHead;
+            CData.OPCHead = pPData.OPCHead;
+            CData.FullName = (pPData.FullName != null) ? pPData.FullName + "." + pNode.Text : pNode.Text;
+            if (CData.Type == 5)
+            {
+                pNode.ImageIndex = 77; pNode.SelectedImageIndex = 83;
+                if (CData.TypeArh == 0) CData.TypeArh = GetTypeArhNode(pNode.Text, pLevel);
+                if (CData.DataCode == -1)
+                {
+                    CData.DataCode = CurProject.MaxDataCode;
+                    CurProject.MaxDataCode++;
+                }
+            }
+            else
+            {
+                pNode.ImageIndex = 61; pNode.SelectedImageIndex = 61;
+            }
+            IList CList = (CData.TechType == 1) ? (IList)pNode.Nodes : CData.TechNodes;
+            foreach (TreeNode CNode in CList)
+            {
+                SetApplyData(CNode, CData, pLevel + 1);
+            }
+        }
+
+        /// <summary>
+        /// Тип архива новой ветви: 10 - прибор, 11 - пользовательские данные,
+        /// 2, 3, 4 - почасовой, посуточный, помесячный архив
+        /// </summary>
+        private int GetTypeArhNode(string pName, int pLevel)
+        {
+            if (pLevel == 1) return 10;
+            string s = pName.ToLower();
+            if (s.IndexOf("пользовательские") >= 0) return 11;
+            if (s.IndexOf("почасовой") >= 0) return 2;
+            if (s.IndexOf("посуточный") >= 0) return 3;
+            if (s.IndexOf("помесячный") >= 0) return 4;
+            return 0;
+        }
+        #endregion
+
         #region Поля элементов формы
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.SplitContainer splitContainer1;
