@@ -277,7 +277,7 @@ namespace OPCClient
         #region Обработчики формы
         private void FormOPCProject_Load(object sender, EventArgs e)
         {
-            CMainForm = CurProject.CProjectLib.CMainForm;
+            if (CurProject != null) CMainForm = CurProject.CProjectLib.CMainForm;
             // Индекс года ведомости отсчитывается от BaseYearVed; список доводится до текущего года
             for (int y = BaseYearVed + CBVedYear.Items.Count; y <= DateTime.Today.Year; y++)
             {
@@ -401,7 +401,8 @@ namespace OPCClient
         // "Применить" DA: отмеченные теги переносятся в проект и регистрируются в базе
         private void BApply_Click(object sender, EventArgs e)
         {
-            if (TVDAItem.Nodes.Count == 0 || CurData == null || CurData.Type != 3) return;
+            // Список приборов не прочитан с сервера - переносить нечего
+            if (TVDAItem.Nodes.Count == 0 || TVDAItem.Nodes[0].Nodes.Count == 0 || CurData == null || CurData.Type != 3) return;
             CurProject.WaitThreads(4);
             ApplyTree(TVDAItem, MyNode);
             CurProject.DAApply();
@@ -410,7 +411,7 @@ namespace OPCClient
         // "Применить" HDA: отмеченные архивы переносятся в проект и регистрируются в базе
         private void BApplyHDA_Click(object sender, EventArgs e)
         {
-            if (TVHDAItem.Nodes.Count == 0 || CurData == null || CurData.Type != 4) return;
+            if (TVHDAItem.Nodes.Count == 0 || TVHDAItem.Nodes[0].Nodes.Count == 0 || CurData == null || CurData.Type != 4) return;
             CurProject.WaitThreads(4);
             ApplyTree(TVHDAItem, MyNode);
             // HDAApply читает атрибуты тегов, для этого нужно соединение с сервером
