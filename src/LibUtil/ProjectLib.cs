@@ -53,10 +53,9 @@ namespace OPCClient.LibUtil
         {
             // Получение списка OPC-серверов доступа к данным в реальном времени
 
-            Type t1 = Type.GetTypeFromProgID("OPC.ServerList.1");
             // Creates the OPC server-list COM object; the ProgID must be registered on this
-            // machine or GetTypeFromProgID yields null and activation fails.
-            object o1 = Activator.CreateInstance(t1);
+            // machine (or a class of the program carry it) or CreateObject fails.
+            object o1 = Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "");
             OpcRcw.Comn.IOPCServerList opc = (OpcRcw.Comn.IOPCServerList)o1;
 
             // Получение списка серверов
@@ -95,8 +94,7 @@ namespace OPCClient.LibUtil
         {
             // Получение списка OPC-серверов доступа к данным в прошлом
 
-            Type t1 = Type.GetTypeFromProgID("OPC.ServerList.1");
-            object o1 = Activator.CreateInstance(t1);
+            object o1 = Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "");
             OpcRcw.Comn.IOPCServerList opc = (OpcRcw.Comn.IOPCServerList)o1;
 
             // Получение списка серверов

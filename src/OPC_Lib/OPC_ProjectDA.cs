@@ -159,11 +159,9 @@ namespace OPCClient.OPC_Lib
 
         public void ProcConnect()
         {
-            System.Type SrvType;
             Object SrvObj;
-            SrvType = System.Type.GetTypeFromProgID(ServerName);
             // This creates the server by ProgID. Connect uses the CLSID in sGuid instead.
-            SrvObj = System.Activator.CreateInstance(SrvType);
+            SrvObj = Microsoft.VisualBasic.Interaction.CreateObject(ServerName, "");
             MyOPCServer = (IOPCServer)SrvObj;
         }
         public void SetNull()
@@ -180,8 +178,10 @@ namespace OPCClient.OPC_Lib
                 try
                 {
                     p1 = new Guid(sGuid);
-                    Type SrvType = Type.GetTypeFromCLSID(p1);
-                    object SrvObj = Activator.CreateInstance(SrvType);
+                    // The OPC server list gives the ProgID of the CLSID, and the server is created by it.
+                    string ProgID, UserType;
+                    ((IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "")).GetClassDetails(ref p1, out ProgID, out UserType);
+                    object SrvObj = Microsoft.VisualBasic.Interaction.CreateObject(ProgID, "");
                     MyOPCServer = (OpcRcw.Da.IOPCServer)SrvObj;
 
                     GCGen = GC.GetGeneration(MyOPCServer);
@@ -218,10 +218,10 @@ namespace OPCClient.OPC_Lib
             if (MyOPCServer != null)
             {
                 GCGen = GC.GetGeneration(MyOPCServer);
-                // The COM server reference is released explicitly. The group and callback
-                // interfaces above are only set to null. After this a forced collection of the
-                // server's GC generation is run.
-                Marshal.ReleaseComObject(MyOPCServer);
+                // The COM server reference is released explicitly (a managed server object has no
+                // COM reference to release). The group and callback interfaces above are only set
+                // to null. After this a forced collection of the server's GC generation is run.
+                if (Marshal.IsComObject(MyOPCServer)) Marshal.ReleaseComObject(MyOPCServer);
                 MyOPCServer = null;
                 CurProject.StopOneRead();
                 CurProject.WriteLog(DateTime.Now.ToString() + " DA отключение шаг 3");

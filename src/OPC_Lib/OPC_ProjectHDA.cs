@@ -85,8 +85,10 @@ namespace OPCClient.OPC_Lib
                 try
                 {
                     Guid CLSID_OPCServer = new Guid(sGuid);
-                    Type SeverType = Type.GetTypeFromCLSID(CLSID_OPCServer);
-                    MyOPCServer = (OpcRcw.Hda.IOPCHDA_Server)Activator.CreateInstance(SeverType);
+                    // The OPC server list gives the ProgID of the CLSID, and the server is created by it.
+                    string ProgID, UserType;
+                    ((OpcRcw.Comn.IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "")).GetClassDetails(ref CLSID_OPCServer, out ProgID, out UserType);
+                    MyOPCServer = (OpcRcw.Hda.IOPCHDA_Server)Microsoft.VisualBasic.Interaction.CreateObject(ProgID, "");
                     GCGen = GC.GetGeneration(MyOPCServer);
                 }
                 catch
@@ -122,7 +124,7 @@ namespace OPCClient.OPC_Lib
                         {
                             CurProject.WriteLog("HDA Отвязка AsyncConnection");
                             CP.Unadvise(AsyncConnection);
-                            fres = Marshal.ReleaseComObject(CPContainer);
+                            fres = Marshal.IsComObject(CPContainer) ? Marshal.ReleaseComObject(CPContainer) : 0;
                             AsyncConnection = -1;
                             CP = null;
                         }
@@ -134,26 +136,27 @@ namespace OPCClient.OPC_Lib
                      if (CPContainer != null)
                      {
                          CurProject.WriteLog("HDA Освобождение CPContainer");
-                         fres = Marshal.ReleaseComObject(CPContainer);
+                         fres = Marshal.IsComObject(CPContainer) ? Marshal.ReleaseComObject(CPContainer) : 0;
                          CPContainer = null;
                      }
                      if (MySyncRead != null)
                      {
                          CurProject.WriteLog("HDA Освобождение MySyncRead");
-                         fres = Marshal.ReleaseComObject(MySyncRead);
+                         fres = Marshal.IsComObject(MySyncRead) ? Marshal.ReleaseComObject(MySyncRead) : 0;
                          MySyncRead = null;
                      }
                      if (MyAsyncRead != null)
                      {
                          CurProject.WriteLog("HDA Освобождение MyAsyncRead");
-                         fres = Marshal.ReleaseComObject(MyAsyncRead);
+                         fres = Marshal.IsComObject(MyAsyncRead) ? Marshal.ReleaseComObject(MyAsyncRead) : 0;
                          MyAsyncRead = null;
                      }
                      try
                      {
                          // A second release is done when the first leaves references, so the
-                         // server object's reference count drops further.
-                         fres = Marshal.ReleaseComObject(MyOPCServer);
+                         // server object's reference count drops further. A managed server object
+                         // has no COM reference to release.
+                         fres = Marshal.IsComObject(MyOPCServer) ? Marshal.ReleaseComObject(MyOPCServer) : 0;
                          if (fres > 0)
                          {
                              fres = Marshal.ReleaseComObject(MyOPCServer);
@@ -1196,12 +1199,13 @@ private void CBDisconnect( Object state )
         {
             DateTime timeStamp;
             int it, i1;
-            // Item data is read through 32-bit integer addresses, so the pointer arithmetic below
-            // assumes a 32-bit process; in a 64-bit process ToInt32 throws once an address exceeds
-            // Int32 range.
-            int iQ = pItem.pdwQualities.ToInt32();
-            int tStamp = pItem.pftTimeStamps.ToInt32();
-            int dQ = pItem.pvDataValues.ToInt32();
+            // Item data is read through 64-bit addresses. A VARIANT takes 8 bytes of type tag and
+            // reserved words and two pointer-sized words: 16 bytes in a 32-bit process, 24 in a
+            // 64-bit one.
+            long iQ = pItem.pdwQualities.ToInt64();
+            long tStamp = pItem.pftTimeStamps.ToInt64();
+            long dQ = pItem.pvDataValues.ToInt64();
+            int VariantSize = 8 + 2 * IntPtr.Size;
             it = pItem.dwCount;
 
             Int32 i;
@@ -1212,22 +1216,22 @@ private void CBDisconnect( Object state )
             DateTime dtLocl = DateTime.Now;
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);            
-            // For VarType 8 the whole value block is copied once, 4 pointer-sized words per
-            // sample, before the loop that indexes into it.
+            // For VarType 8 the whole value block is copied once, VariantSize / IntPtr.Size
+            // pointer-sized words per sample, before the loop that indexes into it.
             IntPtr[] iVals = null;
             if (pData.VarType == 8)
             {
-                iVals = new IntPtr[it * 4];
+                iVals = new IntPtr[it * VariantSize / IntPtr.Size];
                 if (it > 0)
                 {
-                    Marshal.Copy(new IntPtr(dQ), iVals, 0, 4 * it);
+                    Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
                 }
             }
-            i1 = 2;
+            i1 = 8 / IntPtr.Size;
             MyValue = new RetValue();
             // Per sample the buffers advance in fixed strides: 4 bytes per quality, 8 bytes per
-            // FILETIME and 16 bytes per VARIANT. Sample 2 (index 2) sits at iQ+8, tStamp+16 and
-            // dQ+32.
+            // FILETIME and VariantSize bytes per VARIANT. Sample 2 (index 2) sits at iQ+8,
+            // tStamp+16 and dQ+2*VariantSize.
             for (i = 0; i < it; i++)
             {
                 Object val;
@@ -1276,12 +1280,12 @@ private void CBDisconnect( Object state )
                     }
                     else if (pData.VarType == 4)
                     {
-                        iVals = new IntPtr[16];
+                        iVals = new IntPtr[VariantSize / IntPtr.Size];
 
-                        Marshal.Copy(new IntPtr(dQ), iVals, 0, 16);
-                        // For VarType 4 the double is read from offset 8 of the 16-byte VARIANT,
-                        // after the type tag and reserved words.
-                        int val8 = dQ + 8 * 1;
+                        Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
+                        // For VarType 4 the double is read from offset 8 of the VARIANT, after the
+                        // type tag and reserved words.
+                        long val8 = dQ + 8 * 1;
                         double dval = (double)Marshal.PtrToStructure(new IntPtr(val8), typeof(double));
                         CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
 
@@ -1289,20 +1293,21 @@ private void CBDisconnect( Object state )
                     }
                     else if (pData.VarType == 8)
                     {
-                        int pIntp = dQ + 8 * 1;
+                        long pIntp = dQ + 8 * 1;
                         String sval = dQ.ToString();
                         // iVals holds the pointer-sized words of all string VARIANTs copied at
-                        // once. i1 starts at 2 and grows by 4 per sample, so each lookup picks the
-                        // word at offset 8 of that sample's 16-byte VARIANT on a 32-bit process.
-                        String sval1 = Marshal.PtrToStringAuto(iVals[i1]);
+                        // once. i1 starts at the word at offset 8 and grows by the words of one
+                        // VARIANT per sample, so each lookup picks the BSTR (UTF-16) pointer of
+                        // that sample's VARIANT.
+                        String sval1 = Marshal.PtrToStringUni(iVals[i1]);
                         CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval1);
                     }
                     else if (pData.VarType == 256)
                     {
-                        iVals = new IntPtr[16];
-                        Marshal.Copy(new IntPtr(dQ), iVals, 0, 16);
-                        int pIntp = dQ;
+                        iVals = new IntPtr[VariantSize / IntPtr.Size];
+                        Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
+                        long pIntp = dQ;
                         String sval = dQ.ToString();
                         String sval1 = Marshal.PtrToStringAuto(new IntPtr(pIntp));
                         CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
@@ -1322,11 +1327,11 @@ private void CBDisconnect( Object state )
                 }
                 iQ += 4;
                 if(pData.VarType!=8)
-                    dQ += 16;
+                    dQ += VariantSize;
                 else
-                    dQ += 16;
+                    dQ += VariantSize;
                 tStamp += 8;
-                i1 += 4;
+                i1 += VariantSize / IntPtr.Size;
             }
         }
 
@@ -1353,9 +1358,9 @@ private void CBDisconnect( Object state )
                         CurProject.WriteLog("HDA возврат подписки " + LTData.FullName);
                         NumItems = pItemValues[0].dwCount;
                         pOItem = pItemValues[0];
-                        pOItem.pdwQualities.ToInt32();
-                        pOItem.pftTimeStamps.ToInt32();
-                        pOItem.pvDataValues.ToInt32();
+                        pOItem.pdwQualities.ToInt64();
+                        pOItem.pftTimeStamps.ToInt64();
+                        pOItem.pvDataValues.ToInt64();
 
                         // A subscription callback uses the same codes as OnReadComplete, but "no
                         // data" with 1074008066 maps to state 7 instead of 5.
