@@ -19,8 +19,6 @@ namespace OPCDAHDA
         public const string CurBranch = "Текущие данные";
         public static readonly string[] Archives = { "Почасовой архив", "Посуточный архив", "Помесячный архив", "Журнал сообщений" };
         static readonly string[] Messages = { "Включение питания", "Отключение питания", "Коррекция часов", "Нештатная ситуация", "Открытие крышки" };
-        // Поток опроса приборов сервера (ServerHandle / FTerminateThread)
-        public static bool Handling;
 
         public static string KindOf(string pName)
         {

@@ -1,7 +1,7 @@
 // Stands in for the OPCDAHDA program's configuration server (coclass of Interop.OPCDAHDA
-// IUTConfigServer, ProgID OPCDAHDA.UTConfigServer): its dialogs add, rename and delete meters in
-// the list the DA and HDA server stand-ins serve; it also starts and ends the server's polling,
-// hides its tray icon and tells its version.
+// IUTConfigServer, ProgID OPCDAHDA.UTConfigServer): it adds and renames meters through a plain
+// dialog and deletes them, in the list the DA and HDA server stand-ins serve, and tells its
+// version. Starting and ending the server's polling and hiding its tray icon need nothing here.
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -43,14 +43,14 @@ namespace OPCDAHDA
             lock (Pribors.Names) Pribors.Names.Remove(PriborName);
         }
 
+        // Приборы заменителя отвечают всегда: потока опроса, который нужно запускать и
+        // останавливать, и значка в трее у него нет
         public void ServerHandle()
         {
-            Pribors.Handling = true;
         }
 
         public void FTerminateThread()
         {
-            Pribors.Handling = false;
         }
 
         public void FHideIconTrey()
