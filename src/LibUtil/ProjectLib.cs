@@ -54,7 +54,7 @@ namespace OPCClient.LibUtil
             // Получение списка OPC-серверов доступа к данным в реальном времени
 
             // Creates the OPC server-list COM object; the ProgID must be registered on this
-            // machine (or a class of the program carry it) or CreateObject fails.
+            // machine or carried by a class of the program, or CreateObject fails.
             object o1 = Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "");
             OpcRcw.Comn.IOPCServerList opc = (OpcRcw.Comn.IOPCServerList)o1;
 
