@@ -16,7 +16,7 @@ namespace OPCClient
         {
             InitializeComponent();
             // Конфигурационный сервер OPCDAHDA; ClProject берет его отсюда сразу после создания формы
-            MyConfig = new UTConfigServerClass();
+            MyConfig = (IUTConfigServer)Microsoft.VisualBasic.Interaction.CreateObject("OPCDAHDA.UTConfigServer", "");
         }
 
         protected override void Dispose(bool disposing)
