@@ -1,0 +1,81 @@
+//------------------------------------------------------------------------------
+// Program settings, in the style of a generated Settings.Designer.cs. The values come from
+// app.config (OPCClient.exe.config), with the defaults below when it is missing.
+//
+// ConnectionString, WorkConnection, WorkConnectionString and UTRempBaseConnectionString are
+// pointed at the project file through the indexer when a project is created or opened
+// (ClProject); they are application-scoped, so Save() never writes them. The recent-projects
+// list (ParamDBConnectionString1) and the report database (DBReportConnectionString) default to
+// files beside the program (|DataDirectory|).
+//------------------------------------------------------------------------------
+
+namespace OPCClient.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string ConnectionString {
+            get {
+                return ((string)(this["ConnectionString"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string WorkConnection {
+            get {
+                return ((string)(this["WorkConnection"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string WorkConnectionString {
+            get {
+                return ((string)(this["WorkConnectionString"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string UTRempBaseConnectionString {
+            get {
+                return ((string)(this["UTRempBaseConnectionString"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\DBReport.mdb")]
+        public string DBReportConnectionString {
+            get {
+                return ((string)(this["DBReportConnectionString"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\ParamDB.mdb")]
+        public string ParamDBConnectionString1 {
+            get {
+                return ((string)(this["ParamDBConnectionString1"]));
+            }
+        }
+    }
+}
