@@ -44,6 +44,13 @@ namespace System.Data.OleDb
             SourceColumn = srcColumn;
         }
 
+        public OleDbParameter(string name, OleDbType dataType, int size, ParameterDirection direction,
+            bool isNullable, byte precision, byte scale, string srcColumn, DataRowVersion srcVersion,
+            object value) : this(name, dataType, size, direction, precision, scale, srcColumn, srcVersion, false, value)
+        {
+            IsNullable = isNullable;
+        }
+
         public OleDbParameter(string parameterName, OleDbType dbType, int size, ParameterDirection direction,
             byte precision, byte scale, string sourceColumn, DataRowVersion sourceVersion,
             bool sourceColumnNullMapping, object value) : this(parameterName, dbType, size, sourceColumn)
