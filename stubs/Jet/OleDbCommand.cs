@@ -133,8 +133,8 @@ namespace System.Data.OleDb
     /// <summary>
     /// Jet SQL to SQLite. Dates are stored as text "yyyy-MM-dd HH:mm:ss" (with fractions of a
     /// second when there are any), so they compare in order whether they come as parameters or
-    /// as #month/day/year# literals. [name] quoting, TEXT(n), SINGLE, DATE, INT and
-    /// CONSTRAINT ... PRIMARY KEY are understood by SQLite as written.
+    /// as #month/day/year# literals. COUNTER becomes INTEGER. [name] quoting, TEXT(n), SINGLE,
+    /// DATE, INT and CONSTRAINT ... PRIMARY KEY are understood by SQLite as written.
     /// </summary>
     internal static class JetSql
     {
@@ -142,6 +142,7 @@ namespace System.Data.OleDb
 
         private static readonly Regex Top = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
         private static readonly Regex DeleteStar = new Regex(@"\bDELETE\s+\*\s*FROM\b", RegexOptions.IgnoreCase);
+        private static readonly Regex Counter = new Regex(@"\bCOUNTER\b", RegexOptions.IgnoreCase);
         private static readonly Regex Now = new Regex(@"\bNow\s*\(\s*\)", RegexOptions.IgnoreCase);
 
         internal static object ToStored(object value)
@@ -190,6 +191,8 @@ namespace System.Data.OleDb
                     string part = sql.Substring(i, j - i);
                     part = DeleteStar.Replace(part, "DELETE FROM");
                     part = Now.Replace(part, "strftime('%Y-%m-%d %H:%M:%S','now','localtime')");
+                    // An INTEGER key column numbers new rows itself, as a Jet COUNTER does.
+                    part = Counter.Replace(part, "INTEGER");
                     sb.Append(part);
                     i = j;
                 }
