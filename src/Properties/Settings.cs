@@ -6,7 +6,8 @@
 // pointed at the project file through the indexer when a project is created or opened
 // (ClProject); they are application-scoped, so Save() never writes them. The recent-projects
 // list (ParamDBConnectionString1) and the report database (DBReportConnectionString) default to
-// files beside the program (|DataDirectory|).
+// files beside the program (|DataDirectory|). The program parameters (FormParam: TCP port,
+// interface redraw, last-record handling, work log) are user-scoped and saved by Save().
 //------------------------------------------------------------------------------
 
 namespace OPCClient.Properties {
@@ -75,6 +76,54 @@ namespace OPCClient.Properties {
         public string ParamDBConnectionString1 {
             get {
                 return ((string)(this["ParamDBConnectionString1"]));
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("10001")]
+        public int TCPPort {
+            get {
+                return ((int)(this["TCPPort"]));
+            }
+            set {
+                this["TCPPort"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public int RedrawInterface {
+            get {
+                return ((int)(this["RedrawInterface"]));
+            }
+            set {
+                this["RedrawInterface"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int LastRecRemove {
+            get {
+                return ((int)(this["LastRecRemove"]));
+            }
+            set {
+                this["LastRecRemove"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int WriteLog {
+            get {
+                return ((int)(this["WriteLog"]));
+            }
+            set {
+                this["WriteLog"] = value;
             }
         }
     }
