@@ -13,6 +13,8 @@ using System.Text;
 using System.Globalization;
 using System.Data.OleDb;
 using OPCClient.DataSets;
+using DataSetBaseTableAdapters = OPCClient.DataSets.DataSetBaseTableAdapters;
+using DataSetPriborTableAdapters = OPCClient.DataSets.DataSetPriborTableAdapters;
 using OPCClient.OPC_Lib;
 using System.Diagnostics;
 using OPCClient.CommonLib;

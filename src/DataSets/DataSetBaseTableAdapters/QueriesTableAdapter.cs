@@ -13,7 +13,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         ", Version=8.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-    public class QueriesTableAdapter : global::System.ComponentModel.Component {
+    public partial class QueriesTableAdapter : global::System.ComponentModel.Component {
         
         /// <summary>
         /// Built lazily on the first read of CommandCollection. Each slot is tied to one public
