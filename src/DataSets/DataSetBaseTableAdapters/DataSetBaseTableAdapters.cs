@@ -40,7 +40,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         internal global::System.Data.OleDb.OleDbConnection Connection {
             get {
                 if ((this._connection == null)) {
-                    this.InitConnection();
+                    this._connection = new global::System.Data.OleDb.OleDbConnection(global::OPCClient.Properties.Settings.Default.WorkConnectionString);
                 }
                 return this._connection;
             }
@@ -69,10 +69,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitAdapter() {
             this._adapter = new global::System.Data.OleDb.OleDbDataAdapter();
-            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO Data (ItemID, [Time], LocalTime, [Value], Quality, Flags) VALUES (?, ?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand("INSERT INTO Data (ItemID, [Time], LocalTime, [Value], Quality, Flags) VALUES (?, ?, ?, ?, ?, ?)", this.Connection);
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
@@ -82,30 +79,15 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void InitConnection() {
-            this._connection = new global::System.Data.OleDb.OleDbConnection();
-            this._connection.ConnectionString = global::OPCClient.Properties.Settings.Default.WorkConnectionString;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitCommandCollection() {
             this._commandCollection = new global::System.Data.OleDb.OleDbCommand[3];
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM Data WHERE (ItemID = ?) AND ([Time] BETWEEN ? AND ?) ORDER BY [Time]";
-            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand("SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM Data WHERE (ItemID = ?) AND ([Time] BETWEEN ? AND ?) ORDER BY [Time]", this.Connection);
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time1", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
-            this._commandCollection[1] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM Data WHERE (ItemID = ?) ORDER BY [Time]";
-            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.OleDb.OleDbCommand("SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM Data WHERE (ItemID = ?) ORDER BY [Time]", this.Connection);
             this._commandCollection[1].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM Data WHERE (ItemID = ?) AND (LocalTime BETWEEN ? AND ?) ORDER BY LocalTime";
-            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2] = new global::System.Data.OleDb.OleDbCommand("SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM Data WHERE (ItemID = ?) AND (LocalTime BETWEEN ? AND ?) ORDER BY LocalTime", this.Connection);
             this._commandCollection[2].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[2].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[2].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime1", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
@@ -116,24 +98,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, false)]
         public virtual int FillByItamTime(DataSetBase.DataDataTable dataTable, global::System.Nullable<int> ItemID, global::System.Nullable<System.DateTime> Time, global::System.Nullable<System.DateTime> Time1) {
             this.Adapter.SelectCommand = this.CommandCollection[0];
-            if ((ItemID.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(ItemID.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
-            }
-            if ((Time.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[1].Value = ((System.DateTime)(Time.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
-            }
-            if ((Time1.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[2].Value = ((System.DateTime)(Time1.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[2].Value = global::System.DBNull.Value;
-            }
+            this.Adapter.SelectCommand.Parameters[0].Value = ((object)(ItemID)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[1].Value = ((object)(Time)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[2].Value = ((object)(Time1)) ?? global::System.DBNull.Value;
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -146,12 +113,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, false)]
         public virtual int FillByItem(DataSetBase.DataDataTable dataTable, global::System.Nullable<int> ItemID) {
             this.Adapter.SelectCommand = this.CommandCollection[1];
-            if ((ItemID.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(ItemID.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
-            }
+            this.Adapter.SelectCommand.Parameters[0].Value = ((object)(ItemID)) ?? global::System.DBNull.Value;
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -164,24 +126,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, false)]
         public virtual int FillByItemLocalTime(DataSetBase.DataDataTable dataTable, global::System.Nullable<int> ItemID, global::System.Nullable<System.DateTime> LocalTime, global::System.Nullable<System.DateTime> LocalTime1) {
             this.Adapter.SelectCommand = this.CommandCollection[2];
-            if ((ItemID.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(ItemID.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
-            }
-            if ((LocalTime.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[1].Value = ((System.DateTime)(LocalTime.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
-            }
-            if ((LocalTime1.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[2].Value = ((System.DateTime)(LocalTime1.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[2].Value = global::System.DBNull.Value;
-            }
+            this.Adapter.SelectCommand.Parameters[0].Value = ((object)(ItemID)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[1].Value = ((object)(LocalTime)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[2].Value = ((object)(LocalTime1)) ?? global::System.DBNull.Value;
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -233,7 +180,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         internal global::System.Data.OleDb.OleDbConnection Connection {
             get {
                 if ((this._connection == null)) {
-                    this.InitConnection();
+                    this._connection = new global::System.Data.OleDb.OleDbConnection(global::OPCClient.Properties.Settings.Default.WorkConnectionString);
                 }
                 return this._connection;
             }
@@ -262,10 +209,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitAdapter() {
             this._adapter = new global::System.Data.OleDb.OleDbDataAdapter();
-            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO DData (ItemID, [Time], LocalTime, [Value], Quality, Flags) VALUES (?, ?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand("INSERT INTO DData (ItemID, [Time], LocalTime, [Value], Quality, Flags) VALUES (?, ?, ?, ?, ?, ?)", this.Connection);
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
@@ -275,30 +219,15 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void InitConnection() {
-            this._connection = new global::System.Data.OleDb.OleDbConnection();
-            this._connection.ConnectionString = global::OPCClient.Properties.Settings.Default.WorkConnectionString;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitCommandCollection() {
             this._commandCollection = new global::System.Data.OleDb.OleDbCommand[3];
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM DData WHERE (ItemID = ?) AND ([Time] BETWEEN ? AND ?) ORDER BY [Time]";
-            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand("SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM DData WHERE (ItemID = ?) AND ([Time] BETWEEN ? AND ?) ORDER BY [Time]", this.Connection);
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time1", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
-            this._commandCollection[1] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[1].Connection = this.Connection;
-            this._commandCollection[1].CommandText = "SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM DData WHERE (ItemID = ?) ORDER BY [Time]";
-            this._commandCollection[1].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[1] = new global::System.Data.OleDb.OleDbCommand("SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM DData WHERE (ItemID = ?) ORDER BY [Time]", this.Connection);
             this._commandCollection[1].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
-            this._commandCollection[2] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[2].Connection = this.Connection;
-            this._commandCollection[2].CommandText = "SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM DData WHERE (ItemID = ?) AND (LocalTime BETWEEN ? AND ?) ORDER BY LocalTime";
-            this._commandCollection[2].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[2] = new global::System.Data.OleDb.OleDbCommand("SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM DData WHERE (ItemID = ?) AND (LocalTime BETWEEN ? AND ?) ORDER BY LocalTime", this.Connection);
             this._commandCollection[2].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[2].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[2].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime1", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
@@ -309,24 +238,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, false)]
         public virtual int FillByItemTime(DataSetBase.DDataDataTable dataTable, global::System.Nullable<int> ItemID, global::System.Nullable<System.DateTime> Time, global::System.Nullable<System.DateTime> Time1) {
             this.Adapter.SelectCommand = this.CommandCollection[0];
-            if ((ItemID.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(ItemID.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
-            }
-            if ((Time.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[1].Value = ((System.DateTime)(Time.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
-            }
-            if ((Time1.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[2].Value = ((System.DateTime)(Time1.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[2].Value = global::System.DBNull.Value;
-            }
+            this.Adapter.SelectCommand.Parameters[0].Value = ((object)(ItemID)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[1].Value = ((object)(Time)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[2].Value = ((object)(Time1)) ?? global::System.DBNull.Value;
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -339,12 +253,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, false)]
         public virtual int FillByItemID(DataSetBase.DDataDataTable dataTable, global::System.Nullable<int> ItemID) {
             this.Adapter.SelectCommand = this.CommandCollection[1];
-            if ((ItemID.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(ItemID.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
-            }
+            this.Adapter.SelectCommand.Parameters[0].Value = ((object)(ItemID)) ?? global::System.DBNull.Value;
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -357,24 +266,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, false)]
         public virtual int FillByItemLocalTime(DataSetBase.DDataDataTable dataTable, global::System.Nullable<int> ItemID, global::System.Nullable<System.DateTime> LocalTime, global::System.Nullable<System.DateTime> LocalTime1) {
             this.Adapter.SelectCommand = this.CommandCollection[2];
-            if ((ItemID.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(ItemID.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
-            }
-            if ((LocalTime.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[1].Value = ((System.DateTime)(LocalTime.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
-            }
-            if ((LocalTime1.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[2].Value = ((System.DateTime)(LocalTime1.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[2].Value = global::System.DBNull.Value;
-            }
+            this.Adapter.SelectCommand.Parameters[0].Value = ((object)(ItemID)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[1].Value = ((object)(LocalTime)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[2].Value = ((object)(LocalTime1)) ?? global::System.DBNull.Value;
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -426,7 +320,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         internal global::System.Data.OleDb.OleDbConnection Connection {
             get {
                 if ((this._connection == null)) {
-                    this.InitConnection();
+                    this._connection = new global::System.Data.OleDb.OleDbConnection(global::OPCClient.Properties.Settings.Default.WorkConnectionString);
                 }
                 return this._connection;
             }
@@ -455,10 +349,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitAdapter() {
             this._adapter = new global::System.Data.OleDb.OleDbDataAdapter();
-            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO TextData (ItemID, [Time], LocalTime, [Value], Quality, Flags) VALUES (?, ?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand("INSERT INTO TextData (ItemID, [Time], LocalTime, [Value], Quality, Flags) VALUES (?, ?, ?, ?, ?, ?)", this.Connection);
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
@@ -468,18 +359,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void InitConnection() {
-            this._connection = new global::System.Data.OleDb.OleDbConnection();
-            this._connection.ConnectionString = global::OPCClient.Properties.Settings.Default.WorkConnectionString;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitCommandCollection() {
             this._commandCollection = new global::System.Data.OleDb.OleDbCommand[1];
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM TextData WHERE (ItemID = ?) AND ([Time] BETWEEN ? AND ?) ORDER BY [Time]";
-            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand("SELECT DataID, ItemID, [Time], LocalTime, [Value], Quality, Flags FROM TextData WHERE (ItemID = ?) AND ([Time] BETWEEN ? AND ?) ORDER BY [Time]", this.Connection);
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ItemID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ItemID", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._commandCollection[0].Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time1", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
@@ -490,24 +372,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, false)]
         public virtual int FillByItemTime(DataSetBase.TextDataDataTable dataTable, global::System.Nullable<int> ItemID, global::System.Nullable<System.DateTime> Time, global::System.Nullable<System.DateTime> Time1) {
             this.Adapter.SelectCommand = this.CommandCollection[0];
-            if ((ItemID.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(ItemID.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
-            }
-            if ((Time.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[1].Value = ((System.DateTime)(Time.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
-            }
-            if ((Time1.HasValue == true)) {
-                this.Adapter.SelectCommand.Parameters[2].Value = ((System.DateTime)(Time1.Value));
-            }
-            else {
-                this.Adapter.SelectCommand.Parameters[2].Value = global::System.DBNull.Value;
-            }
+            this.Adapter.SelectCommand.Parameters[0].Value = ((object)(ItemID)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[1].Value = ((object)(Time)) ?? global::System.DBNull.Value;
+            this.Adapter.SelectCommand.Parameters[2].Value = ((object)(Time1)) ?? global::System.DBNull.Value;
             if ((this.ClearBeforeFill == true)) {
                 dataTable.Clear();
             }
@@ -559,7 +426,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         internal global::System.Data.OleDb.OleDbConnection Connection {
             get {
                 if ((this._connection == null)) {
-                    this.InitConnection();
+                    this._connection = new global::System.Data.OleDb.OleDbConnection(global::OPCClient.Properties.Settings.Default.WorkConnectionString);
                 }
                 return this._connection;
             }
@@ -588,10 +455,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitAdapter() {
             this._adapter = new global::System.Data.OleDb.OleDbDataAdapter();
-            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO TTree (ElemCode, ElemName, ElemType, ParentCode, NodesCount, ReqType, ArhType) VALUES (?, ?, ?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand("INSERT INTO TTree (ElemCode, ElemName, ElemType, ParentCode, NodesCount, ReqType, ArhType) VALUES (?, ?, ?, ?, ?, ?, ?)", this.Connection);
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ElemCode", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ElemCode", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ElemName", global::System.Data.OleDb.OleDbType.VarWChar, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ElemName", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ElemType", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ElemType", global::System.Data.DataRowVersion.Current, false, null));
@@ -602,18 +466,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void InitConnection() {
-            this._connection = new global::System.Data.OleDb.OleDbConnection();
-            this._connection.ConnectionString = global::OPCClient.Properties.Settings.Default.WorkConnectionString;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitCommandCollection() {
             this._commandCollection = new global::System.Data.OleDb.OleDbCommand[1];
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ElemCode, ElemName, ElemType, ParentCode, NodesCount, ReqType, ArhType FROM TTree ORDER BY ElemCode";
-            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand("SELECT ElemCode, ElemName, ElemType, ParentCode, NodesCount, ReqType, ArhType FROM TTree ORDER BY ElemCode", this.Connection);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -672,7 +527,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         internal global::System.Data.OleDb.OleDbConnection Connection {
             get {
                 if ((this._connection == null)) {
-                    this.InitConnection();
+                    this._connection = new global::System.Data.OleDb.OleDbConnection(global::OPCClient.Properties.Settings.Default.WorkConnectionString);
                 }
                 return this._connection;
             }
@@ -701,10 +556,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitAdapter() {
             this._adapter = new global::System.Data.OleDb.OleDbDataAdapter();
-            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO TTreeProp (ElemCode, ElemPropType, ElemPropValueS, ElemPropValueI, ElemPropValueF) VALUES (?, ?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand("INSERT INTO TTreeProp (ElemCode, ElemPropType, ElemPropValueS, ElemPropValueI, ElemPropValueF) VALUES (?, ?, ?, ?, ?)", this.Connection);
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ElemCode", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ElemCode", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ElemPropType", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ElemPropType", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ElemPropValueS", global::System.Data.OleDb.OleDbType.VarWChar, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ElemPropValueS", global::System.Data.DataRowVersion.Current, false, null));
@@ -713,18 +565,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void InitConnection() {
-            this._connection = new global::System.Data.OleDb.OleDbConnection();
-            this._connection.ConnectionString = global::OPCClient.Properties.Settings.Default.WorkConnectionString;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitCommandCollection() {
             this._commandCollection = new global::System.Data.OleDb.OleDbCommand[1];
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ElemCode, ElemPropType, ElemPropValueS, ElemPropValueI, ElemPropValueF FROM TTreeProp";
-            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand("SELECT ElemCode, ElemPropType, ElemPropValueS, ElemPropValueI, ElemPropValueF FROM TTreeProp", this.Connection);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -783,7 +626,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         internal global::System.Data.OleDb.OleDbConnection Connection {
             get {
                 if ((this._connection == null)) {
-                    this.InitConnection();
+                    this._connection = new global::System.Data.OleDb.OleDbConnection(global::OPCClient.Properties.Settings.Default.WorkConnectionString);
                 }
                 return this._connection;
             }
@@ -812,10 +655,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitAdapter() {
             this._adapter = new global::System.Data.OleDb.OleDbDataAdapter();
-            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO refLink (ObjectMainCode, ObjectSubCode, LinkType, LinkDate) VALUES (?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand("INSERT INTO refLink (ObjectMainCode, ObjectSubCode, LinkType, LinkDate) VALUES (?, ?, ?, ?)", this.Connection);
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ObjectMainCode", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ObjectMainCode", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ObjectSubCode", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ObjectSubCode", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LinkType", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LinkType", global::System.Data.DataRowVersion.Current, false, null));
@@ -823,18 +663,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void InitConnection() {
-            this._connection = new global::System.Data.OleDb.OleDbConnection();
-            this._connection.ConnectionString = global::OPCClient.Properties.Settings.Default.WorkConnectionString;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitCommandCollection() {
             this._commandCollection = new global::System.Data.OleDb.OleDbCommand[1];
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ObjectMainCode, ObjectSubCode, LinkType, LinkDate FROM refLink";
-            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand("SELECT ObjectMainCode, ObjectSubCode, LinkType, LinkDate FROM refLink", this.Connection);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -893,7 +724,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         internal global::System.Data.OleDb.OleDbConnection Connection {
             get {
                 if ((this._connection == null)) {
-                    this.InitConnection();
+                    this._connection = new global::System.Data.OleDb.OleDbConnection(global::OPCClient.Properties.Settings.Default.WorkConnectionString);
                 }
                 return this._connection;
             }
@@ -922,18 +753,12 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitAdapter() {
             this._adapter = new global::System.Data.OleDb.OleDbDataAdapter();
-            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.InsertCommand.Connection = this.Connection;
-            this._adapter.InsertCommand.CommandText = "INSERT INTO Items (ID, [Name], [Time], LocalTime) VALUES (?, ?, ?, ?)";
-            this._adapter.InsertCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.InsertCommand = new global::System.Data.OleDb.OleDbCommand("INSERT INTO Items (ID, [Name], [Time], LocalTime) VALUES (?, ?, ?, ?)", this.Connection);
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("ID", global::System.Data.OleDb.OleDbType.Integer, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "ID", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Name", global::System.Data.OleDb.OleDbType.VarWChar, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.InsertCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
-            this._adapter.UpdateCommand = new global::System.Data.OleDb.OleDbCommand();
-            this._adapter.UpdateCommand.Connection = this.Connection;
-            this._adapter.UpdateCommand.CommandText = "UPDATE Items SET [Name] = ?, [Time] = ?, LocalTime = ? WHERE (ID = ?)";
-            this._adapter.UpdateCommand.CommandType = global::System.Data.CommandType.Text;
+            this._adapter.UpdateCommand = new global::System.Data.OleDb.OleDbCommand("UPDATE Items SET [Name] = ?, [Time] = ?, LocalTime = ? WHERE (ID = ?)", this.Connection);
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Name", global::System.Data.OleDb.OleDbType.VarWChar, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Name", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("Time", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "Time", global::System.Data.DataRowVersion.Current, false, null));
             this._adapter.UpdateCommand.Parameters.Add(new global::System.Data.OleDb.OleDbParameter("LocalTime", global::System.Data.OleDb.OleDbType.Date, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), "LocalTime", global::System.Data.DataRowVersion.Current, false, null));
@@ -941,18 +766,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void InitConnection() {
-            this._connection = new global::System.Data.OleDb.OleDbConnection();
-            this._connection.ConnectionString = global::OPCClient.Properties.Settings.Default.WorkConnectionString;
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void InitCommandCollection() {
             this._commandCollection = new global::System.Data.OleDb.OleDbCommand[1];
-            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand();
-            this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT ID, [Name], [Time], LocalTime FROM Items";
-            this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
+            this._commandCollection[0] = new global::System.Data.OleDb.OleDbCommand("SELECT ID, [Name], [Time], LocalTime FROM Items", this.Connection);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
