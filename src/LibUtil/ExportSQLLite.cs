@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using OPCClient.DataSets;
+
+namespace OPCClient.LibUtil
+{
+    /// <summary>
+    /// Выгрузка данных проекта: в файл SQLite (отмеченные узлы дерева) и в лист Excel (таблица данных узла)
+    /// </summary>
+    public class ExportSQLLite
+    {
+        public AccessBase CBase;
+
+        /// <summary>
+        /// Writes the stored readings of every ticked tag under pNode (Data, DData, TextData) and the
+        /// tags themselves (Items) to an SQLite database file the user chooses.
+        /// </summary>
+        public void ExexExport(TreeNode pNode)
+        {
+            SaveFileDialog DialogFile = new SaveFileDialog();
+            DialogFile.Filter = "База SQLite (*.db)|*.db";
+            if (DialogFile.ShowDialog() != DialogResult.OK) return;
+            int Count = ExportToFile(pNode, DialogFile.FileName);
+            MessageBox.Show("Выгружено значений: " + Count.ToString(), "Экспорт");
+        }
+
+        public int ExportToFile(TreeNode pNode, string FileName)
+        {
+            if (File.Exists(FileName)) File.Delete(FileName);
+            DataSetBase CDS = new DataSetBase();
+            DataSets.DataSetBaseTableAdapters.DDataTableAdapter CDDataTA = new DataSets.DataSetBaseTableAdapters.DDataTableAdapter();
+            DataSets.DataSetBaseTableAdapters.TextDataTableAdapter CTextTA = new DataSets.DataSetBaseTableAdapters.TextDataTableAdapter();
+            int Count = 0;
+            using (SqliteConnection Conn = new SqliteConnection("Data Source=" + FileName))
+            {
+                Conn.Open();
+                Exec(Conn, "CREATE TABLE Items (ID INTEGER PRIMARY KEY, Name TEXT)", null);
+                foreach (string Table in new string[] { "Data", "DData", "TextData" })
+                {
+                    Exec(Conn, "CREATE TABLE " + Table + " (ItemID INTEGER, Time DATETIME, LocalTime DATETIME, Value, Quality INTEGER)", null);
+                }
+                using (SqliteTransaction Tr = Conn.BeginTransaction())
+                {
+                    Count = ExportNode(Conn, pNode, CDS, CDDataTA, CTextTA);
+                    Tr.Commit();
+                }
+            }
+            return Count;
+        }
+
+        private int ExportNode(SqliteConnection Conn, TreeNode pNode, DataSetBase CDS,
+            DataSets.DataSetBaseTableAdapters.DDataTableAdapter CDDataTA, DataSets.DataSetBaseTableAdapters.TextDataTableAdapter CTextTA)
+        {
+            int Count = 0;
+            TreeData pData = pNode.Tag as TreeData;
+            if (pNode.Checked && pData != null && pData.DBCode > 0)
+            {
+                int Code = pData.DBCode;
+                Exec(Conn, "INSERT INTO Items (ID, Name) VALUES (?, ?)", new object[] { Code, pData.ProjHead + "." + pData.FullName });
+                (CBase != null ? CBase.CDataTA : new DataSets.DataSetBaseTableAdapters.DataTableAdapter()).FillByItem(CDS.Data, Code);
+                CDDataTA.FillByItemID(CDS.DData, Code);
+                CTextTA.FillByItemTime(CDS.TextData, Code, DateTime.MinValue, DateTime.MaxValue);
+                foreach (DataTable Table in new DataTable[] { CDS.Data, CDS.DData, CDS.TextData })
+                {
+                    foreach (System.Data.DataRow Row in Table.Rows)
+                    {
+                        Exec(Conn, "INSERT INTO " + Table.TableName + " (ItemID, Time, LocalTime, Value, Quality) VALUES (?, ?, ?, ?, ?)",
+                            new object[] { Code, Row["Time"], Row["LocalTime"], Row["Value"], Row["Quality"] });
+                        Count++;
+                    }
+                }
+            }
+            foreach (TreeNode Child in pNode.Nodes)
+            {
+                Count += ExportNode(Conn, Child, CDS, CDDataTA, CTextTA);
+            }
+            return Count;
+        }
+
+        private static void Exec(SqliteConnection Conn, string Sql, object[] Values)
+        {
+            using (SqliteCommand Cmd = new SqliteCommand(Sql, Conn))
+            {
+                if (Values != null)
+                {
+                    foreach (object Value in Values)
+                    {
+                        Cmd.Parameters.Add(new SqliteParameter { Value = Value });
+                    }
+                }
+                Cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Writes the rows shown in pGrid to FileName as an Excel XML workbook (opens in Excel and
+        /// other spreadsheet programs), the node's name in the first row, the column headers in the second.
+        /// </summary>
+        public void ExportDGVToExcel(TreeNode pNode, DataGridView pGrid, string FileName)
+        {
+            StringBuilder Sb = new StringBuilder();
+            Sb.Append("<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<?mso-application progid=\"Excel.Sheet\"?>\r\n");
+            Sb.Append("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">\r\n");
+            Sb.Append("<Worksheet ss:Name=\"Data\"><Table>\r\n");
+            AddRow(Sb, new string[] { pNode != null ? pNode.Text : "" });
+            int ColCount = pGrid.Columns.Count;
+            string[] Cells = new string[ColCount];
+            for (int j = 0; j < ColCount; j++) Cells[j] = pGrid.Columns[j].HeaderText;
+            AddRow(Sb, Cells);
+            foreach (DataGridViewRow Row in pGrid.Rows)
+            {
+                if (Row.IsNewRow) continue;
+                Cells = new string[ColCount];
+                for (int j = 0; j < ColCount; j++) Cells[j] = Convert.ToString(Row.Cells[j].FormattedValue);
+                AddRow(Sb, Cells);
+            }
+            Sb.Append("</Table></Worksheet>\r\n</Workbook>\r\n");
+            File.WriteAllText(FileName, Sb.ToString(), Encoding.UTF8);
+        }
+
+        private static void AddRow(StringBuilder Sb, string[] Cells)
+        {
+            Sb.Append("<Row>");
+            foreach (string Cell in Cells)
+            {
+                Sb.Append("<Cell><Data ss:Type=\"String\">").Append(System.Security.SecurityElement.Escape(Cell ?? "")).Append("</Data></Cell>");
+            }
+            Sb.Append("</Row>\r\n");
+        }
+    }
+}
