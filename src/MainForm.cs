@@ -399,6 +399,12 @@ namespace OPCClient
         #region События формы
         private void MainForm_Shown(object sender, EventArgs e)
         {
+            // База списка последних проектов создается при первом запуске
+            string SListFile = new System.Data.OleDb.OleDbConnection((string)Properties.Settings.Default["ParamDBConnectionString1"]).DataSource;
+            if (!File.Exists(SListFile))
+            {
+                DBSchema.CreateDatabase(SListFile, "ProjectList");
+            }
             FormAction FAction = new FormAction();
             FAction.MSProjects = GetRecentProjects();
             FAction.BuildsList();
