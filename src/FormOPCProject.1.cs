@@ -505,6 +505,8 @@ namespace OPCClient
             else
             {
                 pNode.ImageIndex = 61; pNode.SelectedImageIndex = 61;
+                // Тег берет тип архива своей ветви: по нему выбирается начальный интервал чтения
+                CData.TypeArh = pPData.TypeArh;
             }
             IList CList = (CData.TechType == 1) ? (IList)pNode.Nodes : CData.TechNodes;
             foreach (TreeNode CNode in CList)
