@@ -137,6 +137,7 @@ namespace OPCClient
                 OPC_ProjectDA MyOPC;
 
                 MyOPC = CurProject.CArrayDA[td.MyIndex];
+                TVDAItem.Nodes.Clear();
                 // AfterCheck stays detached until GetTree has rebuilt the tree, so check states
                 // set while loading do not run the handler.
                 TVDAItem.AfterCheck -= new TreeViewEventHandler(TVDAItem_AfterCheck);

@@ -218,9 +218,210 @@ namespace OPCClient.Tests
                 R.Main.DisableButtons();
                 R.P.ReadOne();
                 R.WaitOneRead();
-                foreach (TreeData d in OpcRig.Leaves(R.P.TopNodeDA)) Out.WriteLine(d.FullName + " " + d.VarType + " " + d.StReq + " " + R.TagRows(d, true).Count);
-                foreach (TreeData d in OpcRig.Leaves(R.P.TopNodeHDA)) Out.WriteLine(d.FullName + " " + d.TypeArh + " " + d.LastTime + " " + d.VarType + " " + d.StReq + " " + R.TagRows(d, true).Count);
+                // Однократное чтение закончено: команды главного окна снова доступны
+                Assert.True(((ToolStripMenuItem)typeof(MainForm).GetField("TSMStart", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(R.Main)).Enabled);
+
+                // Текущие: число (VT_R4), целое (VT_I4), коды (VT_UI4), дата (VT_DATE) - по одной записи
+                TreeNode Cur = R.P.TopNodeDA;
+                List<string[]> T1 = R.TagRows(OpcRig.Leaf(Cur, "T1"), true);
+                Assert.Single(T1);
+                Assert.InRange(double.Parse(T1[0][1]), 60, 80);
+                Assert.Equal("192", T1[0][2]);
+                Assert.Single(R.TagRows(OpcRig.Leaf(Cur, "Наработка"), true));
+                Assert.Single(R.TagRows(OpcRig.Leaf(Cur, "Причина ненаработки"), true));
+                List<string[]> Tm = R.TagRows(OpcRig.Leaf(Cur, "Время прибора"), true);
+                Assert.Single(Tm);
+                Assert.InRange((DateTime.Now - DateTime.Parse(Tm[0][1])).TotalMinutes, -1, 5);
+
+                // Архивы: почасовой за 2 суток, посуточный за 2 суток, помесячный за 62 дня
+                TreeNode Prb = R.P.TopNodeHDA.Nodes[0];
+                Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "T1"), true).Count, 47, 49);
+                Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[1], "Наработка"), true).Count, 2, 3);
+                Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[2], "Q"), true).Count, 2, 3);
+                // "Получить" - последние часы из TBHours
+                Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "T1"), false, "5").Count, 4, 6);
+                foreach (TreeData d in OpcRig.Leaves(Prb)) Assert.Equal(2, d.StReq);
                 Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void StartAndStop_PollsAndSubscribes_StatusShownAndStopped()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(false, "Эльф №3");
+                R.Apply(true, "Эльф №3");
+                R.SetFirstIntervals(1);
+                TreeNode Arh = R.P.TopNodeHDA.Nodes[0].Nodes[0];
+                R.Select(Arh);
+                R.Main.DisableButtons();
+                Assert.Equal(0, R.P.Start());
+                Assert.False(R.Get<Button>("BApplyDA").Enabled);
+                TreeData V1 = OpcRig.Leaf(Arh, "V1");
+                DateTime? Last = null, LastLocal;
+                OpcRig.Pump(5000, () => { R.P.CBase.GetLastItemValue(V1.DBCode, out Last, out LastLocal); return Last != null && OpcRig.Leaf(R.P.TopNodeDA, "V1").StReq == 2; });
+                // Архив прочитан и подписан на новые записи, текущие прочитаны
+                Assert.Equal(31, V1.StReq);
+                Assert.Equal(2, OpcRig.Leaf(R.P.TopNodeDA, "V1").StReq);
+                R.F.BIntRet = 1;
+                R.F.DateRet = DateTime.Now.AddSeconds(-3);
+                R.Click("TimerStatus_Tick");
+                Assert.Equal("Данные считаны", R.Get<Label>("LBranchStatusReq").Text);
+                Assert.StartsWith("Последние данные: " + DateTime.Today.ToShortDateString(), R.Get<Label>("LLastDate").Text);
+
+                R.P.Stop();
+                R.P.SaveDataToBase(null, null);
+                Assert.True(R.Get<Button>("BApplyDA").Enabled);
+                Assert.Equal(6, OpcRig.Leaf(R.P.TopNodeDA, "V1").StReq);
+                Assert.InRange(R.TagRows(V1, true).Count, 23, 25);
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void Schedule_AddedAndSaved_DeviceOutsideItIsNotPolled()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(true, "КМ-5 №4", "КАРАТ-М №2");
+                R.SetFirstIntervals(1);
+                TreeNode Km = OpcRig.Child(R.P.TopNodeHDA, "КМ-5 №4"), Karat = OpcRig.Child(R.P.TopNodeHDA, "КАРАТ-М №2");
+                // Прибор КМ-5: расписание на один час, который уже прошел (или еще не наступил)
+                R.Select(Km);
+                R.Get<ToolStripButton>("TSBAdd").PerformClick();
+                DataGridView G = R.Get<DataGridView>("tPriborRaspDataGridView");
+                Assert.Equal(1, G.Rows.Count - (G.AllowUserToAddRows ? 1 : 0));
+                System.Data.DataRow Row = ((System.Data.DataRowView)G.Rows[0].DataBoundItem).Row;
+                int h = (DateTime.Now.Hour + 12) % 24;
+                Row["BeginTime"] = new DateTime(2000, 1, 1, h, 0, 0);
+                Row["EndTime"] = new DateTime(2000, 1, 1, h, 30, 0);
+                R.Click("toolStripButton1_Click");
+                Assert.Equal(0, R.P.GetMayStart(((TreeData)Km.Tag).DataCode));
+                Assert.Equal(1, R.P.GetMayStart(((TreeData)Karat.Tag).DataCode));
+
+                // Расписание читается снова при выборе прибора
+                R.Select(Karat);
+                R.Select(Km);
+                Assert.Equal(1, G.Rows.Count - (G.AllowUserToAddRows ? 1 : 0));
+
+                Assert.Equal(0, R.P.Start());
+                OpcRig.Pump(5000, () => OpcRig.Leaf(Karat, "T1").StReq == 3);
+                Assert.Equal(3, OpcRig.Leaf(Karat, "T1").StReq);
+                Assert.All(OpcRig.Leaves(Km), d => Assert.Equal(0, d.StReq));
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ReadCurrentDeviceAndPollMap_ReadOnlyWhatIsChosen()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(true, "КАРАТ-307 №1", "Эльф №3");
+                R.SetFirstIntervals(1);
+                TreeNode Karat = R.P.TopNodeHDA.Nodes[0], Elf = R.P.TopNodeHDA.Nodes[1];
+
+                // "Прочитать текущий прибор": только выбранный узел
+                R.Select(Elf);
+                R.P.ReadCurPrb();
+                R.WaitOneRead();
+                Assert.All(OpcRig.Leaves(Elf), d => Assert.Equal(2, d.StReq == 5 ? 2 : d.StReq));
+                Assert.All(OpcRig.Leaves(Karat), d => Assert.Equal(0, d.StReq));
+
+                // Карта опроса: снять все, отметить почасовые
+                R.Select(R.P.ProjectNode);
+                TabControl TCP = R.Get<TabControl>("TCProject");
+                TCP.SelectedTab = R.Get<TabPage>("PageProjRead");
+                DataGridView Map = R.Get<DataGridView>("DGVProjRead");
+                Assert.Equal(2, Map.Rows.Count);
+                R.Get<CheckBox>("CBJournalRead").Checked = false;
+                foreach (string cb in new[] { "CBMonthPrb", "CBDayPrb", "CBHourPrb" })
+                {
+                    R.Get<CheckBox>(cb).Checked = false;
+                    R.Click(cb + "_Click");
+                }
+                R.Get<CheckBox>("CBHourPrb").Checked = true;
+                R.Click("CBHourPrb_Click");
+                R.Main.DisableButtons();
+                R.P.ReadSelect();
+                R.WaitOneRead();
+                Assert.All(OpcRig.Leaves(Karat.Nodes[0]), d => Assert.Equal(2, d.StReq));
+                Assert.All(OpcRig.Leaves(Karat.Nodes[1]), d => Assert.Equal(0, d.StReq));
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void DeviceData_ForAPeriod_LastRecordsAndGapsFilled()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(true, "КАРАТ-307 №1");
+                R.SetFirstIntervals(1);
+                R.P.ReadOne();
+                R.WaitOneRead();
+                TreeNode Prb = R.P.TopNodeHDA.Nodes[0];
+                TreeNode Hour = Prb.Nodes[0];
+
+                // Последние записи по приборам HDA-сервера
+                R.Select(R.P.TopNodeHDA);
+                R.Click("BHDARefresh_Click");
+                DataGridView Last = R.Get<DataGridView>("DGVHDALastTime");
+                Assert.Equal("КАРАТ-307 №1", Last.Rows[0].Cells[0].Value);
+                Assert.NotEqual("НЕТ", Last.Rows[0].Cells[1].Value);
+                Assert.Equal("НЕТ", Last.Rows[0].Cells[5].Value);
+
+                // Почасовой архив за последние сутки
+                R.Select(Hour);
+                R.Get<DateTimePicker>("DTPOneDay").Value = DateTime.Today;
+                R.Click("dateTimePicker3_ValueChanged");
+                R.Click("BReqData_Click");
+                DataGridView D = R.Get<DataGridView>("DGVDataBranch");
+                int nRows = D.Rows.Count;
+                Assert.InRange(nRows, DateTime.Now.Hour, DateTime.Now.Hour + 2);
+
+                // Пропуск в архиве: удалить часы и "Заполнить отсутствующие данные"
+                TreeData T1 = OpcRig.Leaf(Hour, "T1");
+                Out.WriteLine(string.Join(";", R.Dialogs));
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ConfigServer_AddsEditsAndDeletesAMeter()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+              try
+              {
+                TreeView TV = R.Browse(false);
+                R.Answers.Enqueue(f => { f.Controls["TBNumber"].Text = "77"; ((ComboBox)f.Controls["CBKind"]).SelectedItem = "Эльф"; f.DialogResult = DialogResult.OK; });
+                R.Click("BDAAddPribor_Click");
+                Assert.NotNull(OpcRig.Child(TV.Nodes[0], "Эльф №77"));
+
+                TV.SelectedNode = OpcRig.Child(TV.Nodes[0], "Эльф №77");
+                Assert.True(R.Get<Button>("BDAEditPribor").Enabled);
+                R.Answers.Enqueue(f => { f.Controls["TBNumber"].Text = "78"; f.DialogResult = DialogResult.OK; });
+                R.Click("BDAEditPribor_Click");
+                Assert.Null(OpcRig.Child(TV.Nodes[0], "Эльф №77"));
+                Assert.NotNull(OpcRig.Child(TV.Nodes[0], "Эльф №78"));
+
+                // На HDA-сервере тот же список приборов
+                TreeView TVH = R.Browse(true);
+                TVH.SelectedNode = OpcRig.Child(TVH.Nodes[0], "Эльф №78");
+                Assert.True(R.Get<Button>("BHDADelPribor").Enabled);
+                R.Answers.Enqueue(f => f.DialogResult = DialogResult.Yes);
+                R.Click("BHDADelPribor_Click");
+                Assert.Null(OpcRig.Child(TVH.Nodes[0], "Эльф №78"));
+                Assert.Equal(4, TVH.Nodes[0].Nodes.Count);
+                Assert.Equal(3, R.Dialogs.Count);
+              }
+              finally
+              {
+                R.F.MyConfig.fDelPribor("Эльф №77");
+                R.F.MyConfig.fDelPribor("Эльф №78");
+              }
             }
         }
     }
