@@ -719,7 +719,6 @@ namespace OPCClient
             TCCom.Size = new System.Drawing.Size(835, 669);
             TCCom.TabIndex = 6;
             TCCom.TabStop = false;
-            TCCom.Click += new System.EventHandler(BSetVedom_Click);
             // 
             // PageBase
             // 
@@ -2929,7 +2928,6 @@ namespace OPCClient
             TSBDelRasp.Size = new System.Drawing.Size(23, 22);
             TSBDelRasp.Text = "toolStripButton2";
             TSBDelRasp.ToolTipText = "Удалить расписание";
-            TSBDelRasp.Click += new System.EventHandler(toolStripButton7_Click);
             // 
             // toolStripSeparator1
             // 

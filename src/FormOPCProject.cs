@@ -738,6 +738,8 @@ namespace OPCClient
             this.tPriborRaspDataGridView.EndEdit();
             this.tPriborRaspBindingSource8.EndEdit();
             this.tPriborRaspTableAdapter1.Update(this.dataSetPribor.TPriborRasp);
+            // Под Mono таблица после записи новой строки показывает ее дважды: строки берутся заново
+            this.tPriborRaspBindingSource8.ResetBindings(false);
         }
 
         private void plotSurface2D1_Paint(object sender, PaintEventArgs e)

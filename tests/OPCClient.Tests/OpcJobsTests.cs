@@ -149,6 +149,7 @@ namespace OPCClient.Tests
         {
             Pump(15000, () => P.Mode == 1);
             Assert.Equal(1, P.Mode);
+            Pump(200); // конец чтения главное окно узнает через BeginInvoke
             P.SaveDataToBase(null, null);
         }
 
@@ -289,8 +290,8 @@ namespace OPCClient.Tests
                 TreeNode Km = OpcRig.Child(R.P.TopNodeHDA, "КМ-5 №4"), Karat = OpcRig.Child(R.P.TopNodeHDA, "КАРАТ-М №2");
                 // Прибор КМ-5: расписание на один час, который уже прошел (или еще не наступил)
                 R.Select(Km);
-                R.Get<ToolStripButton>("TSBAdd").PerformClick();
                 DataGridView G = R.Get<DataGridView>("tPriborRaspDataGridView");
+                R.Get<ToolStripButton>("TSBAdd").PerformClick();
                 Assert.Equal(1, G.Rows.Count - (G.AllowUserToAddRows ? 1 : 0));
                 System.Data.DataRow Row = ((System.Data.DataRowView)G.Rows[0].DataBoundItem).Row;
                 int h = (DateTime.Now.Hour + 12) % 24;
@@ -299,6 +300,16 @@ namespace OPCClient.Tests
                 R.Click("toolStripButton1_Click");
                 Assert.Equal(0, R.P.GetMayStart(((TreeData)Km.Tag).DataCode));
                 Assert.Equal(1, R.P.GetMayStart(((TreeData)Karat.Tag).DataCode));
+
+                // Второе расписание добавлено и удалено, сохранено одно
+                R.Get<ToolStripButton>("TSBAdd").PerformClick();
+                Assert.Equal(2, G.Rows.Count);
+                R.Click("toolStripButton1_Click");
+                G.CurrentCell = G.Rows[1].Cells[1];
+                R.Get<ToolStripButton>("TSBDelRasp").PerformClick();
+                Assert.Equal(1, G.Rows.Count);
+                R.Click("toolStripButton1_Click");
+                Assert.Equal("КМ-5 №4", Km.Text);
 
                 // Расписание читается снова при выборе прибора
                 R.Select(Karat);
@@ -381,9 +392,37 @@ namespace OPCClient.Tests
                 int nRows = D.Rows.Count;
                 Assert.InRange(nRows, DateTime.Now.Hour, DateTime.Now.Hour + 2);
 
-                // Пропуск в архиве: удалить часы и "Заполнить отсутствующие данные"
+                // Щелчок по закладкам окна проекта ничего не открывает
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(R.Get<TabControl>("TCCom"), new object[] { EventArgs.Empty });
+                OpcRig.Pump(300);
+                Assert.Empty(R.Dialogs);
+
+                // Пропуск в архиве: из базы убраны три часа, "Заполнить отсутствующие данные" их дочитывает
                 TreeData T1 = OpcRig.Leaf(Hour, "T1");
-                Out.WriteLine(string.Join(";", R.Dialogs));
+                DataSetBase Ds = new DataSetBase();
+                DataSets.DataSetBaseTableAdapters.DataTableAdapter Ta = new DataSets.DataSetBaseTableAdapters.DataTableAdapter();
+                Ta.FillByItem(Ds.Data, T1.DBCode);
+                int nAll = Ds.Data.Rows.Count;
+                DataSetBase Gap = new DataSetBase();
+                for (int i = 0; i < nAll; i++) if (i < 5 || i > 7) Gap.Data.ImportRow(Ds.Data.Rows[i]);
+                foreach (System.Data.DataRow r in Gap.Data.Rows) r.SetAdded();
+                R.P.RemoveDataFromBase(T1.pNode);
+                Ta.Update(Gap.Data);
+                Ta.FillByItem(Ds.Data, T1.DBCode);
+                Assert.Equal(nAll - 3, Ds.Data.Rows.Count);
+                R.Select(Hour);
+                R.Get<DateTimePicker>("DTPReqDateBeg").Value = DateTime.Today.AddDays(-1);
+                R.Get<DateTimePicker>("DTPReqDateEnd").Value = DateTime.Today;
+                R.Click("DTPReqDateBeg_ValueChanged");
+                R.Click("BReqData_Click");
+                R.Click("BReadBlank_Click");
+                OPC_ProjectHDA Hda = R.P.CArrayHDA.Values[0];
+                OpcRig.Pump(300);
+                OpcRig.Pump(5000, () => Hda.QList.Count == 0);
+                R.P.SaveDataToBase(null, null);
+                Out.WriteLine(string.Join("; ", R.Dialogs));
+                Ta.FillByItem(Ds.Data, T1.DBCode);
+                Assert.Equal(nAll, Ds.Data.Rows.Count);
                 Assert.Empty(R.Dialogs);
             }
         }
