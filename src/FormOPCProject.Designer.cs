@@ -2906,7 +2906,7 @@ namespace OPCClient
             BNPriborRasp.Size = new System.Drawing.Size(679, 25);
             BNPriborRasp.TabIndex = 14;
             BNPriborRasp.Text = "bindingNavigator1";
-            BNPriborRasp.Visible = false;
+            BNPriborRasp.Visible = true;
             // 
             // TSBAdd
             // 
@@ -2989,7 +2989,7 @@ namespace OPCClient
             refPropertyTypeBindingNavigator.Size = new System.Drawing.Size(681, 28);
             refPropertyTypeBindingNavigator.TabIndex = 13;
             refPropertyTypeBindingNavigator.Text = "bindingNavigator1";
-            refPropertyTypeBindingNavigator.Visible = false;
+            refPropertyTypeBindingNavigator.Visible = true;
             // 
             // refPropertyTypeBindingSource
             // 
