@@ -20,7 +20,7 @@ namespace OPCClient
        
 
      
-        public int NumPort = 10001;
+        public int NumPort = Properties.Settings.Default.TCPPort;
         
 
         public ClProject CurProject;
@@ -41,7 +41,7 @@ namespace OPCClient
                     Flag = 0;
                     NumPort++;
                 }            
-            } while (Flag==0 || NumPort>10099);          
+            } while (Flag==0);          
 
             lst.BeginAcceptTcpClient(new AsyncCallback(ClientReceivedCallback), null);
         }
@@ -140,11 +140,16 @@ namespace OPCClient
 
         private void SendInt(NetworkStream CStream, int nPar)
         {
-            byte[] MBuf = new byte[4];
-            MBuf[3] = System.Convert.ToByte(nPar % 255);
-            MBuf[2] = System.Convert.ToByte(nPar / 255);
-            MBuf[1] = System.Convert.ToByte(nPar / 65535);
-            MBuf[0] = System.Convert.ToByte(nPar / 16777215);
+            // Цифры по основанию 255, старшая первой. Отрицательное число (-1 - нет файла) - все
+            // байты 255: такой цифры нет, и ReadInt дает из них отрицательное число.
+            byte[] MBuf = new byte[] { 255, 255, 255, 255 };
+            if (nPar >= 0)
+            {
+                MBuf[3] = System.Convert.ToByte(nPar % 255);
+                MBuf[2] = System.Convert.ToByte(nPar / 255 % 255);
+                MBuf[1] = System.Convert.ToByte(nPar / 65025 % 255);
+                MBuf[0] = System.Convert.ToByte(nPar / 16581375);
+            }
             CStream.Write(MBuf, 0, 4);
         }
 

@@ -5705,10 +5705,41 @@ namespace OPCClient.LibUtil
         }
 
         /// <summary>
-        /// Опрашивает текущие данные DA-серверов, к которым подключен проект
+        /// Опрашивает текущие данные узла с кодом базы DBPriborCode так же, как чтение выбранного
+        /// прибора (ReadCurPrb); команда 3 сервера UTNetServer, приходит из его потока
         /// </summary>
         public void HandReadDA(int DBPriborCode)
         {
+            if (CPForm.InvokeRequired)
+            {
+                CPForm.Invoke(new Action<int>(HandReadDA), DBPriborCode);
+                return;
+            }
+            TreeNode PrbNode = FindDBCode(TopNodeDA, DBPriborCode);
+            if (PrbNode == null)
+            {
+                return;
+            }
+            TreeNode SelNode = CPForm.MyNode;
+            CPForm.MyNode = PrbNode;
+            ReadCurPrb();
+            CPForm.MyNode = SelNode;
+        }
+
+        // Узел с кодом базы pDBCode в поддереве pNode, со скрытыми узлами (как ReadOPCDAData)
+        private TreeNode FindDBCode(TreeNode pNode, int pDBCode)
+        {
+            TreeData MyData = (TreeData)pNode.Tag;
+            if (MyData.DBCode == pDBCode)
+            {
+                return (pNode);
+            }
+            foreach (TreeNode CNode in (MyData.TechType == 1 ? (IList)pNode.Nodes : MyData.TechNodes))
+            {
+                TreeNode ResNode = FindDBCode(CNode, pDBCode);
+                if (ResNode != null) return (ResNode);
+            }
+            return null;
         }
         public void SetHead(TreeNode pNode)
         {

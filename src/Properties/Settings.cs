@@ -6,7 +6,8 @@
 // pointed at the project file through the indexer when a project is created or opened
 // (ClProject); they are application-scoped, so Save() never writes them. The recent-projects
 // list (ParamDBConnectionString1) and the report database (DBReportConnectionString) default to
-// files beside the program (|DataDirectory|). The program parameters (FormParam: TCP port,
+// files beside the program (|DataDirectory|). UpdateSite is the folder of the update site
+// (ClassUpdate: UpdateIInfo.xml and the distributions). The program parameters (FormParam: TCP port,
 // interface redraw, last-record handling, work log) are user-scoped and saved by Save().
 //------------------------------------------------------------------------------
 
@@ -76,6 +77,15 @@ namespace OPCClient.Properties {
         public string ParamDBConnectionString1 {
             get {
                 return ((string)(this["ParamDBConnectionString1"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://update.example/Product/")]
+        public string UpdateSite {
+            get {
+                return ((string)(this["UpdateSite"]));
             }
         }
         

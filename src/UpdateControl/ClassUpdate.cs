@@ -131,7 +131,7 @@ namespace OPCClient.UpdateControl
                         
             try
             {
-                byte[] BMsg = AppWebClient.DownloadData("http://update.example/Product/UpdateIInfo.xml");
+                byte[] BMsg = AppWebClient.DownloadData(Properties.Settings.Default.UpdateSite + "UpdateIInfo.xml");
 
                 if (BMsg.Length > 0)
                 {   
@@ -202,7 +202,7 @@ namespace OPCClient.UpdateControl
                 
                 
                 
-                string source = "http://update.example/Product/" + pDistrib;
+                string source = Properties.Settings.Default.UpdateSite + pDistrib;
 
                 sLocalPath = appPath + '\\' + pDistrib; 
                 
