@@ -1,0 +1,446 @@
+using System;
+using System.Collections;
+using System.Configuration;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using OPCClient.Actions;
+using OPCClient.DataSets;
+using OPCClient.UpdateControl;
+using Xunit;
+
+namespace OPCClient.Tests
+{
+    // The Сервис jobs of the main window: update check, TCP server, parameters, error report, and
+    // the counter-inputs dialog. They share the settings and the recent-projects list.
+    [Collection("ParamDB")]
+    public class ServicesTests
+    {
+        public ServicesTests()
+        {
+            string sParamDB = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParamDB.mdb");
+            if (!File.Exists(sParamDB))
+            {
+                DBSchema.CreateDatabase(sParamDB, "ProjectList");
+            }
+        }
+
+        private static ApplicationSettingsBase Settings
+        {
+            get
+            {
+                return (ApplicationSettingsBase)typeof(MainForm).Assembly.GetType("OPCClient.Properties.Settings")
+                    .GetProperty("Default").GetValue(null, null);
+            }
+        }
+
+        private static MainForm NewProject(string pName)
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "ServicesTests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            MainForm Main = new MainForm();
+            Assert.Equal(0, Main.CreateProject(1, pName, Path.Combine(sDir, pName + ".mdb")));
+            return Main;
+        }
+
+        private static void ClickMenu(MainForm pMain, string pName)
+        {
+            ((ToolStripItem)typeof(MainForm).GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pMain)).PerformClick();
+        }
+
+        private static void Click(Form pForm, string pButton)
+        {
+            ((Button)pForm.Controls.Find(pButton, true)[0]).PerformClick();
+        }
+
+        // Runs pJob while a timer hands every open form, modal ones included, to pAct (once each)
+        private static void WithDialogs(Action<Form> pAct, Action pJob)
+        {
+            ArrayList MSeen = new ArrayList();
+            System.Windows.Forms.Timer T = new System.Windows.Forms.Timer();
+            T.Interval = 100;
+            T.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.Visible && !MSeen.Contains(f))
+                    {
+                        MSeen.Add(f);
+                        f.BeginInvoke(new MethodInvoker(delegate { pAct(f); }));
+                    }
+                }
+            };
+            T.Start();
+            try
+            {
+                pJob();
+            }
+            finally
+            {
+                T.Stop();
+                T.Dispose();
+            }
+        }
+
+        // A message box: its caption and texts (the message is kept in a field of the box)
+        private static string Said(Form pForm)
+        {
+            return pForm.Text + "|" + string.Join("|", pForm.GetType()
+                .GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(pForm)));
+        }
+
+        private static bool PumpUntil(Func<bool> pDone, int pMs)
+        {
+            Stopwatch W = Stopwatch.StartNew();
+            while (!pDone() && W.ElapsedMilliseconds < pMs)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return pDone();
+        }
+
+        private static int FreePort()
+        {
+            TcpListener L = new TcpListener(IPAddress.Loopback, 0);
+            L.Start();
+            int nPort = ((IPEndPoint)L.LocalEndpoint).Port;
+            L.Stop();
+            return nPort;
+        }
+
+        #region Update check
+        // The update site stand-in (stubs/UpdateSite/Product) served on 127.0.0.1; the setting
+        // UpdateSite points at it
+        private static HttpListener ServeUpdateSite()
+        {
+            string sDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(sDir, "stubs/UpdateSite/Product")))
+            {
+                sDir = Path.GetDirectoryName(sDir.TrimEnd('/'));
+            }
+            string sSite = Path.Combine(sDir, "stubs/UpdateSite/Product");
+            int nPort = FreePort();
+            HttpListener Site = new HttpListener();
+            Site.Prefixes.Add("http://127.0.0.1:" + nPort + "/Product/");
+            Site.Start();
+            new Thread(delegate ()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext C = Site.GetContext();
+                        string sFile = Path.Combine(sSite, Path.GetFileName(C.Request.Url.AbsolutePath));
+                        if (File.Exists(sFile))
+                        {
+                            byte[] MBytes = File.ReadAllBytes(sFile);
+                            C.Response.ContentLength64 = MBytes.Length;
+                            C.Response.OutputStream.Write(MBytes, 0, MBytes.Length);
+                        }
+                        else
+                        {
+                            C.Response.StatusCode = 404;
+                        }
+                        C.Response.Close();
+                    }
+                }
+                catch
+                {
+                }
+            }) { IsBackground = true }.Start();
+            Settings["UpdateSite"] = "http://127.0.0.1:" + nPort + "/Product/";
+            return Site;
+        }
+
+        [Fact]
+        public void UpdateCheck_NewerProgram_IsDownloadedIntoUpdateAndStarted_AndTheProgramCloses()
+        {
+            string sLog = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Update", "Setup.log");
+            File.Delete(sLog);
+            HttpListener Site = ServeUpdateSite();
+            try
+            {
+                MainForm Main = NewProject("Обновление");
+                bool bAsked = false;
+                WithDialogs(f =>
+                {
+                    if (f is FormUpdate)
+                    {
+                        bAsked = true;
+                        Click(f, "SBOk");
+                    }
+                }, () =>
+                {
+                    ClickMenu(Main, "TSMUpdate");
+                    PumpUntil(() => Main.IsDisposed && File.Exists(sLog), 20000);
+                });
+
+                Assert.True(bAsked);
+                Assert.Contains("OPCClientSetup.exe started", File.ReadAllText(sLog));
+                Assert.True(Main.IsDisposed);
+            }
+            finally
+            {
+                Site.Stop();
+                File.Delete(sLog);
+                File.Delete(Path.Combine(Path.GetDirectoryName(sLog), "OPCClientSetup.exe"));
+            }
+        }
+
+        [Fact]
+        public void UpdateCheck_SameOpcServerVersion_SaysThereIsNoNewerVersion()
+        {
+            HttpListener Site = ServeUpdateSite();
+            try
+            {
+                using (MainForm Main = NewProject("ОбновлениеOPC"))
+                {
+                    string sSaid = null;
+                    bool bAsked = false;
+                    WithDialogs(f =>
+                    {
+                        if (f is FormUpdate)
+                        {
+                            bAsked = true;
+                            f.Close();
+                        }
+                        else if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            sSaid = Said(f);
+                            f.Close();
+                        }
+                    }, () => ClickMenu(Main, "TSMUpdateOPC"));
+
+                    Assert.False(bAsked);
+                    Assert.Contains("Более новой версии на сайте не обнаружено", sSaid);
+                    Main.CloseProject();
+                }
+            }
+            finally
+            {
+                Site.Stop();
+            }
+        }
+        #endregion
+
+        #region TCP server
+        // The server's framing: an integer is four base-255 digits, the highest first
+        private static void SendInt(NetworkStream pStream, int nPar)
+        {
+            pStream.Write(new byte[] { (byte)(nPar / 16581375), (byte)(nPar / 65025 % 255), (byte)(nPar / 255 % 255), (byte)(nPar % 255) }, 0, 4);
+        }
+
+        private static byte[] ReadBytes(NetworkStream pStream, int pCount)
+        {
+            byte[] MBuf = new byte[pCount];
+            int n = 0;
+            while (n < pCount)
+            {
+                int r = pStream.Read(MBuf, n, pCount - n);
+                if (r == 0) break;
+                n += r;
+            }
+            return MBuf;
+        }
+
+        private static int ReadInt(NetworkStream pStream)
+        {
+            byte[] MBuf = ReadBytes(pStream, 4);
+            return ((MBuf[0] * 255 + MBuf[1]) * 255 + MBuf[2]) * 255 + MBuf[3];
+        }
+
+        private static NetworkStream Connect(int pPort, int pCommand)
+        {
+            TcpClient C = new TcpClient();
+            C.ReceiveTimeout = 5000;
+            C.Connect(IPAddress.Loopback, pPort);
+            NetworkStream S = C.GetStream();
+            SendInt(S, pCommand);
+            return S;
+        }
+
+        private static void SendText(NetworkStream pStream, string pText, Encoding pEnc)
+        {
+            byte[] MBytes = pEnc.GetBytes(pText);
+            SendInt(pStream, MBytes.Length);
+            pStream.Write(MBytes, 0, MBytes.Length);
+        }
+
+        [Fact]
+        public void NetServer_OnTheParametersPort_AnswersPingAndLogin_AndSendsTheNamedFile()
+        {
+            int nPort = FreePort();
+            Settings["TCPPort"] = nPort;
+            string sFile = Path.GetTempFileName();
+            byte[] MDoc = new byte[70000];
+            new Random(5).NextBytes(MDoc);
+            File.WriteAllBytes(sFile, MDoc);
+            try
+            {
+                using (MainForm Main = NewProject("Сервер"))
+                {
+                    using (NetworkStream S = Connect(nPort, 1))
+                    {
+                        Assert.Equal(2, ReadInt(S));
+                    }
+                    using (NetworkStream S = Connect(nPort, 2))
+                    {
+                        SendText(S, "Оператор", Encoding.Unicode);
+                        SendText(S, "пароль", Encoding.Unicode);
+                        Assert.Equal(1, ReadInt(S));
+                    }
+                    using (NetworkStream S = Connect(nPort, 10))
+                    {
+                        SendText(S, sFile, Encoding.Unicode);
+                        Assert.Equal(MDoc.Length, ReadInt(S));
+                        Assert.Equal(MDoc, ReadBytes(S, MDoc.Length));
+                    }
+                    // No such file: -1, sent as four bytes 255
+                    using (NetworkStream S = Connect(nPort, 10))
+                    {
+                        SendText(S, sFile + ".нет", Encoding.Unicode);
+                        Assert.Equal(new byte[] { 255, 255, 255, 255 }, ReadBytes(S, 4));
+                    }
+                    Main.CloseProject();
+                }
+            }
+            finally
+            {
+                Settings["TCPPort"] = 10001;
+                File.Delete(sFile);
+            }
+        }
+        #endregion
+
+        #region Parameters
+        [Fact]
+        public void Parameters_ShownFromSettings_StoredOnOK()
+        {
+            int nPort = FreePort();
+            try
+            {
+                using (MainForm Main = new MainForm())
+                {
+                    WithDialogs(f =>
+                    {
+                        if (f is FormParam)
+                        {
+                            f.Controls.Find("TBTCPPort", true)[0].Text = nPort.ToString();
+                            ((RadioButton)f.Controls.Find("RBNoDel", true)[0]).Checked = true;
+                            Click(f, "BApply");
+                        }
+                    }, () => ClickMenu(Main, "TSMParam"));
+                    Assert.Equal(nPort, Settings["TCPPort"]);
+                    Assert.Equal(2, Settings["LastRecRemove"]);
+
+                    string sShown = null;
+                    bool bNoDel = false;
+                    WithDialogs(f =>
+                    {
+                        if (f is FormParam)
+                        {
+                            sShown = f.Controls.Find("TBTCPPort", true)[0].Text;
+                            bNoDel = ((RadioButton)f.Controls.Find("RBNoDel", true)[0]).Checked;
+                            Click(f, "BCancel");
+                        }
+                    }, () => ClickMenu(Main, "TSMParam"));
+                    Assert.Equal(nPort.ToString(), sShown);
+                    Assert.True(bNoDel);
+                }
+            }
+            finally
+            {
+                Settings["TCPPort"] = 10001;
+                Settings["LastRecRemove"] = 0;
+                Settings.Save();
+            }
+        }
+
+        [Fact]
+        public void Parameters_WrongPortText_SaysWrongFormat_AndKeepsThePort()
+        {
+            using (MainForm Main = new MainForm())
+            {
+                Settings["TCPPort"] = 10001;
+                string sSaid = null;
+                WithDialogs(f =>
+                {
+                    if (f is FormParam)
+                    {
+                        f.Controls.Find("TBTCPPort", true)[0].Text = "порт";
+                        Click(f, "BApply");
+                    }
+                    else if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        sSaid = Said(f);
+                        f.Close();
+                    }
+                }, () => ClickMenu(Main, "TSMParam"));
+
+                Assert.Contains("Неправильный формат", sSaid);
+                Assert.Equal(10001, Settings["TCPPort"]);
+            }
+        }
+        #endregion
+
+        #region Error report
+        [Fact]
+        public void ErrorReport_CopyToClipboard_CopiesTheReportText()
+        {
+            using (MainForm Main = new MainForm())
+            {
+                string sText = "Ошибка чтения & подробности";
+                WithDialogs(f =>
+                {
+                    if (f is FormSendError)
+                    {
+                        ((FormSendError)f).TBErrDetail.Text = sText;
+                        Click(f, "BCopy");
+                        Click(f, "Bno");
+                    }
+                }, () => ClickMenu(Main, "TSMSendError"));
+
+                Assert.Equal(sText, Clipboard.GetText());
+            }
+        }
+        #endregion
+
+        #region Counter inputs
+        [Fact]
+        public void CounterInputs_PresentInputsShown_EnteredValuesReadBack()
+        {
+            using (FormSetCounter F = new FormSetCounter())
+            {
+                // Inputs 1 and 3 are present (X = 1), with values 10 and 30
+                F.InputP = new[] { new Point(1, 10), new Point(0, 0), new Point(1, 30), new Point(0, 0) };
+                F.SetInput("12345", 2, F.InputP);
+                string sShown = null;
+                WithDialogs(f =>
+                {
+                    if (f == F)
+                    {
+                        DataGridView G = (DataGridView)f.Controls.Find("DGVCountersVal", true)[0];
+                        sShown = string.Join(";", G.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value));
+                        G.Rows[1].Cells[1].Value = "35";
+                        Click(f, "BSetVal");
+                    }
+                }, () => F.ShowDialog());
+
+                Assert.Equal("1=10;3=30", sShown);
+                Assert.Equal(1, F.PMode);
+                Assert.Equal(new Point(1, 10), F.InputP[0]);
+                Assert.Equal(new Point(1, 35), F.InputP[2]);
+            }
+        }
+        #endregion
+    }
+}
