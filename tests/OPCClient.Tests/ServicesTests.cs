@@ -13,6 +13,8 @@ using System.Threading;
 using System.Windows.Forms;
 using OPCClient.Actions;
 using OPCClient.DataSets;
+using OPCClient.DataSets.DataSetBaseTableAdapters;
+using OPCClient.LibUtil;
 using OPCClient.UpdateControl;
 using Xunit;
 
@@ -173,20 +175,28 @@ namespace OPCClient.Tests
                 bool bAsked = false;
                 WithDialogs(f =>
                 {
-                    if (f is FormUpdate)
+                    if (f is FormAction)
+                    {
+                        f.Close();
+                    }
+                    else if (f is FormUpdate)
                     {
                         bAsked = true;
                         Click(f, "SBOk");
                     }
                 }, () =>
                 {
+                    Main.Show();
+                    PumpUntil(() => false, 500);
                     ClickMenu(Main, "TSMUpdate");
                     PumpUntil(() => Main.IsDisposed && File.Exists(sLog), 20000);
                 });
 
                 Assert.True(bAsked);
                 Assert.Contains("OPCClientSetup.exe started", File.ReadAllText(sLog));
+                // The main window closed, and with it the project
                 Assert.True(Main.IsDisposed);
+                Assert.Null(Main.CurProject);
             }
             finally
             {
@@ -319,6 +329,70 @@ namespace OPCClient.Tests
                 File.Delete(sFile);
             }
         }
+
+        // A meter of the DA server stand-in in the project's current-data tree, as the DA
+        // "Применить" would add it: device, its current-data branch, one parameter with a
+        // database code
+        private static TreeData AddDAParam(ClProject pProject, string pDevice, string pParam)
+        {
+            TreeNode Dev = pProject.TopNodeDA.Nodes.Add(pDevice);
+            TreeData DevData = new TreeData(pProject, 5, 1);
+            DevData.SetData(5, 0, 2, 1, pDevice, pDevice, Dev, 0);
+            DevData.PParent = (TreeData)pProject.TopNodeDA.Tag;
+            Dev.Tag = DevData;
+            TreeNode Br = Dev.Nodes.Add("Текущие данные");
+            TreeData BrData = new TreeData(pProject, 5, 1);
+            BrData.SetData(5, 0, 2, 1, pDevice + "." + Br.Text, Br.Text, Br, 0);
+            BrData.PParent = DevData;
+            Br.Tag = BrData;
+            TreeNode Leaf = Br.Nodes.Add(pParam);
+            TreeData LeafData = new TreeData(pProject, 6, 1);
+            LeafData.SetData(6, 0, 2, 1, BrData.FullName + "." + pParam, pParam, Leaf, 0);
+            LeafData.PParent = BrData;
+            Leaf.Tag = LeafData;
+            int nCode;
+            pProject.CBase.UpdateItem(LeafData.OPCHead + "." + LeafData.FullName, out nCode);
+            LeafData.DBCode = nCode;
+            return LeafData;
+        }
+
+        [Fact]
+        public void NetServer_ReadDA_ReadsTheCurrentDataOfTheNodeWithThatCode()
+        {
+            int nPort = FreePort();
+            Settings["TCPPort"] = nPort;
+            try
+            {
+                using (MainForm Main = NewProject("СерверDA"))
+                {
+                    // Shown, as the program runs it: the server's thread hands the read to the
+                    // window's thread; the start dialog is closed
+                    WithDialogs(f => { if (f is FormAction) f.Close(); }, () => { Main.Show(); PumpUntil(() => false, 500); });
+                    TreeData Param = AddDAParam(Main.CurProject, "КАРАТ-307 №1", "T1");
+                    TreeData Other = AddDAParam(Main.CurProject, "Эльф №3", "T2");
+                    using (NetworkStream S = Connect(nPort, 3))
+                    {
+                        SendInt(S, Param.DBCode);
+                        DataSetBase DS = new DataSetBase();
+                        // The readings come back from the server's thread and are kept until the
+                        // project saves them
+                        Assert.True(PumpUntil(() =>
+                        {
+                            Main.CurProject.SaveDataToBase(null, null);
+                            new DataTableAdapter().FillByItem(DS.Data, Param.DBCode);
+                            return DS.Data.Rows.Count > 0;
+                        }, 15000));
+                        new DataTableAdapter().FillByItem(DS.Data, Other.DBCode);
+                        Assert.Empty(DS.Data.Rows);
+                    }
+                    Main.CloseProject();
+                }
+            }
+            finally
+            {
+                Settings["TCPPort"] = 10001;
+            }
+        }
         #endregion
 
         #region Parameters
@@ -410,6 +484,32 @@ namespace OPCClient.Tests
                 }, () => ClickMenu(Main, "TSMSendError"));
 
                 Assert.Equal(sText, Clipboard.GetText());
+            }
+        }
+
+        // Mono hands no URL to a handler (Process.Start of a mailto: address fails), as on a
+        // machine without a mail client: the dialog says so and closes
+        [Fact]
+        public void ErrorReport_SendWithoutAMailClient_SaysSendItByHand()
+        {
+            using (MainForm Main = new MainForm())
+            {
+                string sSaid = null;
+                WithDialogs(f =>
+                {
+                    if (f is FormSendError)
+                    {
+                        ((FormSendError)f).TBErrDetail.Text = "Ошибка чтения";
+                        Click(f, "BSend");
+                    }
+                    else if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        sSaid = Said(f);
+                        f.Close();
+                    }
+                }, () => ClickMenu(Main, "TSMSendError"));
+
+                Assert.Contains("Не найден почтовый клиент по умолчанию", sSaid);
             }
         }
         #endregion
