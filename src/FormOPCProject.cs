@@ -765,7 +765,7 @@ namespace OPCClient
             this.plotSurface2D1.Clear();
             NPlot.LinearAxis xAxis = new NPlot.LinearAxis(0.0, 100.0);
             NPlot.DateTimeAxis axis2 = new NPlot.DateTimeAxis(this.GraphDateBeg, this.GraphDateEnd) {
-                NumberFormat = "mm/dd/yyyy",
+                NumberFormat = "MM/dd/yyyy",
                 TicksAngle = 30f
             };
             this.plotSurface2D1.XAxis1 = axis2;

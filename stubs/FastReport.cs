@@ -2,7 +2,7 @@
 // A template is kept as the .fr3 XML file it is loaded from and saved to: nested elements, each
 // report object an element with a Name attribute and its properties as attributes. Objects are
 // found and created by name; instead of rendering, ShowReport, ShowPreparedReport and
-// DesignReport open a plain window listing the template's objects and their texts.
+// DesignReport open a plain (non-modal) window listing the template's objects and their texts.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -230,26 +230,25 @@ namespace FastReport
             return rows;
         }
 
+        // Окно не модальное: программа идет дальше, окно закрывает пользователь
         private static void ShowList(string pTitle, List<string[]> pRows)
         {
-            using (Form f = new Form())
-            {
-                ListView lv = new ListView();
-                lv.Dock = DockStyle.Fill;
-                lv.View = View.Details;
-                lv.FullRowSelect = true;
-                lv.Columns.Add("Объект", 150);
-                lv.Columns.Add("Тип", 120);
-                lv.Columns.Add("Текст", 300);
-                foreach (string[] row in pRows)
-                    lv.Items.Add(new ListViewItem(row));
-                f.Text = pTitle;
-                f.Width = 620;
-                f.Height = 450;
-                f.StartPosition = FormStartPosition.CenterScreen;
-                f.Controls.Add(lv);
-                f.ShowDialog();
-            }
+            Form f = new Form();
+            ListView lv = new ListView();
+            lv.Dock = DockStyle.Fill;
+            lv.View = View.Details;
+            lv.FullRowSelect = true;
+            lv.Columns.Add("Объект", 150);
+            lv.Columns.Add("Тип", 120);
+            lv.Columns.Add("Текст", 300);
+            foreach (string[] row in pRows)
+                lv.Items.Add(new ListViewItem(row));
+            f.Text = pTitle;
+            f.Width = 620;
+            f.Height = 450;
+            f.StartPosition = FormStartPosition.CenterScreen;
+            f.Controls.Add(lv);
+            f.Show();
         }
     }
 }

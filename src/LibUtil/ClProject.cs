@@ -337,6 +337,12 @@ namespace OPCClient.LibUtil
             // Report tables live in the database named by DBReportConnectionString, separate from
             // the project file.
             CDAReport = new OleDbDataAdapter("SELECT * FROM TableReport_Data", (string)MyProps["DBReportConnectionString"]);
+            // База отчетов создается, если ее еще нет
+            string SReportFile = CDAReport.SelectCommand.Connection.DataSource;
+            if (!File.Exists(SReportFile))
+            {
+                DBSchema.CreateDatabase(SReportFile, "Report");
+            }
             ListPlots = new ArrayList();
 
             //  Получаем сведения об интерфейсах COM-объекта
