@@ -719,7 +719,6 @@ namespace OPCClient
             TCCom.Size = new System.Drawing.Size(835, 669);
             TCCom.TabIndex = 6;
             TCCom.TabStop = false;
-            TCCom.Click += new System.EventHandler(BSetVedom_Click);
             // 
             // PageBase
             // 

@@ -512,14 +512,14 @@ namespace OPCClient
             else if (TCProject.TabPages[TCProject.SelectedIndex] == PageVed)
             {
                 //Выбираем только Эльфы и Компакты
-                int NP = MyNode.Nodes.Count;
+                int NP = CurProject.TopNodeHDA.Nodes.Count;
                 // The report list is rebuilt on every visit to the tab, which drops any checks the
                 // user made earlier.
                 LVRepMonth.Items.Clear();
                 int i;
                 for (i = 0; i < NP; i++)
                 {
-                    Node = MyNode.Nodes[i];
+                    Node = CurProject.TopNodeHDA.Nodes[i];
                     if (Node.Text.ToLower().IndexOf("эльф") >= 0 ||
                         Node.Text.ToLower().IndexOf("компакт") >= 0)
                     {

@@ -16,8 +16,9 @@ namespace OPCClient.LibUtil
         public AccessBase CBase;
 
         /// <summary>
-        /// Writes the stored readings of every ticked tag under pNode (Data, DData, TextData) and the
-        /// tags themselves (Items) to an SQLite database file the user chooses.
+        /// Writes the stored readings of every tag of the ticked nodes under pNode (a ticked branch
+        /// with all its tags, the hidden ones included) to an SQLite database file the user chooses:
+        /// Data, DData, TextData and the tags themselves (Items).
         /// </summary>
         public void ExexExport(TreeNode pNode)
         {
@@ -45,19 +46,20 @@ namespace OPCClient.LibUtil
                 }
                 using (SqliteTransaction Tr = Conn.BeginTransaction())
                 {
-                    Count = ExportNode(Conn, pNode, CDS, CDDataTA, CTextTA);
+                    Count = ExportNode(Conn, pNode, false, CDS, CDDataTA, CTextTA);
                     Tr.Commit();
                 }
             }
             return Count;
         }
 
-        private int ExportNode(SqliteConnection Conn, TreeNode pNode, DataSetBase CDS,
+        private int ExportNode(SqliteConnection Conn, TreeNode pNode, bool pAll, DataSetBase CDS,
             DataSets.DataSetBaseTableAdapters.DDataTableAdapter CDDataTA, DataSets.DataSetBaseTableAdapters.TextDataTableAdapter CTextTA)
         {
             int Count = 0;
             TreeData pData = pNode.Tag as TreeData;
-            if (pNode.Checked && pData != null && pData.DBCode > 0)
+            pAll = pAll || pNode.Checked;
+            if (pAll && pData != null && pData.DBCode > 0)
             {
                 int Code = pData.DBCode;
                 Exec(Conn, "INSERT INTO Items (ID, Name) VALUES (?, ?)", new object[] { Code, pData.ProjHead + "." + pData.FullName });
@@ -74,9 +76,11 @@ namespace OPCClient.LibUtil
                     }
                 }
             }
-            foreach (TreeNode Child in pNode.Nodes)
+            // Теги архива - скрытые узлы (TechNodes), как в остальном проекте
+            System.Collections.IList CList = (pData == null || pData.TechType == 1) ? (System.Collections.IList)pNode.Nodes : pData.TechNodes;
+            foreach (TreeNode Child in CList)
             {
-                Count += ExportNode(Conn, Child, CDS, CDDataTA, CTextTA);
+                Count += ExportNode(Conn, Child, pAll, CDS, CDDataTA, CTextTA);
             }
             return Count;
         }
