@@ -4924,7 +4924,10 @@ namespace OPCClient.LibUtil
                                 break;
                             }
                         }
-                        if (MyPrm.cValAvg < 70)
+                        // Временная сумма в среднее не входит
+                        double dTemp = MyPrm.cValAvg;
+                        MyPrm.cValAvg = 0;
+                        if (dTemp < 70)
                         {
                             if (iN1 <= 3)
                             {
