@@ -99,11 +99,11 @@ namespace OPCClient.Tests
         }
 
         // Закладка; без окна на экране TabControl не сообщает о смене, тогда обработчик вызывается сам
-        private void Tab(string pName, int pIndex)
+        private void Tab(string pName, int pIndex, string pHandler = null)
         {
             TabControl TC = Find<TabControl>(pName);
             TC.SelectedIndex = pIndex;
-            if (!TC.IsHandleCreated) Run(pName + "_SelectedIndexChanged");
+            if (!TC.IsHandleCreated) Run(pHandler ?? pName + "_SelectedIndexChanged");
         }
 
         private void Select(TreeNode pNode)
@@ -113,7 +113,7 @@ namespace OPCClient.Tests
 
         private TreeNode Node(string pDevice, string pBranch)
         {
-            foreach (TreeNode D in Prj.TopNodeHDA.Nodes)
+            foreach (TreeNode D in (pBranch == "Текущие данные" ? Prj.TopNodeDA : Prj.TopNodeHDA).Nodes)
                 foreach (TreeNode B in D.Nodes)
                     if (D.Text == pDevice && B.Text == pBranch) return B;
             return null;
@@ -243,6 +243,38 @@ namespace OPCClient.Tests
             Assert.Equal(62, Convert.ToDouble(Title["T1_Avg"]), 3);
             Assert.Equal(24, Convert.ToDouble(Title["Наработка_Avg"]), 3);
             Assert.Equal(1, Read(DBReport, "SELECT ID FROM PropRep").Rows.Count);
+            Assert.NotNull(Opened("Отчет"));
+        }
+
+        [Fact]
+        public void PrintReport_ForCurrentData_PutsEachReadingInTheRowOfItsTime()
+        {
+            Select(Prj.TopNodeDA);
+            Tab("TCDAServer", 1, "tabControl2_SelectedIndexChanged");
+            foreach (TreeNode N in Find<TreeView>("TVDAItem").Nodes[0].Nodes)
+            {
+                N.Checked = N.Text == "КАРАТ-307 №1";
+            }
+            Run("BApply_Click");
+            Prj.WaitThreads(4);
+            DataSetBase DS = new DataSetBase();
+            for (int h = 0; h < 3; h++)
+            {
+                AddReading(DS, "КАРАТ-307 №1", "Текущие данные", "T1", Day1.AddHours(10 + h), 50 + h);
+            }
+            new DataTableAdapter().Update(DS.Data);
+            TreeNode NCur = Node("КАРАТ-307 №1", "Текущие данные");
+            Select(NCur);
+            ((TreeData)NCur.Tag).SReport1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Шаблон по умолчанию.fr3");
+            Find<RadioButton>("RBReport1").Checked = true;
+            Find<DateTimePicker>("DTPBeg").Value = Day1;
+            Find<DateTimePicker>("DTPEnd").Value = Day1.AddDays(1);
+            Run("BReport_Click");
+
+            DataTable Data = Read(DBReport, "SELECT PDate, PDateEnd, T1 FROM TableReport_Data ORDER BY PDate");
+            Assert.Equal(3, Data.Rows.Count);
+            Assert.Equal(Day1.AddHours(12), Data.Rows[2]["PDate"]);
+            Assert.Equal(52, Convert.ToDouble(Data.Rows[2]["T1"]), 3);
             Assert.NotNull(Opened("Отчет"));
         }
 
