@@ -337,6 +337,12 @@ namespace OPCClient.LibUtil
             // Report tables live in the database named by DBReportConnectionString, separate from
             // the project file.
             CDAReport = new OleDbDataAdapter("SELECT * FROM TableReport_Data", (string)MyProps["DBReportConnectionString"]);
+            // База отчетов создается, если ее еще нет
+            string SReportFile = CDAReport.SelectCommand.Connection.DataSource;
+            if (!File.Exists(SReportFile))
+            {
+                DBSchema.CreateDatabase(SReportFile, "Report");
+            }
             ListPlots = new ArrayList();
 
             //  Получаем сведения об интерфейсах COM-объекта
@@ -4918,7 +4924,10 @@ namespace OPCClient.LibUtil
                                 break;
                             }
                         }
-                        if (MyPrm.cValAvg < 70)
+                        // Временная сумма в среднее не входит
+                        double dTemp = MyPrm.cValAvg;
+                        MyPrm.cValAvg = 0;
+                        if (dTemp < 70)
                         {
                             if (iN1 <= 3)
                             {
