@@ -203,6 +203,10 @@ namespace OPCClient.Tests
                 Site.Stop();
                 File.Delete(sLog);
                 File.Delete(Path.Combine(Path.GetDirectoryName(sLog), "OPCClientSetup.exe"));
+                if (Directory.Exists(Path.GetDirectoryName(sLog)) && Directory.GetFileSystemEntries(Path.GetDirectoryName(sLog)).Length == 0)
+                {
+                    Directory.Delete(Path.GetDirectoryName(sLog));
+                }
             }
         }
 
