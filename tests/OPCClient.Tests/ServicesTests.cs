@@ -244,6 +244,27 @@ namespace OPCClient.Tests
                 Site.Stop();
             }
         }
+
+        [Fact]
+        public void UpdateCheck_SiteUnreachable_SaysTryLater()
+        {
+            Settings["UpdateSite"] = "http://127.0.0.1:" + FreePort() + "/Product/";
+            using (MainForm Main = NewProject("ОбновлениеНет"))
+            {
+                string sSaid = null;
+                WithDialogs(f =>
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        sSaid = Said(f);
+                        f.Close();
+                    }
+                }, () => ClickMenu(Main, "TSMUpdate"));
+
+                Assert.Contains("При попытке доступа к сайту производителя произошла ошбка", sSaid);
+                Main.CloseProject();
+            }
+        }
         #endregion
 
         #region TCP server
