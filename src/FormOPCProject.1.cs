@@ -255,7 +255,7 @@ namespace OPCClient
         // Последняя запись выбранного архива
         private void BuildLastTimeArh()
         {
-            LLastDate.Text = "Последние данные: " + GetLastTimeText(MyNode);
+            LLastTime.Text = GetLastTimeText(MyNode);
         }
 
         // Последние записи архивов всех приборов HDA-сервера

@@ -187,6 +187,8 @@ namespace OPCClient
             }
             DBSchema.CreateDatabase(pFile, "Project");
             SetProject(new ClProject(pName, CProjectLib, pFile, 1));
+            // Выбран узел проекта, как после чтения проекта: команды берут узел из окна проекта
+            CurProject.CPForm.SelProj();
             // В новой базе сразу сохраняются оба корня - текущие и архивные данные
             CurProject.SaveProject(pFile);
             AddRecentProject(pFile);
@@ -230,6 +232,9 @@ namespace OPCClient
             CProjectLib.CProject = CurProject;
             CurProject.CPForm.MdiParent = this;
             CurProject.CPForm.WindowState = FormWindowState.Maximized;
+            // Надпись LabelTop закрывает полосу закладок TCCom (закладку выбирает узел дерева);
+            // Mono, пересоздавая окно для MDI, кладет TCCom поверх нее
+            CurProject.CPForm.TCCom.SendToBack();
             CurProject.CPForm.FormClosed += new FormClosedEventHandler(CPForm_FormClosed);
             // Сервер для удаленных клиентов обслуживает открытый проект
             if (CNetServer == null)

@@ -2876,7 +2876,7 @@ namespace OPCClient.LibUtil
                         RemoveNodeBase(SelList[i], 2);
                         CBase.BegUpdate();
                         CBase.EndUpdate();
-                        ((TreeView)CPForm.TWTreeMain).Nodes.Remove(SelList[i]);
+                        SelList[i].Remove();
 
                         if (CurData.Type == 3)
                         {
