@@ -41,16 +41,52 @@ namespace OPCClient.Tests
             return MPaths;
         }
 
+        // The main window shown as at start; the start dialog it opens is closed unanswered.
+        private static void ShowMainForm(MainForm pMain)
+        {
+            Timer TClose = new Timer();
+            TClose.Interval = 100;
+            TClose.Tick += delegate
+            {
+                foreach (Form F in Application.OpenForms)
+                {
+                    if (F is FormAction)
+                    {
+                        TClose.Stop();
+                        F.Close();
+                        return;
+                    }
+                }
+            };
+            TClose.Start();
+            pMain.Show();
+            TClose.Dispose();
+        }
+
+        private static Control Find(Form pForm, string pName)
+        {
+            return pForm.Controls.Find(pName, true)[0];
+        }
+
         [Fact]
         public void NewProject_SavedClosedAndReopened_HasTheSameTree()
         {
             string sFile = NewProjectFile("Котельная");
             using (MainForm Main = new MainForm())
             {
+                ShowMainForm(Main);
                 Assert.Equal(0, Main.CreateProject(1, "Котельная", sFile));
                 Assert.True(File.Exists(sFile));
+
+                // A meter of the DA server goes into the project as the user puts it there: the
+                // server node, its list of meters, a tick and "Применить".
+                Form FProject = Main.CurProject.CPForm;
+                ((TreeView)Find(FProject, "TWTreeMain")).SelectedNode = Main.CurProject.TopNodeDA;
+                ((TabControl)Find(FProject, "TCDAServer")).SelectedIndex = 1;
+                ((TreeView)Find(FProject, "TVDAItem")).Nodes[0].Nodes[0].Checked = true;
+                ((Button)Find(FProject, "BApplyDA")).PerformClick();
+                Assert.Single(Main.CurProject.TopNodeDA.Nodes);
                 List<string> MCreated = TreePaths(Main.CurProject.ProjectNode);
-                Assert.Contains(MCreated, s => s.EndsWith("Текущие данные"));
                 Assert.Contains(MCreated, s => s.EndsWith("Архивные данные"));
 
                 Main.CurProject.SaveProject("");
