@@ -54,6 +54,13 @@ namespace HTA_NET
                 ClearSel();
                 AddSel(e.Node);
             }
+            // The tree shows its own SelectedNode; the colours mark the other selected nodes
+            // (Mono draws a coloured SelectedNode of an unfocused tree white on white).
+            foreach (TreeNode n in SelList)
+            {
+                n.BackColor = n == e.Node ? Color.Empty : SystemColors.Highlight;
+                n.ForeColor = n == e.Node ? Color.Empty : SystemColors.HighlightText;
+            }
             base.OnAfterSelect(e);
         }
     }
