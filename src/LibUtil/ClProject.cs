@@ -337,6 +337,12 @@ namespace OPCClient.LibUtil
             // Report tables live in the database named by DBReportConnectionString, separate from
             // the project file.
             CDAReport = new OleDbDataAdapter("SELECT * FROM TableReport_Data", (string)MyProps["DBReportConnectionString"]);
+            // База отчетов создается, если ее еще нет
+            string SReportFile = CDAReport.SelectCommand.Connection.DataSource;
+            if (!File.Exists(SReportFile))
+            {
+                DBSchema.CreateDatabase(SReportFile, "Report");
+            }
             ListPlots = new ArrayList();
 
             //  Получаем сведения об интерфейсах COM-объекта
@@ -2876,7 +2882,7 @@ namespace OPCClient.LibUtil
                         RemoveNodeBase(SelList[i], 2);
                         CBase.BegUpdate();
                         CBase.EndUpdate();
-                        ((TreeView)CPForm.TWTreeMain).Nodes.Remove(SelList[i]);
+                        SelList[i].Remove();
 
                         if (CurData.Type == 3)
                         {
@@ -4918,7 +4924,10 @@ namespace OPCClient.LibUtil
                                 break;
                             }
                         }
-                        if (MyPrm.cValAvg < 70)
+                        // Временная сумма в среднее не входит
+                        double dTemp = MyPrm.cValAvg;
+                        MyPrm.cValAvg = 0;
+                        if (dTemp < 70)
                         {
                             if (iN1 <= 3)
                             {
@@ -5705,10 +5714,41 @@ namespace OPCClient.LibUtil
         }
 
         /// <summary>
-        /// Опрашивает текущие данные DA-серверов, к которым подключен проект
+        /// Опрашивает текущие данные узла с кодом базы DBPriborCode так же, как чтение выбранного
+        /// прибора (ReadCurPrb); команда 3 сервера UTNetServer, приходит из его потока
         /// </summary>
         public void HandReadDA(int DBPriborCode)
         {
+            if (CPForm.InvokeRequired)
+            {
+                CPForm.Invoke(new Action<int>(HandReadDA), DBPriborCode);
+                return;
+            }
+            TreeNode PrbNode = FindDBCode(TopNodeDA, DBPriborCode);
+            if (PrbNode == null)
+            {
+                return;
+            }
+            TreeNode SelNode = CPForm.MyNode;
+            CPForm.MyNode = PrbNode;
+            ReadCurPrb();
+            CPForm.MyNode = SelNode;
+        }
+
+        // Узел с кодом базы pDBCode в поддереве pNode, со скрытыми узлами (как ReadOPCDAData)
+        private TreeNode FindDBCode(TreeNode pNode, int pDBCode)
+        {
+            TreeData MyData = (TreeData)pNode.Tag;
+            if (MyData.DBCode == pDBCode)
+            {
+                return (pNode);
+            }
+            foreach (TreeNode CNode in (MyData.TechType == 1 ? (IList)pNode.Nodes : MyData.TechNodes))
+            {
+                TreeNode ResNode = FindDBCode(CNode, pDBCode);
+                if (ResNode != null) return (ResNode);
+            }
+            return null;
         }
         public void SetHead(TreeNode pNode)
         {
