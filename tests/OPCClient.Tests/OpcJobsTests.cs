@@ -269,7 +269,7 @@ namespace OPCClient.Tests
                 R.F.DateRet = DateTime.Now.AddSeconds(-3);
                 R.Click("TimerStatus_Tick");
                 Assert.Equal("Данные считаны", R.Get<Label>("LBranchStatusReq").Text);
-                Assert.StartsWith("Последние данные: " + DateTime.Today.ToShortDateString(), R.Get<Label>("LLastDate").Text);
+                Assert.StartsWith(DateTime.Today.ToShortDateString(), R.Get<Label>("LLastTime").Text);
 
                 R.P.Stop();
                 R.P.SaveDataToBase(null, null);
