@@ -321,6 +321,8 @@ namespace OPCClient
             }
             else if (CurData.Type == 5)
             {
+                // Закладка открывается до заполнения таблиц: под Mono показ закладки заново строит строки таблиц
+                TCCom.SelectedTab = PageBranch;
                 TBBranchName.Text = MyNode.Text;
                 RBReport1.Text = (CurData.SReport1 != null && CurData.SReport1 != "") ? CurData.SReport1 : "Не назначен";
                 RBReport2.Text = (CurData.SReport2 != null && CurData.SReport2 != "") ? CurData.SReport2 : "Не назначен";
@@ -344,7 +346,6 @@ namespace OPCClient
                 {
                     BuildLastTimeArh();
                 }
-                TCCom.SelectedTab = PageBranch;
             }
             else if (CurData.Type == 6)
             {

@@ -993,6 +993,8 @@ namespace OPCClient
                 DataRow drpt;
                 drpt = dataSetPribor.refPropertyType.FindByPropTypeCode(pct);
                 int IntMode = 0;
+                // Под Mono в FormattedValue приходит само значение ячейки (UTProperty), а не его текст
+                object FValue = (e.FormattedValue is UTProperty) ? DGVProp.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue : e.FormattedValue;
                 if (drpt != null)
                 {
                     obj = drpt["VarType"];
@@ -1007,7 +1009,7 @@ namespace OPCClient
                     {
                         try
                         {
-                            System.Convert.ToSingle(e.FormattedValue);
+                            System.Convert.ToSingle(FValue);
                         }
                         catch
                         {
@@ -1020,7 +1022,7 @@ namespace OPCClient
                     {
                         try
                         {
-                            System.Convert.ToSingle(e.FormattedValue);
+                            System.Convert.ToSingle(FValue);
                         }
                         catch
                         {

@@ -563,6 +563,8 @@ namespace OPCClient
                 }
             }
             this.DGVProp.Sort(this.DGVPropCodeSort, ListSortDirection.Ascending);
+            // Под Mono строки, взятые из источника данных, добавляются без события RowsAdded
+            this.DGVProp_RowsAdded(this.DGVProp, new DataGridViewRowsAddedEventArgs(0, this.DGVProp.Rows.Count));
         }
 
         private void DGVProp_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using OPCClient.DataSets;
 using OPCClient.LibUtil;
 using OPCClient.OPC_Lib;
+using Mono.Data.Sqlite;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -36,7 +37,8 @@ namespace OPCClient.Tests
                 foreach (Form f in new ArrayList(Application.OpenForms))
                 {
                     if (!f.Modal || !f.Visible) continue;
-                    Dialogs.Add(f.Text + ": " + Texts(f));
+                    FieldInfo Msg = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Dialogs.Add(f.Text + ": " + (Msg != null ? Msg.GetValue(f) : Texts(f)));
                     if (Answers.Count > 0) Answers.Dequeue()(f); else f.Close();
                 }
             };
@@ -423,6 +425,52 @@ namespace OPCClient.Tests
                 Out.WriteLine(string.Join("; ", R.Dialogs));
                 Ta.FillByItem(Ds.Data, T1.DBCode);
                 Assert.Equal(nAll, Ds.Data.Rows.Count);
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void DeviceProperties_EditedAndSaved_NameShownBesideTheDevice()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(true, "Эльф №3");
+                // Типы свойств прибора (ObjectType 10): 1 - адрес (строка), 2 - диаметр (число)
+                using (SqliteConnection C = new SqliteConnection("Data Source=" + R.P.ProjectFileName))
+                {
+                    C.Open();
+                    SqliteCommand Cmd = new SqliteCommand("INSERT INTO refPropertyType (PropTypeCode, PropTypeName, ShortName, ObjectType, VarType) VALUES (?, ?, ?, 10, ?)", C);
+                    foreach (object[] t in new[] { new object[] { 1, "Адрес", "Адрес", 5 }, new object[] { 2, "Диаметр", "Ду", 4 } })
+                    {
+                        Cmd.Parameters.Clear();
+                        foreach (object v in t) Cmd.Parameters.Add(new SqliteParameter { Value = v });
+                        Cmd.ExecuteNonQuery();
+                    }
+                }
+                TreeNode Prb = R.P.TopNodeHDA.Nodes[0];
+                R.Select(Prb);
+                DataGridView G = R.Get<DataGridView>("DGVProp");
+                Assert.Equal(2, G.Rows.Count);
+                Assert.IsType<UTProperty>(G.Rows[0].Cells[1].Value);
+                foreach (string[] e in new[] { new[] { "0", "ул. Мира, 5" }, new[] { "1", "50.5" } })
+                {
+                    G.CurrentCell = G.Rows[int.Parse(e[0])].Cells[1];
+                    G.BeginEdit(true);
+                    G.EditingControl.Text = e[1];
+                    G.EndEdit();
+                }
+                R.Get<ToolStripButton>("TSBPropertySave").PerformClick();
+                // Свойство типа 1 показывается в скобках после имени прибора
+                Assert.Equal("Эльф №3 (ул. Мира, 5)", Prb.Text);
+                using (SqliteConnection C = new SqliteConnection("Data Source=" + R.P.ProjectFileName))
+                {
+                    C.Open();
+                    System.Data.DataTable T = new System.Data.DataTable();
+                    new SqliteDataAdapter("SELECT PropTypeCode, PropValueS, PropValueF FROM refProperty ORDER BY PropTypeCode", C).Fill(T);
+                    Assert.Equal(2, T.Rows.Count);
+                    Assert.Equal("ул. Мира, 5", T.Rows[0]["PropValueS"]);
+                    Assert.Equal(50.5, Convert.ToDouble(T.Rows[1]["PropValueF"]));
+                }
                 Assert.Empty(R.Dialogs);
             }
         }
