@@ -241,8 +241,31 @@ namespace OPCClient.Tests
                 Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "T1"), true).Count, 47, 49);
                 Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[1], "Наработка"), true).Count, 2, 3);
                 Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[2], "Q"), true).Count, 2, 3);
-                // "Получить" - последние часы из TBHours
+                // Целые (наработка за час) и коды ошибок (один бит) из VARIANT архива
+                foreach (string[] r in R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "Наработка"), true)) Assert.Contains(r[1], new[] { "0", "1" });
+                foreach (string[] r in R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "Причина ненаработки"), true))
+                {
+                    uint c = (uint)double.Parse(r[1]);
+                    Assert.True((c & (c - 1)) == 0, r[1]);
+                }
+                // Журнал: строки (BSTR) записаны в TextData
+                TreeData Msg = OpcRig.Leaf(Prb.Nodes[3], "Сообщение");
+                using (SqliteConnection C = new SqliteConnection("Data Source=" + R.P.ProjectFileName))
+                {
+                    C.Open();
+                    System.Data.DataTable T = new System.Data.DataTable();
+                    SqliteDataAdapter A = new SqliteDataAdapter("SELECT Value FROM TextData WHERE ItemID = ?", C);
+                    A.SelectCommand.Parameters.Add(new SqliteParameter { Value = Msg.DBCode });
+                    A.Fill(T);
+                    Assert.InRange(T.Rows.Count, 6, 7);
+                    foreach (System.Data.DataRow r in T.Rows)
+                        Assert.Contains((string)r["Value"], new[] { "Включение питания", "Отключение питания", "Коррекция часов", "Нештатная ситуация", "Открытие крышки" });
+                }
+                // "Получить" - последние часы из TBHours, и Enter в TBHours
                 Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "T1"), false, "5").Count, 4, 6);
+                R.Get<TextBox>("TBHours").Text = "3";
+                typeof(FormOPCProject).GetMethod("TBHours_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(R.F, new object[] { R.F, new KeyPressEventArgs('\r') });
+                Assert.InRange(R.Get<DataGridView>("DGVDataTag").Rows.Count, 2, 4);
                 foreach (TreeData d in OpcRig.Leaves(Prb)) Assert.Equal(2, d.StReq);
                 Assert.Empty(R.Dialogs);
             }
