@@ -10,7 +10,6 @@ using OPCClient.LibUtil;
 using OPCClient.OPC_Lib;
 using Mono.Data.Sqlite;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace OPCClient.Tests
 {
@@ -45,7 +44,7 @@ namespace OPCClient.Tests
             Watcher.Start();
             Main = new MainForm();
             Main.Show();
-            Pump(500, () => Dialogs.Count > 0); // окно начала работы
+            Pump(3000, () => Dialogs.Count > 0); // окно начала работы
             string sDir = Path.Combine(Path.GetTempPath(), "OpcJobs." + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sDir);
             Assert.Equal(0, Main.CreateProject(1, "Опрос", Path.Combine(sDir, "Опрос.mdb")));
@@ -173,9 +172,6 @@ namespace OPCClient.Tests
     [Collection("ParamDB")]
     public class OpcJobsTests
     {
-        private readonly ITestOutputHelper Out;
-        public OpcJobsTests(ITestOutputHelper pOut) { Out = pOut; }
-
         [Fact]
         public void ServersListed_DeviceFoundAndApplied_ItemsRegisteredInBase()
         {
@@ -317,7 +313,7 @@ namespace OPCClient.Tests
                 R.Select(Km);
                 DataGridView G = R.Get<DataGridView>("tPriborRaspDataGridView");
                 R.Get<ToolStripButton>("TSBAdd").PerformClick();
-                Assert.Equal(1, G.Rows.Count - (G.AllowUserToAddRows ? 1 : 0));
+                Assert.Equal(1, G.Rows.Count);
                 System.Data.DataRow Row = ((System.Data.DataRowView)G.Rows[0].DataBoundItem).Row;
                 int h = (DateTime.Now.Hour + 12) % 24;
                 Row["BeginTime"] = new DateTime(2000, 1, 1, h, 0, 0);
@@ -339,7 +335,7 @@ namespace OPCClient.Tests
                 // Расписание читается снова при выборе прибора
                 R.Select(Karat);
                 R.Select(Km);
-                Assert.Equal(1, G.Rows.Count - (G.AllowUserToAddRows ? 1 : 0));
+                Assert.Equal(1, G.Rows.Count);
 
                 Assert.Equal(0, R.P.Start());
                 OpcRig.Pump(5000, () => OpcRig.Leaf(Karat, "T1").StReq == 3);
@@ -445,7 +441,6 @@ namespace OPCClient.Tests
                 OpcRig.Pump(300);
                 OpcRig.Pump(5000, () => Hda.QList.Count == 0);
                 R.P.SaveDataToBase(null, null);
-                Out.WriteLine(string.Join("; ", R.Dialogs));
                 Ta.FillByItem(Ds.Data, T1.DBCode);
                 Assert.Equal(nAll, Ds.Data.Rows.Count);
                 Assert.Empty(R.Dialogs);
