@@ -423,13 +423,11 @@ namespace OPCClient
         private void BApplyDAComm_Click(object sender, EventArgs e)
         {
             MyNode.Text = TBDAServerName.Text;
-            CurProject.CArrayDA[CurData.MyIndex].ServerName = TBDAServerName.Text;
         }
 
         private void BApplyHDAProp_Click(object sender, EventArgs e)
         {
             MyNode.Text = TBHDAServerName.Text;
-            CurProject.CArrayHDA[CurData.MyIndex].ServerName = TBHDAServerName.Text;
         }
         #endregion
 
