@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
-using System.Reflection;
 using OPCClient.LibUtil;
 using OPCClient.DataSets.DataSetBaseTableAdapters;
 
@@ -45,6 +44,14 @@ namespace OPCClient.DataSets
         /// </summary>
         bool bItemsLoaded;
 
+        /// <summary>
+        /// Соединения, через которые пишутся показания и реестр переменных
+        /// </summary>
+        OleDbConnection[] WrConnections
+        {
+            get { return new OleDbConnection[] { CDataTA.Connection, CDDataTA.Connection, CTextDataTA.Connection, CItemsTA.Connection }; }
+        }
+
         public AccessBase()
         {
             CDSBase = new DataSetBase();
@@ -78,11 +85,6 @@ namespace OPCClient.DataSets
         /// </summary>
         public void CheckExProcs()
         {
-            string[] SCommands;
-            using (StreamReader SR = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("OPCClient.DataSets.Schema.Project.sql")))
-            {
-                SCommands = SR.ReadToEnd().Split(';');
-            }
             OleDbConnection MyConn = new OleDbConnection(OPCClient.Properties.Settings.Default.WorkConnectionString);
             MyConn.Open();
             try
@@ -95,11 +97,11 @@ namespace OPCClient.DataSets
                     }
                     catch (Exception)
                     {
-                        foreach (string SCmd in SCommands)
+                        foreach (string SCmd in DBSchema.GetCommands("Project"))
                         {
-                            if (SCmd.Trim().StartsWith("CREATE TABLE " + STable + " ("))
+                            if (SCmd.StartsWith("CREATE TABLE " + STable + " ("))
                             {
-                                new OleDbCommand(SCmd.Trim(), MyConn).ExecuteNonQuery();
+                                new OleDbCommand(SCmd, MyConn).ExecuteNonQuery();
                                 if (CWr != null) CWr.WriteLine(DateTime.Now.ToString() + " - Создана таблица " + STable);
                             }
                         }
@@ -147,7 +149,7 @@ namespace OPCClient.DataSets
         /// </summary>
         public void BegWrUpdate()
         {
-            foreach (OleDbConnection MyConn in new OleDbConnection[] { CDataTA.Connection, CDDataTA.Connection, CTextDataTA.Connection, CItemsTA.Connection })
+            foreach (OleDbConnection MyConn in WrConnections)
             {
                 if (MyConn.State == ConnectionState.Closed)
                 {
@@ -319,7 +321,7 @@ namespace OPCClient.DataSets
         public void Dispose()
         {
             EndSave();
-            foreach (OleDbConnection MyConn in new OleDbConnection[] { CDataTA.Connection, CDDataTA.Connection, CTextDataTA.Connection, CItemsTA.Connection })
+            foreach (OleDbConnection MyConn in WrConnections)
             {
                 MyConn.Close();
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
@@ -13,9 +14,30 @@ namespace OPCClient.DataSets
     {
         /// <summary>
         /// Создает файл базы pFile (существующий файл перезаписывается) и выполняет в нем команды
-        /// схемы pSchemaName. Строки "--" - комментарии, команды разделены ";".
+        /// схемы pSchemaName.
         /// </summary>
         public static void CreateDatabase(string pFile, string pSchemaName)
+        {
+            File.Create(pFile).Close();
+            OleDbConnection MyConn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + pFile);
+            MyConn.Open();
+            try
+            {
+                foreach (string SCmd in GetCommands(pSchemaName))
+                {
+                    new OleDbCommand(SCmd, MyConn).ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                MyConn.Close();
+            }
+        }
+
+        /// <summary>
+        /// Команды схемы pSchemaName: строки "--" - комментарии, команды разделены ";".
+        /// </summary>
+        public static List<string> GetCommands(string pSchemaName)
         {
             string SSchema;
             using (Stream S = Assembly.GetExecutingAssembly().GetManifestResourceStream("OPCClient.DataSets.Schema." + pSchemaName + ".sql"))
@@ -29,22 +51,13 @@ namespace OPCClient.DataSets
                 if (!SLine.TrimStart().StartsWith("--"))
                     SText += SLine + "\n";
             }
-
-            File.Create(pFile).Close();
-            OleDbConnection MyConn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + pFile);
-            MyConn.Open();
-            try
+            List<string> MCommands = new List<string>();
+            foreach (string SCmd in SText.Split(';'))
             {
-                foreach (string SCmd in SText.Split(';'))
-                {
-                    if (SCmd.Trim() != "")
-                        new OleDbCommand(SCmd.Trim(), MyConn).ExecuteNonQuery();
-                }
+                if (SCmd.Trim() != "")
+                    MCommands.Add(SCmd.Trim());
             }
-            finally
-            {
-                MyConn.Close();
-            }
+            return MCommands;
         }
     }
 }

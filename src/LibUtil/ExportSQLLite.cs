@@ -15,6 +15,12 @@ namespace OPCClient.LibUtil
     {
         public AccessBase CBase;
 
+        // Чтение показаний проекта при выгрузке
+        private DataSetBase CDS;
+        private DataSets.DataSetBaseTableAdapters.DataTableAdapter CDataTA;
+        private DataSets.DataSetBaseTableAdapters.DDataTableAdapter CDDataTA;
+        private DataSets.DataSetBaseTableAdapters.TextDataTableAdapter CTextTA;
+
         /// <summary>
         /// Writes the stored readings of every tag of the ticked nodes under pNode (a ticked branch
         /// with all its tags, the hidden ones included) to an SQLite database file the user chooses:
@@ -32,9 +38,10 @@ namespace OPCClient.LibUtil
         public int ExportToFile(TreeNode pNode, string FileName)
         {
             if (File.Exists(FileName)) File.Delete(FileName);
-            DataSetBase CDS = new DataSetBase();
-            DataSets.DataSetBaseTableAdapters.DDataTableAdapter CDDataTA = new DataSets.DataSetBaseTableAdapters.DDataTableAdapter();
-            DataSets.DataSetBaseTableAdapters.TextDataTableAdapter CTextTA = new DataSets.DataSetBaseTableAdapters.TextDataTableAdapter();
+            CDS = new DataSetBase();
+            CDataTA = (CBase != null) ? CBase.CDataTA : new DataSets.DataSetBaseTableAdapters.DataTableAdapter();
+            CDDataTA = new DataSets.DataSetBaseTableAdapters.DDataTableAdapter();
+            CTextTA = new DataSets.DataSetBaseTableAdapters.TextDataTableAdapter();
             int Count = 0;
             using (SqliteConnection Conn = new SqliteConnection("Data Source=" + FileName))
             {
@@ -46,15 +53,14 @@ namespace OPCClient.LibUtil
                 }
                 using (SqliteTransaction Tr = Conn.BeginTransaction())
                 {
-                    Count = ExportNode(Conn, pNode, false, CDS, CDDataTA, CTextTA);
+                    Count = ExportNode(Conn, pNode, false);
                     Tr.Commit();
                 }
             }
             return Count;
         }
 
-        private int ExportNode(SqliteConnection Conn, TreeNode pNode, bool pAll, DataSetBase CDS,
-            DataSets.DataSetBaseTableAdapters.DDataTableAdapter CDDataTA, DataSets.DataSetBaseTableAdapters.TextDataTableAdapter CTextTA)
+        private int ExportNode(SqliteConnection Conn, TreeNode pNode, bool pAll)
         {
             int Count = 0;
             TreeData pData = pNode.Tag as TreeData;
@@ -63,7 +69,7 @@ namespace OPCClient.LibUtil
             {
                 int Code = pData.DBCode;
                 Exec(Conn, "INSERT INTO Items (ID, Name) VALUES (?, ?)", new object[] { Code, pData.ProjHead + "." + pData.FullName });
-                (CBase != null ? CBase.CDataTA : new DataSets.DataSetBaseTableAdapters.DataTableAdapter()).FillByItem(CDS.Data, Code);
+                CDataTA.FillByItem(CDS.Data, Code);
                 CDDataTA.FillByItemID(CDS.DData, Code);
                 CTextTA.FillByItemTime(CDS.TextData, Code, DateTime.MinValue, DateTime.MaxValue);
                 foreach (DataTable Table in new DataTable[] { CDS.Data, CDS.DData, CDS.TextData })
@@ -80,7 +86,7 @@ namespace OPCClient.LibUtil
             System.Collections.IList CList = (pData == null || pData.TechType == 1) ? (System.Collections.IList)pNode.Nodes : pData.TechNodes;
             foreach (TreeNode Child in CList)
             {
-                Count += ExportNode(Conn, Child, pAll, CDS, CDDataTA, CTextTA);
+                Count += ExportNode(Conn, Child, pAll);
             }
             return Count;
         }
