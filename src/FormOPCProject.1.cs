@@ -307,6 +307,7 @@ namespace OPCClient
             else if (CurData.Type == 3)
             {
                 TBDAServerName.Text = MyNode.Text;
+                TBDAFullPeriod.Text = CurProject.CArrayDA[CurData.MyIndex].FullPeriod.ToString();
                 // Список приборов сервера читается заново при открытии его закладки
                 TVDAItem.Nodes.Clear();
                 TCDAServer.SelectedIndex = 0;
@@ -315,6 +316,11 @@ namespace OPCClient
             else if (CurData.Type == 4)
             {
                 TBHDAServerName.Text = MyNode.Text;
+                OPC_ProjectHDA MyOPC = CurProject.CArrayHDA[CurData.MyIndex];
+                TBHDAAdvisePeriod.Text = MyOPC.AdvisePeriod.ToString();
+                TBHDAFirstHour.Text = MyOPC.FirstIntervalHour.ToString();
+                TBHDAFirstDay.Text = MyOPC.FirstIntervalDay.ToString();
+                TBHDAFirstMonth.Text = MyOPC.FirstIntervalMonth.ToString();
                 TVHDAItem.Nodes.Clear();
                 TCHDAServer.SelectedIndex = 0;
                 TCCom.SelectedTab = PageServerHDA;
@@ -420,14 +426,50 @@ namespace OPCClient
             CurProject.HDAApply();
         }
 
+        // "Применить" на закладке "Общие" сервера: период опроса DA (с) в сервер и в свойства узла,
+        // которые сохраняются с проектом
         private void BApplyDAComm_Click(object sender, EventArgs e)
         {
+            int[] Vals = GetInts(TBDAFullPeriod);
+            if (Vals == null) return;
             MyNode.Text = TBDAServerName.Text;
+            CurProject.CArrayDA[CurData.MyIndex].FullPeriod = Vals[0];
+            CurData.SetPropInt("FullPeriod", Vals[0]);
+            CurData.bChange = 1;
+            CurProject.ProjectChange = 1;
         }
 
+        // То же для HDA: период подписки (мин) и глубина первого чтения архивов (дней)
         private void BApplyHDAProp_Click(object sender, EventArgs e)
         {
+            int[] Vals = GetInts(TBHDAAdvisePeriod, TBHDAFirstHour, TBHDAFirstDay, TBHDAFirstMonth);
+            if (Vals == null) return;
             MyNode.Text = TBHDAServerName.Text;
+            OPC_ProjectHDA MyOPC = CurProject.CArrayHDA[CurData.MyIndex];
+            MyOPC.AdvisePeriod = Vals[0];
+            MyOPC.FirstIntervalHour = Vals[1];
+            MyOPC.FirstIntervalDay = Vals[2];
+            MyOPC.FirstIntervalMonth = Vals[3];
+            CurData.SetPropInt("AdvisePeriod", Vals[0]);
+            CurData.SetPropInt("FirstIntervalHour", Vals[1]);
+            CurData.SetPropInt("FirstIntervalDay", Vals[2]);
+            CurData.SetPropInt("FirstIntervalMonth", Vals[3]);
+            CurData.bChange = 1;
+            CurProject.ProjectChange = 1;
+        }
+
+        // Целые числа из полей; если хоть одно не целое - "Неправильный формат" (как в FormParam) и null
+        private int[] GetInts(params TextBox[] pBoxes)
+        {
+            try
+            {
+                return Array.ConvertAll(pBoxes, t => Convert.ToInt32(t.Text));
+            }
+            catch
+            {
+                MessageBox.Show("Неправильный формат");
+                return null;
+            }
         }
         #endregion
 
@@ -592,6 +634,8 @@ namespace OPCClient
         private System.Windows.Forms.Button BApplyDAComm;
         private System.Windows.Forms.TextBox TBDAServerName;
         private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox TBDAFullPeriod;
+        private System.Windows.Forms.Label LDAFullPeriod;
         private System.Windows.Forms.TabPage PageConfig;
         private System.Windows.Forms.SplitContainer splitContainer3;
         private System.Windows.Forms.TreeView TVDAItem;
@@ -611,6 +655,14 @@ namespace OPCClient
         private System.Windows.Forms.Button BApplyHDAProp;
         private System.Windows.Forms.TextBox TBHDAServerName;
         private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox TBHDAAdvisePeriod;
+        private System.Windows.Forms.Label LHDAAdvisePeriod;
+        private System.Windows.Forms.TextBox TBHDAFirstHour;
+        private System.Windows.Forms.Label LHDAFirstHour;
+        private System.Windows.Forms.TextBox TBHDAFirstDay;
+        private System.Windows.Forms.Label LHDAFirstDay;
+        private System.Windows.Forms.TextBox TBHDAFirstMonth;
+        private System.Windows.Forms.Label LHDAFirstMonth;
         private System.Windows.Forms.DataGridView DGVHDALastTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColName;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColHour;

@@ -83,6 +83,8 @@ namespace OPCClient
             BApplyDAComm = new System.Windows.Forms.Button();
             TBDAServerName = new System.Windows.Forms.TextBox();
             label8 = new System.Windows.Forms.Label();
+            TBDAFullPeriod = new System.Windows.Forms.TextBox();
+            LDAFullPeriod = new System.Windows.Forms.Label();
             PageConfig = new System.Windows.Forms.TabPage();
             splitContainer3 = new System.Windows.Forms.SplitContainer();
             TVDAItem = new System.Windows.Forms.TreeView();
@@ -102,6 +104,14 @@ namespace OPCClient
             BApplyHDAProp = new System.Windows.Forms.Button();
             TBHDAServerName = new System.Windows.Forms.TextBox();
             label9 = new System.Windows.Forms.Label();
+            TBHDAAdvisePeriod = new System.Windows.Forms.TextBox();
+            LHDAAdvisePeriod = new System.Windows.Forms.Label();
+            TBHDAFirstHour = new System.Windows.Forms.TextBox();
+            LHDAFirstHour = new System.Windows.Forms.Label();
+            TBHDAFirstDay = new System.Windows.Forms.TextBox();
+            LHDAFirstDay = new System.Windows.Forms.Label();
+            TBHDAFirstMonth = new System.Windows.Forms.TextBox();
+            LHDAFirstMonth = new System.Windows.Forms.Label();
             DGVHDALastTime = new System.Windows.Forms.DataGridView();
             ColName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ColHour = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1241,6 +1251,8 @@ namespace OPCClient
             tabPage6.Controls.Add(BApplyDAComm);
             tabPage6.Controls.Add(TBDAServerName);
             tabPage6.Controls.Add(label8);
+            tabPage6.Controls.Add(TBDAFullPeriod);
+            tabPage6.Controls.Add(LDAFullPeriod);
             tabPage6.Location = new System.Drawing.Point(4, 22);
             tabPage6.Name = "tabPage6";
             tabPage6.Padding = new System.Windows.Forms.Padding(3);
@@ -1251,7 +1263,6 @@ namespace OPCClient
             // 
             // BApplyDAComm
             // 
-            BApplyDAComm.Enabled = false;
             BApplyDAComm.Image = ((System.Drawing.Image)(resources.GetObject("BApplyDAComm.Image")));
             BApplyDAComm.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             BApplyDAComm.Location = new System.Drawing.Point(15, 64);
@@ -1261,7 +1272,6 @@ namespace OPCClient
             BApplyDAComm.Text = "Применить";
             BApplyDAComm.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             BApplyDAComm.UseVisualStyleBackColor = true;
-            BApplyDAComm.Visible = false;
             BApplyDAComm.Click += new System.EventHandler(BApplyDAComm_Click);
             // 
             // TBDAServerName
@@ -1280,6 +1290,22 @@ namespace OPCClient
             label8.Size = new System.Drawing.Size(32, 13);
             label8.TabIndex = 0;
             label8.Text = "Имя:";
+            // 
+            // TBDAFullPeriod
+            // 
+            TBDAFullPeriod.Location = new System.Drawing.Point(200, 36);
+            TBDAFullPeriod.Name = "TBDAFullPeriod";
+            TBDAFullPeriod.Size = new System.Drawing.Size(100, 20);
+            TBDAFullPeriod.TabIndex = 4;
+            // 
+            // LDAFullPeriod
+            // 
+            LDAFullPeriod.AutoSize = true;
+            LDAFullPeriod.Location = new System.Drawing.Point(12, 39);
+            LDAFullPeriod.Name = "LDAFullPeriod";
+            LDAFullPeriod.Size = new System.Drawing.Size(117, 13);
+            LDAFullPeriod.TabIndex = 3;
+            LDAFullPeriod.Text = "Период опроса, с:";
             // 
             // PageConfig
             // 
@@ -1469,17 +1495,25 @@ namespace OPCClient
             splitContainer2.Panel1.Controls.Add(BApplyHDAProp);
             splitContainer2.Panel1.Controls.Add(TBHDAServerName);
             splitContainer2.Panel1.Controls.Add(label9);
+            splitContainer2.Panel1.Controls.Add(TBHDAAdvisePeriod);
+            splitContainer2.Panel1.Controls.Add(LHDAAdvisePeriod);
+            splitContainer2.Panel1.Controls.Add(TBHDAFirstHour);
+            splitContainer2.Panel1.Controls.Add(LHDAFirstHour);
+            splitContainer2.Panel1.Controls.Add(TBHDAFirstDay);
+            splitContainer2.Panel1.Controls.Add(LHDAFirstDay);
+            splitContainer2.Panel1.Controls.Add(TBHDAFirstMonth);
+            splitContainer2.Panel1.Controls.Add(LHDAFirstMonth);
             splitContainer2.Panel2.Controls.Add(DGVHDALastTime);
             splitContainer2.Panel2.Controls.Add(label2);
             splitContainer2.Size = new System.Drawing.Size(807, 605);
-            splitContainer2.SplitterDistance = 92;
+            splitContainer2.SplitterDistance = 182;
             splitContainer2.SplitterWidth = 6;
             splitContainer2.TabIndex = 5;
             // 
             // BHDARefresh
             // 
             BHDARefresh.Image = ((System.Drawing.Image)(resources.GetObject("BHDARefresh.Image")));
-            BHDARefresh.Location = new System.Drawing.Point(11, 53);
+            BHDARefresh.Location = new System.Drawing.Point(11, 141);
             BHDARefresh.Name = "BHDARefresh";
             BHDARefresh.Size = new System.Drawing.Size(285, 34);
             BHDARefresh.TabIndex = 3;
@@ -1490,7 +1524,6 @@ namespace OPCClient
             // 
             // BApplyHDAProp
             // 
-            BApplyHDAProp.Enabled = false;
             BApplyHDAProp.Image = ((System.Drawing.Image)(resources.GetObject("BApplyHDAProp.Image")));
             BApplyHDAProp.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             BApplyHDAProp.Location = new System.Drawing.Point(325, 11);
@@ -1500,7 +1533,6 @@ namespace OPCClient
             BApplyHDAProp.Text = "Применить";
             BApplyHDAProp.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             BApplyHDAProp.UseVisualStyleBackColor = true;
-            BApplyHDAProp.Visible = false;
             BApplyHDAProp.Click += new System.EventHandler(BApplyHDAProp_Click);
             // 
             // TBHDAServerName
@@ -1519,6 +1551,70 @@ namespace OPCClient
             label9.Size = new System.Drawing.Size(35, 13);
             label9.TabIndex = 0;
             label9.Text = "Имя :";
+            // 
+            // TBHDAAdvisePeriod
+            // 
+            TBHDAAdvisePeriod.Location = new System.Drawing.Point(262, 37);
+            TBHDAAdvisePeriod.Name = "TBHDAAdvisePeriod";
+            TBHDAAdvisePeriod.Size = new System.Drawing.Size(50, 20);
+            TBHDAAdvisePeriod.TabIndex = 5;
+            // 
+            // LHDAAdvisePeriod
+            // 
+            LHDAAdvisePeriod.AutoSize = true;
+            LHDAAdvisePeriod.Location = new System.Drawing.Point(8, 40);
+            LHDAAdvisePeriod.Name = "LHDAAdvisePeriod";
+            LHDAAdvisePeriod.Size = new System.Drawing.Size(248, 13);
+            LHDAAdvisePeriod.TabIndex = 4;
+            LHDAAdvisePeriod.Text = "Период подписки на архивы, мин:";
+            // 
+            // TBHDAFirstHour
+            // 
+            TBHDAFirstHour.Location = new System.Drawing.Point(262, 63);
+            TBHDAFirstHour.Name = "TBHDAFirstHour";
+            TBHDAFirstHour.Size = new System.Drawing.Size(50, 20);
+            TBHDAFirstHour.TabIndex = 7;
+            // 
+            // LHDAFirstHour
+            // 
+            LHDAFirstHour.AutoSize = true;
+            LHDAFirstHour.Location = new System.Drawing.Point(8, 66);
+            LHDAFirstHour.Name = "LHDAFirstHour";
+            LHDAFirstHour.Size = new System.Drawing.Size(248, 13);
+            LHDAFirstHour.TabIndex = 6;
+            LHDAFirstHour.Text = "Первое чтение почасового архива, дней:";
+            // 
+            // TBHDAFirstDay
+            // 
+            TBHDAFirstDay.Location = new System.Drawing.Point(262, 89);
+            TBHDAFirstDay.Name = "TBHDAFirstDay";
+            TBHDAFirstDay.Size = new System.Drawing.Size(50, 20);
+            TBHDAFirstDay.TabIndex = 9;
+            // 
+            // LHDAFirstDay
+            // 
+            LHDAFirstDay.AutoSize = true;
+            LHDAFirstDay.Location = new System.Drawing.Point(8, 92);
+            LHDAFirstDay.Name = "LHDAFirstDay";
+            LHDAFirstDay.Size = new System.Drawing.Size(248, 13);
+            LHDAFirstDay.TabIndex = 8;
+            LHDAFirstDay.Text = "Первое чтение посуточного архива, дней:";
+            // 
+            // TBHDAFirstMonth
+            // 
+            TBHDAFirstMonth.Location = new System.Drawing.Point(262, 115);
+            TBHDAFirstMonth.Name = "TBHDAFirstMonth";
+            TBHDAFirstMonth.Size = new System.Drawing.Size(50, 20);
+            TBHDAFirstMonth.TabIndex = 11;
+            // 
+            // LHDAFirstMonth
+            // 
+            LHDAFirstMonth.AutoSize = true;
+            LHDAFirstMonth.Location = new System.Drawing.Point(8, 118);
+            LHDAFirstMonth.Name = "LHDAFirstMonth";
+            LHDAFirstMonth.Size = new System.Drawing.Size(248, 13);
+            LHDAFirstMonth.TabIndex = 10;
+            LHDAFirstMonth.Text = "Первое чтение помесячного архива, дней:";
             // 
             // DGVHDALastTime
             // 

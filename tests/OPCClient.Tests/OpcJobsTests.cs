@@ -20,8 +20,8 @@ namespace OPCClient.Tests
     internal sealed class OpcRig : IDisposable
     {
         public readonly MainForm Main;
-        public readonly ClProject P;
-        public readonly FormOPCProject F;
+        public ClProject P;
+        public FormOPCProject F;
         public readonly Queue<Action<Form>> Answers = new Queue<Action<Form>>();
         public readonly List<string> Dialogs = new List<string>();
         private readonly System.Windows.Forms.Timer Watcher = new System.Windows.Forms.Timer();
@@ -136,13 +136,27 @@ namespace OPCClient.Tests
             return Leaves(pNode).Find(d => d.FullName.EndsWith("." + pName));
         }
 
-        public void SetFirstIntervals(int pDays)
+        // Закладки "Общие" серверов: период опроса DA (с), период подписки HDA (мин), первое чтение архивов (дней); "Применить"
+        public void SetFirstIntervals(int pDays, int pDAPeriod = 30, int pAdvise = 60)
         {
-            foreach (OPC_ProjectHDA h in P.CArrayHDA.Values)
-            {
-                h.FirstIntervalHour = pDays; h.FirstIntervalDay = pDays; h.FirstIntervalMonth = pDays * 31; h.AdvisePeriod = 60;
-            }
-            foreach (OPC_ProjectDA d in P.CArrayDA.Values) d.FullPeriod = 30;
+            Select(P.TopNodeDA);
+            Get<TextBox>("TBDAFullPeriod").Text = pDAPeriod.ToString();
+            Click("BApplyDAComm_Click");
+            Select(P.TopNodeHDA);
+            Get<TextBox>("TBHDAAdvisePeriod").Text = pAdvise.ToString();
+            Get<TextBox>("TBHDAFirstHour").Text = pDays.ToString();
+            Get<TextBox>("TBHDAFirstDay").Text = pDays.ToString();
+            Get<TextBox>("TBHDAFirstMonth").Text = (pDays * 31).ToString();
+            Click("BApplyHDAProp_Click");
+        }
+
+        // Сохранить проект и открыть его снова
+        public void Reopen()
+        {
+            P.SaveProject("");
+            Assert.Equal(0, Main.OpenProject(P.ProjectFileName));
+            P = Main.CurProject;
+            F = P.CPForm;
         }
 
         // Ждет конца однократного чтения (Mode вновь 1) и сохраняет прочитанное в базу
@@ -527,6 +541,26 @@ namespace OPCClient.Tests
                 R.F.MyConfig.fDelPribor("Эльф №77");
                 R.F.MyConfig.fDelPribor("Эльф №78");
               }
+            }
+        }
+
+        [Fact]
+        public void ServerPages_PeriodsAndFirstIntervals_SavedAndReadBack()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.SetFirstIntervals(3, 20, 1);
+                // Не целое число: сообщение, значения прежние
+                R.Get<TextBox>("TBHDAFirstDay").Text = "abc";
+                R.Click("BApplyHDAProp_Click");
+                Assert.Equal(new[] { ": Неправильный формат" }, R.Dialogs);
+                Assert.Equal(3, R.P.CArrayHDA.Values[0].FirstIntervalDay);
+
+                R.Reopen();
+                R.Select(R.P.TopNodeDA);
+                Assert.Equal("20", R.Get<TextBox>("TBDAFullPeriod").Text);
+                R.Select(R.P.TopNodeHDA);
+                Assert.Equal(new[] { "1", "3", "3", "93" }, Array.ConvertAll(new[] { "TBHDAAdvisePeriod", "TBHDAFirstHour", "TBHDAFirstDay", "TBHDAFirstMonth" }, n => R.Get<TextBox>(n).Text));
             }
         }
     }
