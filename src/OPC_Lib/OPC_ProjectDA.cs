@@ -117,6 +117,8 @@ namespace OPCClient.OPC_Lib
             hSrvGroup = -1;
 
             TimerCB = CBDisconnect;
+            // Один таймер отключения на сервер: взводится (Change) и срабатывает один раз
+            DisTimer = new System.Threading.Timer(TimerCB, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
 
             CDSPribor = new DataSetPribor();
             CTPriborRaspTA = new OPCClient.DataSets.DataSetPriborTableAdapters.TPriborRaspTableAdapter();
@@ -231,7 +233,6 @@ namespace OPCClient.OPC_Lib
         }
         private void CBDisconnect(Object state)
         {
-            DisTimer.Dispose();
             // This runs on a thread-pool thread, not the UI thread.
             Disconnect();
         }
@@ -767,16 +768,14 @@ namespace OPCClient.OPC_Lib
                     CurProject.WriteLog("Результат DA Step4");
                     QList.Remove(pTransID);
                     // The disconnect timer is armed only when the last outstanding read returns
-                    // and the project started in mode 1. Its callback disposes the timer before
-                    // disconnecting, so it fires once.
+                    // and the project started in mode 1. It has no period, so it fires once.
                     if (QList.Count == 0)
                     {
                         QList.TrimExcess();
                         if (this.StartMode == 1)
                         {
-                            // The first call comes after 500 ms. The 1000 ms period does not
-                            // matter, because CBDisconnect disposes the timer on its first run.
-                            DisTimer = new System.Threading.Timer(TimerCB, null, 500, 1000);
+                            // The call comes after 500 ms; arming it again only moves that time.
+                            DisTimer.Change(500, System.Threading.Timeout.Infinite);
                         }
                     }
                     CurProject.WriteLog("Результат DA Step5");
@@ -814,7 +813,7 @@ namespace OPCClient.OPC_Lib
             if (QList.Count == 0)
             {
                 QList.TrimExcess();
-                DisTimer = new System.Threading.Timer(TimerCB, null, 500, 1000);
+                DisTimer.Change(500, System.Threading.Timeout.Infinite);
             }
         }
 

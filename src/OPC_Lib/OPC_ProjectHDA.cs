@@ -65,6 +65,8 @@ namespace OPCClient.OPC_Lib
             MyOPCServer = null;
             LockThis = new object();
             TimerCB = new TimerCallback(CBDisconnect);
+            // Один таймер отключения на сервер: взводится (Change) и срабатывает один раз
+            DisTimer = new System.Threading.Timer(TimerCB, null, Timeout.Infinite, Timeout.Infinite);
 
             RaspTimer = new System.Windows.Forms.Timer();
             RaspTimer.Enabled = false;
@@ -182,8 +184,6 @@ namespace OPCClient.OPC_Lib
 
 private void CBDisconnect( Object state )
         {
-            // The timer is disposed first so that its 5 s period cannot call Disconnect again.
-            DisTimer.Dispose();
             Disconnect();
         }
         
@@ -1186,7 +1186,7 @@ private void CBDisconnect( Object state )
                     }
                     else if (QList.Count == 0 && StartMode == 1)
                     {
-                        DisTimer = new System.Threading.Timer(TimerCB, null, 700, 5000);
+                        DisTimer.Change(700, Timeout.Infinite);
                     }
                 }
                 else
@@ -1476,7 +1476,7 @@ private void CBDisconnect( Object state )
         {
             // The disconnect timer is armed only when no request is pending.
             if (QList.Count == 0)
-                DisTimer = new System.Threading.Timer(TimerCB, null, 700, 5000);
+                DisTimer.Change(700, Timeout.Infinite);
         }
     }
 }

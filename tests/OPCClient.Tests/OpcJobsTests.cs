@@ -563,5 +563,26 @@ namespace OPCClient.Tests
                 Assert.Equal(new[] { "1", "3", "3", "93" }, Array.ConvertAll(new[] { "TBHDAAdvisePeriod", "TBHDAFirstHour", "TBHDAFirstDay", "TBHDAFirstMonth" }, n => R.Get<TextBox>(n).Text));
             }
         }
+
+        [Fact]
+        public void ReadOneThenStart_DAReadingsKeepComing()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(false, "Эльф №3");
+                R.Apply(true, "Эльф №3");
+                R.SetFirstIntervals(1, 1);
+                R.Main.DisableButtons();
+                R.P.ReadOne();
+                R.WaitOneRead();
+                OpcRig.Pump(1500); // после чтения программа отключается от серверов
+                Assert.Equal(0, R.P.Start());
+                OpcRig.Pump(4500);
+                R.P.SaveDataToBase(null, null);
+                // Одно однократное чтение и опрос каждую секунду
+                Assert.InRange(R.TagRows(OpcRig.Leaf(R.P.TopNodeDA, "V1"), true).Count, 4, 7);
+                Assert.Empty(R.Dialogs);
+            }
+        }
     }
 }
