@@ -1629,8 +1629,8 @@ namespace OPCClient.LibUtil
         public int Start()
         {
             // Continuous reading. Background threads finish and buffered readings are saved before
-            // any server is touched. A zero DA or HDA period stops with −1 and a message; servers
-            // already started by then stay started.
+            // any server is touched. A zero DA or HDA period stops with −1 and a message before
+            // any server is started.
             Mode = 2;
             WaitThreads(4);
             SaveDataToBase(null, null);
@@ -1654,6 +1654,22 @@ namespace OPCClient.LibUtil
             int? WriteAddress = 0;
 
             OPC_ProjectHDA pHDAServer;
+            foreach (OPC_ProjectDA pDA in CArrayDA.Values)
+            {
+                if (TopNodeDA.Nodes.Count > 0 && pDA.FullPeriod == 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения текущих данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return (-1);
+                }
+            }
+            foreach (OPC_ProjectHDA pHDA in CArrayHDA.Values)
+            {
+                if (TopNodeHDA.Nodes.Count > 0 && pHDA.AdvisePeriod == 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения архивных данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return (-1);
+                }
+            }
             CBase.BegUpdate();
             CBase.BegWrUpdate();
             for (i = 0; i < iDAServerCount; i++)
@@ -1662,12 +1678,6 @@ namespace OPCClient.LibUtil
 
                 if (TopNodeDA.Nodes.Count > 0)
                 {
-                    if (pDAServer.FullPeriod == 0)
-                    {
-                        System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения текущих данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return (-1);
-                    }
-
                     // Order for each DA server: connect, add the group, add items once (bAddItem
                     // 0), start async reading, queue every leaf, then arm the timer with
                     // FullPeriod seconds (30 → 30000 ms).
@@ -1701,12 +1711,6 @@ namespace OPCClient.LibUtil
               
                 if (TopNodeHDA.Nodes.Count > 0)
                 {
-                    if (pHDAServer.AdvisePeriod == 0)
-                    {
-                        System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения архивных данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return (-1);
-                    }
-
                     pHDAServer = CArrayHDA.Values[i];
                     pHDAServer.StartMode = 2;
                     pHDAServer.Connect();

@@ -584,5 +584,21 @@ namespace OPCClient.Tests
                 Assert.Empty(R.Dialogs);
             }
         }
+
+        [Fact]
+        public void StartRefused_ZeroAdvisePeriod_NothingPolls()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(false, "Эльф №3");
+                R.Apply(true, "Эльф №3");
+                R.SetFirstIntervals(1, 1, 0);
+                Assert.Equal(-1, R.P.Start());
+                Assert.Equal(new[] { "Сообщение: Ошибка! Период чтения архивных данных равен нулю" }, R.Dialogs);
+                OpcRig.Pump(2500);
+                R.P.SaveDataToBase(null, null);
+                Assert.Empty(R.TagRows(OpcRig.Leaf(R.P.TopNodeDA, "V1"), true));
+            }
+        }
     }
 }
