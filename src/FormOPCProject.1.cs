@@ -406,6 +406,9 @@ namespace OPCClient
             if (TVDAItem.Nodes.Count == 0 || TVDAItem.Nodes[0].Nodes.Count == 0 || CurData == null || CurData.Type != 3) return;
             CurProject.WaitThreads(4);
             ApplyTree(TVDAItem, MyNode);
+            // Страница снова показывает список сервера, как при открытии закладки
+            tabControl2_SelectedIndexChanged(TCDAServer, e);
+            CalcCountPrb();
             CurProject.DAApply();
         }
 
@@ -415,6 +418,8 @@ namespace OPCClient
             if (TVHDAItem.Nodes.Count == 0 || TVHDAItem.Nodes[0].Nodes.Count == 0 || CurData == null || CurData.Type != 4) return;
             CurProject.WaitThreads(4);
             ApplyTree(TVHDAItem, MyNode);
+            TCHDAServer_SelectedIndexChanged(TCHDAServer, e);
+            CalcCountPrb();
             // HDAApply читает атрибуты тегов, для этого нужно соединение с сервером
             CurProject.CArrayHDA[CurData.MyIndex].Connect();
             CurProject.HDAApply();

@@ -746,6 +746,18 @@ namespace OPCClient
             e.Handled = true;
         }
 
+        // Ctrl+Up/Down дерева проекта форма берет раньше дерева: под Mono дерево переводит выбор
+        // по Up/Down до KeyDown, и обработчик получал соседний узел
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (msg.HWnd == TWTreeMain.Handle && (keyData == (Keys.Control | Keys.Up) || keyData == (Keys.Control | Keys.Down)))
+            {
+                TWTreeMain_KeyDown(TWTreeMain, new KeyEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         // Поставить на предыдущий и следующий уровень
         private void TWTreeMain_KeyDown(object sender, KeyEventArgs e)
         {
@@ -780,7 +792,7 @@ namespace OPCClient
                     // Перемещаем ноду
                     if (NewNode != null && td.TypeArh == 10)
                     {
-                        TWTreeMain.Nodes.Remove(oldNode);
+                        oldNode.Remove();
                         int TreeIndex;
                         TreeIndex = tnParent.Nodes.IndexOf(NewNode);
                         // Inserting at the sibling's index places the moved node directly before
@@ -821,7 +833,7 @@ namespace OPCClient
                         tData = (TreeData)NewNode.Tag;
                         if (tData.TypeArh == 10)
                         {
-                            TWTreeMain.Nodes.Remove(oldNode);
+                            oldNode.Remove();
                             int TreeIndex;
                             // The + 1 places the moved node directly after its next sibling.
                             TreeIndex = tnParent.Nodes.IndexOf(NewNode) + 1;

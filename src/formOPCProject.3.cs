@@ -53,9 +53,8 @@ namespace OPCClient
         /// <param name="e"></param>
         private void DGVHDALastTime_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The header row is not included, and the test also skips row 0, so double-clicking
-            // the first data row does nothing.
-            if (e.RowIndex > 0)
+            // The header row (RowIndex -1) is skipped.
+            if (e.RowIndex >= 0)
             {
                 string st = DGVHDALastTime.Rows[e.RowIndex].Cells[0].Value.ToString();
                 // Only the first HDA project is searched, and only its direct child nodes are
@@ -633,8 +632,6 @@ namespace OPCClient
             bool BSelect = CbCurrPrb.Checked;
             for (j = 0; j < CRow; j++)
             {
-                // Column 1 is toggled here as well as in CBOperPrb_Click, so both bulk check boxes
-                // affect the same column.
                 if (DGVProjRead.Rows[j].Cells[1].Tag != null)
                 {
                     DGVProjRead.Rows[j].Cells[1].Value = BSelect;
@@ -955,17 +952,16 @@ namespace OPCClient
 
         private void CBOperPrb_Click(object sender, EventArgs e)
         {
-            //Отметить все текущие параметры С НАЧАЛОМ отработки
+            //Отметить все оперативные параметры
             int j;
-            //Отметить все текущие параметры С НАЧАЛОМ отработки
             int CRow = DGVProjRead.Rows.Count;
             bool BSelect = CBOperPrb.Checked;
             for (j = 0; j < CRow; j++)
             {
-                if (DGVProjRead.Rows[j].Cells[1].Tag != null)
+                if (DGVProjRead.Rows[j].Cells[2].Tag != null)
                 {
-                    DGVProjRead.Rows[j].Cells[1].Value = BSelect;
-                    TreeData pData = (TreeData)DGVProjRead.Rows[j].Cells[1].Tag;
+                    DGVProjRead.Rows[j].Cells[2].Value = BSelect;
+                    TreeData pData = (TreeData)DGVProjRead.Rows[j].Cells[2].Tag;
                     if (BSelect)
                     {
                         pData.BSelRead = 1;

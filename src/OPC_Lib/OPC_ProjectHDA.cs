@@ -420,6 +420,10 @@ private void CBDisconnect( Object state )
                             tData.PropSys = eData.PropSys;
                             
                             eNode = ExNode.Nodes[j];
+                            if (eData.TypeArh == 10)
+                            {
+                                tData.TreeIndex = eNode.Index;
+                            }
                             if (eData.PParent.TypeArh == 10)
                             {
                                 tNode.Parent.Expand();

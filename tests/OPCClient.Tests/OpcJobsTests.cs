@@ -195,6 +195,7 @@ namespace OPCClient.Tests
                 Assert.Equal(new[] { "Почасовой архив", "Посуточный архив", "Помесячный архив", "Журнал сообщений" }, Array.ConvertAll(new ArrayList(Prb.Nodes).ToArray(), n => ((TreeNode)n).Text));
                 Assert.Equal(10, ((TreeData)Prb.Tag).TypeArh);
                 Assert.Equal(2, ((TreeData)Prb.Nodes[0].Tag).TypeArh);
+                Assert.Equal("Количество приборов в проекте: 2", R.Main.TSPLCount.Text);
 
                 // Теги зарегистрированы в базе (Items) с типами сервера
                 TreeData T1 = OpcRig.Leaf(R.P.TopNodeDA, "T1");
@@ -351,6 +352,7 @@ namespace OPCClient.Tests
             using (OpcRig R = new OpcRig())
             {
                 R.Apply(true, "КАРАТ-307 №1", "Эльф №3");
+                R.Apply(false, "КАРАТ-307 №1");
                 R.SetFirstIntervals(1);
                 TreeNode Karat = R.P.TopNodeHDA.Nodes[0], Elf = R.P.TopNodeHDA.Nodes[1];
 
@@ -368,11 +370,13 @@ namespace OPCClient.Tests
                 DataGridView Map = R.Get<DataGridView>("DGVProjRead");
                 Assert.Equal(2, Map.Rows.Count);
                 R.Get<CheckBox>("CBJournalRead").Checked = false;
-                foreach (string cb in new[] { "CBMonthPrb", "CBDayPrb", "CBHourPrb" })
+                foreach (string cb in new[] { "CBMonthPrb", "CBDayPrb", "CBHourPrb", "CBOperPrb" })
                 {
                     R.Get<CheckBox>(cb).Checked = false;
                     R.Click(cb + "_Click");
                 }
+                // "Оперативный" снимает свой столбец, "Текущие" остаются
+                Assert.Equal(true, Map.Rows[0].Cells["pCur"].Value);
                 R.Get<CheckBox>("CBHourPrb").Checked = true;
                 R.Click("CBHourPrb_Click");
                 R.Main.DisableButtons();
@@ -403,6 +407,9 @@ namespace OPCClient.Tests
                 Assert.Equal("КАРАТ-307 №1", Last.Rows[0].Cells[0].Value);
                 Assert.NotEqual("НЕТ", Last.Rows[0].Cells[1].Value);
                 Assert.Equal("НЕТ", Last.Rows[0].Cells[5].Value);
+                // Двойной щелчок по первой строке выбирает прибор в дереве
+                typeof(FormOPCProject).GetMethod("DGVHDALastTime_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(R.F, new object[] { Last, new DataGridViewCellEventArgs(0, 0) });
+                Assert.Same(Prb, R.F.MyNode);
 
                 // Почасовой архив за последние сутки
                 R.Select(Hour);
@@ -527,6 +534,56 @@ namespace OPCClient.Tests
                 R.F.MyConfig.fDelPribor("Эльф №77");
                 R.F.MyConfig.fDelPribor("Эльф №78");
               }
+            }
+        }
+
+        [Fact]
+        public void CtrlUpDown_MovesTheDevice_OrderKeptAfterSaveAndReopen()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(true, "КАРАТ-307 №1", "КАРАТ-М №2", "Эльф №3");
+                // Ctrl+клавиша в дереве, как ее разбирает Mono: ProcessCmdKey по цепочке родителей, затем OnKeyDown дерева
+                TreeView T = R.Get<TreeView>("TWTreeMain");
+                Action<Keys> CtrlKey = k =>
+                {
+                    object[] a = { Message.Create(T.Handle, 0x100, (IntPtr)(int)k, IntPtr.Zero), Keys.Control | k };
+                    if (!(bool)typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(T, a))
+                        typeof(TreeView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(T, new object[] { new KeyEventArgs(Keys.Control | k) });
+                };
+                R.Select(OpcRig.Child(R.P.TopNodeHDA, "Эльф №3"));
+                CtrlKey(Keys.Up);
+                CtrlKey(Keys.Up);
+                CtrlKey(Keys.Down);
+                string[] Order = { "КАРАТ-307 №1", "Эльф №3", "КАРАТ-М №2" };
+                Assert.Equal(Order, Array.ConvertAll(new ArrayList(R.P.TopNodeHDA.Nodes).ToArray(), n => ((TreeNode)n).Text));
+
+                string sFile = R.P.ProjectFileName;
+                R.P.SaveProject("");
+                Assert.Equal(0, R.Main.OpenProject(sFile));
+                Assert.Equal(Order, Array.ConvertAll(new ArrayList(R.Main.CurProject.TopNodeHDA.Nodes).ToArray(), n => ((TreeNode)n).Text));
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void SearchAfterApply_FindsInTheServersListShownAgain()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(false, "Эльф №3");
+                TreeView TV = R.Get<TreeView>("TVDAItem");
+                Assert.True(OpcRig.Child(TV.Nodes[0], "Эльф №3").Checked);
+                R.Get<TextBox>("TBSeekDA").Text = "КМ-5";
+                R.Click("BSeekPrbDA_Click");
+                Assert.Equal("КМ-5 №4", TV.SelectedNode.Text);
+
+                R.Apply(true, "КМ-5 №4");
+                TreeView TVH = R.Get<TreeView>("TVHDAItem");
+                R.Get<TextBox>("TBSeekHDA").Text = "Эльф";
+                typeof(FormOPCProject).GetMethod("TBSeekHDA_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(R.F, new object[] { R.F, new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("Эльф №3", TVH.SelectedNode.Text);
+                Assert.Empty(R.Dialogs);
             }
         }
     }
