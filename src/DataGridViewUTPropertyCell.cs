@@ -39,6 +39,13 @@ namespace OPCClient
             string s = Convert.ToString(formattedValue);
             string field;
             object val;
+            float f;
+            // Под Mono разбор идет до CellValidating: неправильное число не разбирается, его отвергает
+            // проверка таблицы (DGVProp_CellValidating) с сообщением программы
+            if (prop.VarType != (int)ManualTypeUnion.VeChar && !float.TryParse(s, out f))
+            {
+                return prop;
+            }
             if (prop.VarType == (int)ManualTypeUnion.VeInteger)
             {
                 // Для списка выбора можно ввести имя из списка, иначе вводится число.

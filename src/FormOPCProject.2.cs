@@ -993,8 +993,8 @@ namespace OPCClient
                 DataRow drpt;
                 drpt = dataSetPribor.refPropertyType.FindByPropTypeCode(pct);
                 int IntMode = 0;
-                // Под Mono в FormattedValue приходит само значение ячейки (UTProperty), а не его текст
-                object FValue = (e.FormattedValue is UTProperty) ? DGVProp.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue : e.FormattedValue;
+                // Под Mono в FormattedValue приходит само значение ячейки (UTProperty), а не введенный текст
+                object FValue = (e.FormattedValue is UTProperty) ? DGVProp.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue : e.FormattedValue;
                 if (drpt != null)
                 {
                     obj = drpt["VarType"];

@@ -709,9 +709,13 @@ namespace OPCClient
 
         private void TSBAdd_Click(object sender, EventArgs e)
         {
-            int count = this.tPriborRaspDataGridView.Rows.Count;
-            // The new row is the grid's last row, and its RaspNum equals the row count.
-            DataRow row = ((DataRowView) this.tPriborRaspDataGridView.Rows[count - 1].DataBoundItem).Row;
+            int count = this.tPriborRaspBindingSource8.Count;
+            // The new row is the binding source's last item, and its RaspNum equals the row count.
+            // Под Mono запись прежней новой строки показывает ее в таблице дважды: строки берутся
+            // заново. Новая строка становится текущей, иначе "Сохранить изменения" ее не запишет
+            this.tPriborRaspBindingSource8.ResetBindings(false);
+            this.tPriborRaspBindingSource8.Position = count - 1;
+            DataRow row = ((DataRowView) this.tPriborRaspBindingSource8.Current).Row;
             row["PriborCode"] = this.PrbDataCode;
             row["RaspNum"] = count;
             // The default interval runs from 00:00 to one tick before the next midnight, which

@@ -322,20 +322,23 @@ namespace OPCClient.Tests
                 Assert.Equal(0, R.P.GetMayStart(((TreeData)Km.Tag).DataCode));
                 Assert.Equal(1, R.P.GetMayStart(((TreeData)Karat.Tag).DataCode));
 
-                // Второе расписание добавлено и удалено, сохранено одно
+                // Еще два расписания добавлены подряд и сохранены вместе; при выборе прибора читаются снова
                 R.Get<ToolStripButton>("TSBAdd").PerformClick();
-                Assert.Equal(2, G.Rows.Count);
+                R.Get<ToolStripButton>("TSBAdd").PerformClick();
+                Assert.Equal(3, G.Rows.Count);
                 R.Click("toolStripButton1_Click");
+                R.Select(Karat);
+                R.Select(Km);
+                Assert.Equal(3, G.Rows.Count);
+
+                // Добавленные удалены, сохранено одно
+                G.CurrentCell = G.Rows[2].Cells[1];
+                R.Get<ToolStripButton>("TSBDelRasp").PerformClick();
                 G.CurrentCell = G.Rows[1].Cells[1];
                 R.Get<ToolStripButton>("TSBDelRasp").PerformClick();
                 Assert.Equal(1, G.Rows.Count);
                 R.Click("toolStripButton1_Click");
                 Assert.Equal("КМ-5 №4", Km.Text);
-
-                // Расписание читается снова при выборе прибора
-                R.Select(Karat);
-                R.Select(Km);
-                Assert.Equal(1, G.Rows.Count);
 
                 Assert.Equal(0, R.P.Start());
                 OpcRig.Pump(5000, () => OpcRig.Leaf(Karat, "T1").StReq == 3);
@@ -453,24 +456,21 @@ namespace OPCClient.Tests
             using (OpcRig R = new OpcRig())
             {
                 R.Apply(true, "Эльф №3");
-                // Типы свойств прибора (ObjectType 10): 1 - адрес (строка), 2 - диаметр (число)
+                // Тип свойства прибора 1 (узел учета, строка) дает база проекта; тип 2 - диаметр (число)
                 using (SqliteConnection C = new SqliteConnection("Data Source=" + R.P.ProjectFileName))
                 {
                     C.Open();
                     SqliteCommand Cmd = new SqliteCommand("INSERT INTO refPropertyType (PropTypeCode, PropTypeName, ShortName, ObjectType, VarType) VALUES (?, ?, ?, 10, ?)", C);
-                    foreach (object[] t in new[] { new object[] { 1, "Адрес", "Адрес", 5 }, new object[] { 2, "Диаметр", "Ду", 4 } })
-                    {
-                        Cmd.Parameters.Clear();
-                        foreach (object v in t) Cmd.Parameters.Add(new SqliteParameter { Value = v });
-                        Cmd.ExecuteNonQuery();
-                    }
+                    foreach (object v in new object[] { 2, "Диаметр", "Ду", 4 }) Cmd.Parameters.Add(new SqliteParameter { Value = v });
+                    Cmd.ExecuteNonQuery();
                 }
                 TreeNode Prb = R.P.TopNodeHDA.Nodes[0];
                 R.Select(Prb);
                 DataGridView G = R.Get<DataGridView>("DGVProp");
                 Assert.Equal(2, G.Rows.Count);
                 Assert.IsType<UTProperty>(G.Rows[0].Cells[1].Value);
-                foreach (string[] e in new[] { new[] { "0", "ул. Мира, 5" }, new[] { "1", "50.5" } })
+                // Неправильное число не принимается
+                foreach (string[] e in new[] { new[] { "0", "ул. Мира, 5" }, new[] { "1", "abc" }, new[] { "1", "50.5" } })
                 {
                     G.CurrentCell = G.Rows[int.Parse(e[0])].Cells[1];
                     G.BeginEdit(true);
@@ -489,7 +489,7 @@ namespace OPCClient.Tests
                     Assert.Equal("ул. Мира, 5", T.Rows[0]["PropValueS"]);
                     Assert.Equal(50.5, Convert.ToDouble(T.Rows[1]["PropValueF"]));
                 }
-                Assert.Empty(R.Dialogs);
+                Assert.Equal(new[] { "Сообщение программы: Неправильный формат числа. Установите правильный формат" }, R.Dialogs);
             }
         }
 

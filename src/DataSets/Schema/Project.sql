@@ -14,3 +14,7 @@ CREATE TABLE TPriborRasp (PriborCode INTEGER NOT NULL, RaspNum INTEGER NOT NULL,
 CREATE TABLE refPribor (PriborCode INTEGER NOT NULL, CONSTRAINT PrimaryKey PRIMARY KEY (PriborCode));
 CREATE TABLE refParamTags (ParamName TEXT(255), PriborCode INTEGER, ArhiveType INTEGER, FullName TEXT(255), ParamShortCode INTEGER, TagType INTEGER, LastTime DATE, LastValue DOUBLE, LastOPCStatus INTEGER, LastStatus INTEGER, LastDateValue DATE);
 CREATE TABLE TConfigHistory (PriborCode INTEGER NOT NULL, ConfigDate DATE NOT NULL, ConfigAccept INTEGER, CONSTRAINT PrimaryKey PRIMARY KEY (PriborCode, ConfigDate));
+-- Тип свойства 1: строковое свойство прибора (ObjectType 10, VarType 5) - имя узла учета. Показывается
+-- в скобках после имени прибора, идет в месячную ведомость (UselName) и в отчеты (поле PropRep по
+-- ShortName: имя поля без пробелов, его пишет построитель команд без кавычек).
+INSERT INTO refPropertyType (PropTypeCode, PropTypeName, ShortName, ObjectType, VarType, Report) VALUES (1, 'Узел учета', 'Узел', 10, 5, True);
