@@ -1,7 +1,8 @@
 // Stands in for the OPCDAHDA program's OPC DA server (current data of the meters), created by its
 // ProgID or, through the server list, by its class id: browsing of the address space
-// (meter / "Текущие данные" / parameter), groups with items, asynchronous reads answered through
-// IOPCDataCallback.OnReadComplete and their cancelling.
+// (meter / "Текущие данные" / parameter; one meter also has "Пользовательские данные" / parameter),
+// groups with items, asynchronous reads answered through IOPCDataCallback.OnReadComplete (values
+// stamped with the time the server last polled the meter) and their cancelling.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -126,11 +127,12 @@ namespace OPCDAHDA
                 object[] values = new object[n];
                 short[] qualities = new short[n];
                 OpcRcw.Da.FILETIME[] stamps = new OpcRcw.Da.FILETIME[n];
-                long ft = DateTime.UtcNow.ToFileTimeUtc();
                 for (int i = 0; i < n; i++)
                 {
+                    DateTime t = Pribors.ReadTime(read[i].Path[0], DateTime.Now);
+                    long ft = t.ToFileTimeUtc();
                     clients[i] = read[i].hClient;
-                    values[i] = Pribors.Current(read[i].Path, DateTime.Now);
+                    values[i] = Pribors.Current(read[i].Path, t);
                     if (Pribors.TypeOf(read[i].Path[2]) == 4) values[i] = Convert.ToSingle(values[i]);
                     qualities[i] = 0xC0;   // OPC_QUALITY_GOOD
                     stamps[i].dwHighDateTime = (int)(ft >> 32);

@@ -17,6 +17,13 @@ namespace OPCDAHDA
         public static readonly List<string> Names = new List<string> { "КАРАТ-307 №1", "КАРАТ-М №2", "Эльф №3", "КМ-5 №4" };
         public static readonly string[] Kinds = { "КАРАТ-307", "КАРАТ-М", "КАРАТ-2001", "Эльф", "КМ-5" };
         public const string CurBranch = "Текущие данные";
+        // Прибор, у которого на DA-сервере есть и ветвь пользовательских данных - часть его текущих параметров
+        public const string UserPribor = "КМ-5 №4";
+        public const string UserBranch = "Пользовательские данные";
+        static readonly string[] UserParams = { "T1", "T2", "Q" };
+        // Сервер опрашивает прибор циклами: новый опрос не раньше чем через ReadCycle секунд после прежнего
+        const int ReadCycle = 2;
+        static readonly Dictionary<string, DateTime> ReadTimes = new Dictionary<string, DateTime>();
         public static readonly string[] Archives = { "Почасовой архив", "Посуточный архив", "Помесячный архив", "Журнал сообщений" };
         static readonly string[] Messages = { "Включение питания", "Отключение питания", "Коррекция часов", "Нештатная ситуация", "Открытие крышки" };
 
@@ -60,7 +67,9 @@ namespace OPCDAHDA
                 else if (Names.Contains(pPath[0]))
                 {
                     if (pPath.Count == 1)
-                        pBranches = pHDA ? Archives : new[] { CurBranch };
+                        pBranches = pHDA ? Archives : pPath[0] == UserPribor ? new[] { CurBranch, UserBranch } : new[] { CurBranch };
+                    else if (pPath.Count == 2 && !pHDA && pPath[0] == UserPribor && pPath[1] == UserBranch)
+                        pLeaves = UserParams;
                     else if (pPath.Count == 2 && pHDA && pPath[1] == Archives[3])
                         pLeaves = new[] { "Сообщение" };
                     else if (pPath.Count == 2 && (pHDA ? Array.IndexOf(Archives, pPath[1]) >= 0 : pPath[1] == CurBranch))
@@ -103,10 +112,23 @@ namespace OPCDAHDA
             return (pTime - new DateTime(2020, 1, 1)).TotalHours;
         }
 
-        // Текущее значение параметра прибора в момент pTime (местное время)
+        // Время опроса прибора pName, которым помечены его текущие значения: целая секунда начала
+        // цикла опроса, идущего в момент pNow (местное время)
+        public static DateTime ReadTime(string pName, DateTime pNow)
+        {
+            lock (ReadTimes)
+            {
+                DateTime t;
+                if (!ReadTimes.TryGetValue(pName, out t) || (pNow - t).TotalSeconds >= ReadCycle)
+                    ReadTimes[pName] = t = pNow.AddTicks(-(pNow.Ticks % TimeSpan.TicksPerSecond));
+                return t;
+            }
+        }
+
+        // Текущее значение параметра прибора в момент pTime (местное время), в любой ветви DA-сервера одно
         public static object Current(string[] pItem, DateTime pTime)
         {
-            return Value(pItem, pTime, 0);
+            return Value(new[] { pItem[0], CurBranch, pItem[2] }, pTime, 0);
         }
 
         // Значение записи архива с меткой pTime (местное время) за pHours часов; 0 - текущее

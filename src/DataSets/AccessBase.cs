@@ -222,6 +222,11 @@ namespace OPCClient.DataSets
 
         private void AddReading(DataTable pTable, int pFlags, int pItemID, DateTime pTime, DateTime pLocalTime, int pQuality, object pValue)
         {
+            // Показание на время последнего показания переменной уже записано: чтение архива
+            // начинается с этого времени включительно
+            DateTime? LastTime, LastLocalTime;
+            GetLastItemValue(pItemID, out LastTime, out LastLocalTime);
+            if (LastTime == pTime) return;
             DataRow NRow = pTable.NewRow();
             NRow["ItemID"] = pItemID;
             NRow["Time"] = pTime;

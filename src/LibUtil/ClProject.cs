@@ -2092,15 +2092,15 @@ namespace OPCClient.LibUtil
 
         /// <summary>
         /// Returns 1 for a gap in an hourly (type 2) or daily (type 3) archive, judged from the
-        /// Hours or Days component of the span. Other archive types never report a gap. The archive
-        /// type comes from the form's current data.
+        /// whole span in hours or its Days component. Other archive types never report a gap. The
+        /// archive type comes from the form's current data.
         /// </summary>
         private int FindBlank(DateTime CTimePrev, DateTime CTimeNext)
         {
             TimeSpan TRange = CTimeNext.Subtract(CTimePrev);
             if (CPForm.MyData.TypeArh == 2)
             {
-                if (TRange.Hours > 1)
+                if (TRange.TotalHours > 1)
                 {
                     return (1);
                 }

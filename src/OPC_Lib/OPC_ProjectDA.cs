@@ -575,8 +575,9 @@ namespace OPCClient.OPC_Lib
                     }
 
                     pTData2 = (TreeData)mNode.Tag;
-                    // Children are walked only when StartMode is below 4. The status label is
-                    // refreshed on each iteration either way.
+                    // Below StartMode 4 every child is walked; in mode 4 (ReadSelect) only the
+                    // children whose BSelRead is set. The status label is refreshed on each
+                    // iteration either way.
                     if (StartMode < 4)
                     {
                         if (pTData.Type == 5)
@@ -609,6 +610,10 @@ namespace OPCClient.OPC_Lib
                         {
                             StartNode(mNode, DataCode);
                         }
+                    }
+                    else if (pTData2.BSelRead != 0)
+                    {
+                        StartNode(mNode, DataCode);
                     }
 
                     if (CurProject.CPForm.MyNode.Tag != null)

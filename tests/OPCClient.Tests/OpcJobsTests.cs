@@ -390,7 +390,7 @@ namespace OPCClient.Tests
             using (OpcRig R = new OpcRig())
             {
                 R.Apply(true, "КАРАТ-307 №1");
-                R.SetFirstIntervals(1);
+                R.SetFirstIntervals(2);
                 R.P.ReadOne();
                 R.WaitOneRead();
                 TreeNode Prb = R.P.TopNodeHDA.Nodes[0];
@@ -418,21 +418,21 @@ namespace OPCClient.Tests
                 OpcRig.Pump(300);
                 Assert.Empty(R.Dialogs);
 
-                // Пропуск в архиве: из базы убраны три часа, "Заполнить отсутствующие данные" их дочитывает
+                // Пропуск в архиве: из базы убраны сутки подряд (пропуск в 25 часов), "Заполнить отсутствующие данные" их дочитывает
                 TreeData T1 = OpcRig.Leaf(Hour, "T1");
                 DataSetBase Ds = new DataSetBase();
                 DataSets.DataSetBaseTableAdapters.DataTableAdapter Ta = new DataSets.DataSetBaseTableAdapters.DataTableAdapter();
                 Ta.FillByItem(Ds.Data, T1.DBCode);
                 int nAll = Ds.Data.Rows.Count;
                 DataSetBase Gap = new DataSetBase();
-                for (int i = 0; i < nAll; i++) if (i < 5 || i > 7) Gap.Data.ImportRow(Ds.Data.Rows[i]);
+                for (int i = 0; i < nAll; i++) if (i < 5 || i > 28) Gap.Data.ImportRow(Ds.Data.Rows[i]);
                 foreach (System.Data.DataRow r in Gap.Data.Rows) r.SetAdded();
                 R.P.RemoveDataFromBase(T1.pNode);
                 Ta.Update(Gap.Data);
                 Ta.FillByItem(Ds.Data, T1.DBCode);
-                Assert.Equal(nAll - 3, Ds.Data.Rows.Count);
+                Assert.Equal(nAll - 24, Ds.Data.Rows.Count);
                 R.Select(Hour);
-                R.Get<DateTimePicker>("DTPReqDateBeg").Value = DateTime.Today.AddDays(-1);
+                R.Get<DateTimePicker>("DTPReqDateBeg").Value = DateTime.Today.AddDays(-2);
                 R.Get<DateTimePicker>("DTPReqDateEnd").Value = DateTime.Today;
                 R.Click("DTPReqDateBeg_ValueChanged");
                 R.Click("BReqData_Click");
@@ -527,6 +527,111 @@ namespace OPCClient.Tests
                 R.F.MyConfig.fDelPribor("Эльф №77");
                 R.F.MyConfig.fDelPribor("Эльф №78");
               }
+            }
+        }
+
+        [Fact]
+        public void ReadTwice_EachRecordStoredOnce()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(true, "Эльф №3");
+                R.SetFirstIntervals(1);
+                R.P.ReadOne();
+                R.WaitOneRead();
+                // Второе чтение начинается с последней записи каждого тега
+                R.P.ReadOne();
+                R.WaitOneRead();
+                using (SqliteConnection C = new SqliteConnection("Data Source=" + R.P.ProjectFileName))
+                {
+                    C.Open();
+                    foreach (string t in new[] { "Data", "TextData" })
+                    {
+                        Assert.NotEqual(0L, new SqliteCommand("SELECT COUNT(*) FROM " + t, C).ExecuteScalar());
+                        Assert.Equal(0L, new SqliteCommand("SELECT COUNT(*) FROM (SELECT ItemID FROM " + t + " GROUP BY ItemID, Time HAVING COUNT(*) > 1)", C).ExecuteScalar());
+                    }
+                }
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void PollMap_TickedCurrentData_ReadBySelectedRead()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(false, "КАРАТ-307 №1", "Эльф №3");
+                TreeNode Karat = R.P.TopNodeDA.Nodes[0], Elf = R.P.TopNodeDA.Nodes[1];
+                // Карта опроса: "Текущие" сняты у всех приборов и отмечены у КАРАТ-307
+                R.Select(R.P.ProjectNode);
+                R.Get<TabControl>("TCProject").SelectedTab = R.Get<TabPage>("PageProjRead");
+                DataGridView Map = R.Get<DataGridView>("DGVProjRead");
+                R.Get<CheckBox>("CbCurrPrb").Checked = false;
+                Map.CurrentCell = Map.Rows[0].Cells["pCur"];
+                Map.BeginEdit(true);
+                ((IDataGridViewEditingCell)Map.CurrentCell).EditingCellFormattedValue = true;
+                Map.EndEdit();
+                R.Main.DisableButtons();
+                R.P.ReadSelect();
+                OpcRig.Pump(5000, () => OpcRig.Leaves(Karat).TrueForAll(d => d.StReq == 2));
+                Assert.All(OpcRig.Leaves(Karat), d => Assert.Equal(2, d.StReq));
+                Assert.All(OpcRig.Leaves(Elf), d => Assert.Equal(0, d.StReq));
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void ReportOfCurrentData_OneRowPerPoll()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                R.Apply(false, "КАРАТ-307 №1");
+                // Два опроса прибора в разных циклах его чтения сервером
+                R.P.ReadOne();
+                R.WaitOneRead();
+                OpcRig.Pump(2000);
+                R.P.ReadOne();
+                R.WaitOneRead();
+                TreeNode Cur = R.P.TopNodeDA.Nodes[0].Nodes[0];
+                R.Select(Cur);
+                ((TreeData)Cur.Tag).SReport1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Шаблон по умолчанию.fr3");
+                R.Get<RadioButton>("RBReport1").Checked = true;
+                R.Get<DateTimePicker>("DTPBeg").Value = DateTime.Today;
+                R.Get<DateTimePicker>("DTPEnd").Value = DateTime.Today.AddDays(1);
+                R.Click("BReport_Click");
+                // Значения одного опроса - в одной строке
+                using (SqliteConnection C = new SqliteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBReport.mdb")))
+                {
+                    C.Open();
+                    System.Data.DataTable T = new System.Data.DataTable();
+                    new SqliteDataAdapter("SELECT T1, Q FROM TableReport_Data", C).Fill(T);
+                    Assert.Equal(2, T.Rows.Count);
+                    foreach (System.Data.DataRow r in T.Rows) Assert.False(Convert.IsDBNull(r["T1"]) || Convert.IsDBNull(r["Q"]));
+                }
+                foreach (Form f in new ArrayList(Application.OpenForms)) if (f.Text == "Отчет") f.Close();
+                Assert.Empty(R.Dialogs);
+            }
+        }
+
+        [Fact]
+        public void UserDataTag_ReachedInTheTree_PageShowsItsReadings()
+        {
+            using (OpcRig R = new OpcRig())
+            {
+                // На сервере текущих данных отмечена ветвь "Пользовательские данные" прибора КМ-5
+                TreeView TV = R.Browse(false);
+                OpcRig.Child(OpcRig.Child(TV.Nodes[0], "КМ-5 №4"), "Пользовательские данные").Checked = true;
+                R.Click("BApply_Click");
+                OpcRig.Pump(10000, () => !R.P.IsWaitThread());
+                R.P.ReadOne();
+                R.WaitOneRead();
+                // Тег виден в дереве проекта, выбор открывает его страницу
+                TreeNode Tag = OpcRig.Child(OpcRig.Child(OpcRig.Child(R.P.TopNodeDA, "КМ-5 №4"), "Пользовательские данные"), "T1");
+                R.Select(Tag);
+                Assert.Same(R.Get<TabPage>("PageTag"), R.Get<TabControl>("TCCom").SelectedTab);
+                Assert.Single(R.TagRows((TreeData)Tag.Tag, false, "1"));
+                Assert.Single(R.TagRows((TreeData)Tag.Tag, true));
+                Assert.Empty(R.Dialogs);
             }
         }
     }
