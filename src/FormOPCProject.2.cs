@@ -259,6 +259,7 @@ namespace OPCClient
                     td.SReport3 = NewName;
                     RBReport3.Text = NewName;
                 }
+                td.bChange = 1;
                 
                 FRep = new TfrxReportClass();
                 FRep.LoadReportFromFile(NewName);

@@ -514,6 +514,7 @@ namespace OPCClient
                     File.Copy(t1, ts, true);
                     tag.SReport1 = ts;
                     this.RBReport1.Text = ts;
+                    tag.bChange = 1;
                 }
                 // The project is marked as changed even when the save dialog is cancelled.
                 this.CurProject.ProjectChange = 1;

@@ -4295,9 +4295,10 @@ namespace OPCClient.LibUtil
 
         /// <summary>
         /// Adds one empty row to TReport per expected period between the DTBeg and DTEnd fields,
-        /// starting at midnight of DTBeg. Hourly types (2, 6) get (days + 1) × 24 rows, daily types
+        /// starting at midnight of DTBeg. The days are counted between their dates, whatever the
+        /// time of day. Hourly types (2, 6) get (days + 1) × 24 rows, daily types
         /// (3, 7) days + 1, and monthly types (4, 5) days / 30 + 1. Other types get no rows.
-        /// Example: a span of 2 days 5 hours gives 72 hourly rows, 3 daily rows or 1 monthly row.
+        /// Example: 10 Dec 9:00 to 12 Dec 14:00 gives 72 hourly rows, 3 daily rows or 1 monthly row.
         /// </summary>
         public void CreateBlank(DataTable pTable, int pArh)
         {
@@ -4310,7 +4311,7 @@ namespace OPCClient.LibUtil
                 CDAReport.Fill(TReport);
             }
 
-            TimeSpan TRange = DTEnd.Subtract(DTBeg);
+            TimeSpan TRange = DTEnd.Date.Subtract(DTBeg.Date);
            
             int i, j;
             DataRow CRow;
@@ -5325,7 +5326,9 @@ namespace OPCClient.LibUtil
 
                 k = mCodeFields[i];
                 TreeData MyData = (TreeData)pNode.Tag;
-                CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg, DTEnd);
+                // Whole days, as in GetItemData: from midnight of the start day to the last minute
+                // of the end day.
+                CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg.Date, DTEnd.Date.AddDays(1).AddMinutes(-1));
                  j = CDSBase.Data.Rows.Count;
                 for (k = 0; k < j; k++)
                 {

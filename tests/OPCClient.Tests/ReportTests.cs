@@ -113,10 +113,27 @@ namespace OPCClient.Tests
 
         private TreeNode Node(string pDevice, string pBranch)
         {
-            foreach (TreeNode D in (pBranch == "Текущие данные" ? Prj.TopNodeDA : Prj.TopNodeHDA).Nodes)
+            foreach (TreeNode D in (pBranch == "Текущие данные" ? Main.CurProject.TopNodeDA : Main.CurProject.TopNodeHDA).Nodes)
                 foreach (TreeNode B in D.Nodes)
                     if (D.Text == pDevice && B.Text == pBranch) return B;
             return null;
+        }
+
+        // День выбирается в поле даты, как это делает пользователь: время суток остается то, с
+        // которым поле создано вместе с окном ("Конец" создается раньше "Начала")
+        private void Pick(string pName, DateTime pDay)
+        {
+            DateTimePicker P = Find<DateTimePicker>(pName);
+            P.Value = pDay.Add(P.Value.TimeOfDay);
+        }
+
+        // "Сохранить проект", проект закрывается и открывается снова; узел берется из открытого
+        private TreeData Reopened(string pDevice, string pBranch)
+        {
+            Prj.SaveProject("");
+            Assert.True(Main.CloseProject());
+            Assert.Equal(0, Main.OpenProject(Prj.ProjectFileName));
+            return (TreeData)Node(pDevice, pBranch).Tag;
         }
 
         private void AddReading(DataSetBase pDS, string pDevice, string pBranch, string pTag, DateTime pTime, double pValue)
@@ -221,8 +238,8 @@ namespace OPCClient.Tests
             Select(NDay);
             ((TreeData)NDay.Tag).SReport1 = sTemplate;
             Find<RadioButton>("RBReport1").Checked = true;
-            Find<DateTimePicker>("DTPBeg").Value = Day1;
-            Find<DateTimePicker>("DTPEnd").Value = Day1.AddDays(2);
+            Pick("DTPBeg", Day1);
+            Pick("DTPEnd", Day1.AddDays(2));
             Run("BReport_Click");
 
             DataTable Data = Read(DBReport, "SELECT PDate, T1, Q FROM TableReport_Data ORDER BY PDate");
@@ -267,8 +284,8 @@ namespace OPCClient.Tests
             Select(NCur);
             ((TreeData)NCur.Tag).SReport1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Шаблон по умолчанию.fr3");
             Find<RadioButton>("RBReport1").Checked = true;
-            Find<DateTimePicker>("DTPBeg").Value = Day1;
-            Find<DateTimePicker>("DTPEnd").Value = Day1.AddDays(1);
+            Pick("DTPBeg", Day1);
+            Pick("DTPEnd", Day1);
             Run("BReport_Click");
 
             DataTable Data = Read(DBReport, "SELECT PDate, PDateEnd, T1 FROM TableReport_Data ORDER BY PDate");
@@ -342,6 +359,8 @@ namespace OPCClient.Tests
         [Fact]
         public void ChooseTemplateFromList_CopiesItToTheChosenFileForSlotOne()
         {
+            // Проект с прибором уже сохранен: шаблон ставится в слот сохраненного узла
+            Prj.SaveProject("");
             TreeNode NDay = Node("КАРАТ-307 №1", "Посуточный архив");
             Select(NDay);
             string sFile = Path.Combine(Dir, "Из списка.fr3");
@@ -355,11 +374,14 @@ namespace OPCClient.Tests
 
             Assert.Equal(sFile, ((TreeData)NDay.Tag).SReport1);
             Assert.Equal(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Шаблон по умолчанию.fr3")), File.ReadAllText(sFile));
+            Assert.Equal(sFile, Reopened("КАРАТ-307 №1", "Посуточный архив").SReport1);
         }
 
         [Fact]
         public void CreateTemplateAutomatically_AddsAColumnPerParameter()
         {
+            // Проект с прибором уже сохранен: шаблон ставится в слот сохраненного узла
+            Prj.SaveProject("");
             TreeNode NDay = Node("КАРАТ-307 №1", "Посуточный архив");
             Select(NDay);
             Find<RadioButton>("RBReport2").Checked = true;
@@ -377,6 +399,7 @@ namespace OPCClient.Tests
             Assert.Equal("ADOTCard", ((XmlElement)Data[0]).GetAttribute("DataSetName"));
             Assert.Equal(11, Doc.SelectNodes("//*[@Name='PageHeader1']/*[starts-with(@Name, 'HMemo')]").Count);
             Assert.Equal(11, Doc.SelectNodes("//*[@Name='ReportSummary1']/*[starts-with(@Name, 'TotMemo')]").Count);
+            Assert.Equal(sFile, Reopened("КАРАТ-307 №1", "Посуточный архив").SReport2);
         }
 
         [Fact]
@@ -387,8 +410,8 @@ namespace OPCClient.Tests
             Select(Prj.TopNodeHDA);
             Find<RadioButton>("RBCommReport1").Checked = true;
             Find<RadioButton>("RBCommArchDay").Checked = true;
-            Find<DateTimePicker>("DTPCommBeg").Value = Day1;
-            Find<DateTimePicker>("DTPCommEnd").Value = Day1.AddDays(2);
+            Pick("DTPCommBeg", Day1);
+            Pick("DTPCommEnd", Day1.AddDays(2));
             Run("BPrintReportCommHDA_Click");
 
             Assert.Empty(Find<ListView>("LVBuildRep").Items);
