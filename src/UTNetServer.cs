@@ -41,14 +41,22 @@ namespace OPCClient
                     Flag = 0;
                     NumPort++;
                 }            
-            } while (Flag==0);          
+            } while (Flag==0 && NumPort<=System.Net.IPEndPoint.MaxPort);          
 
-            lst.BeginAcceptTcpClient(new AsyncCallback(ClientReceivedCallback), null);
+            // Свободного порта до последнего порта TCP нет (или заданный порт больше него, и lst
+            // не создан) - сервер не слушает, проект открывается без него
+            if (Flag==1)
+            {
+                lst.BeginAcceptTcpClient(new AsyncCallback(ClientReceivedCallback), null);
+            }
         }
 
         ~UTNetServer() 
         {
-            lst.Stop(); 
+            if (lst != null)
+            {
+                lst.Stop(); 
+            }
         }
 
         public void FStop() { }

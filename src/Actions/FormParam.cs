@@ -227,6 +227,7 @@ namespace OPCClient.Actions
 				{LastRecRemove=1;}
 				else if (RBNoDel.Checked == true)
 				{LastRecRemove=2;}
+				bWriteLog = Convert.ToInt32(!CBWriteLog.Checked);
 			}
 			catch
 			{

@@ -1,6 +1,6 @@
 //------------------------------------------------------------------------------
-// Program settings, in the style of a generated Settings.Designer.cs. The values come from
-// app.config (OPCClient.exe.config), with the defaults below when it is missing.
+// Program settings, in the style of a generated Settings.Designer.cs. The application-scoped
+// values come from app.config (OPCClient.exe.config), with the defaults below when it is missing.
 //
 // ConnectionString, WorkConnection, WorkConnectionString and UTRempBaseConnectionString are
 // pointed at the project file through the indexer when a project is created or opened
@@ -8,7 +8,8 @@
 // list (ParamDBConnectionString1) and the report database (DBReportConnectionString) default to
 // files beside the program (|DataDirectory|). UpdateSite is the folder of the update site
 // (ClassUpdate: UpdateIInfo.xml and the distributions). The program parameters (FormParam: TCP port,
-// interface redraw, last-record handling, work log) are user-scoped and saved by Save().
+// interface redraw, last-record handling, work log) are user-scoped: the defaults below until Save()
+// writes them to the user's user.config, from which they come back at the next start.
 //------------------------------------------------------------------------------
 
 namespace OPCClient.Properties {

@@ -425,6 +425,8 @@ namespace OPCClient.Tests
         public void Parameters_ShownFromSettings_StoredOnOK()
         {
             int nPort = FreePort();
+            string[] MNames = { "TCPPort", "RedrawInterface", "LastRecRemove", "WriteLog" };
+            object[] MFound = MNames.Select(x => Settings[x]).ToArray();
             try
             {
                 using (MainForm Main = new MainForm())
@@ -434,12 +436,16 @@ namespace OPCClient.Tests
                         if (f is FormParam)
                         {
                             f.Controls.Find("TBTCPPort", true)[0].Text = nPort.ToString();
+                            ((CheckBox)f.Controls.Find("cbRedrawInterface", true)[0]).Checked = false;
                             ((RadioButton)f.Controls.Find("RBNoDel", true)[0]).Checked = true;
+                            ((CheckBox)f.Controls.Find("CBWriteLog", true)[0]).Checked = false;
                             Click(f, "BApply");
                         }
                     }, () => ClickMenu(Main, "TSMParam"));
-                    Assert.Equal(nPort, Settings["TCPPort"]);
-                    Assert.Equal(2, Settings["LastRecRemove"]);
+                    // As the next start of the program reads them: a new settings object (the log
+                    // box is inverted, 1 = not ticked)
+                    ApplicationSettingsBase Next = (ApplicationSettingsBase)Activator.CreateInstance(Settings.GetType());
+                    Assert.Equal(new object[] { nPort, 0, 2, 1 }, MNames.Select(x => Next[x]).ToArray());
 
                     string sShown = null;
                     bool bNoDel = false;
@@ -458,8 +464,10 @@ namespace OPCClient.Tests
             }
             finally
             {
-                Settings["TCPPort"] = 10001;
-                Settings["LastRecRemove"] = 0;
+                for (int i = 0; i < MNames.Length; i++)
+                {
+                    Settings[MNames[i]] = MFound[i];
+                }
                 Settings.Save();
             }
         }
@@ -567,5 +575,31 @@ namespace OPCClient.Tests
             }
         }
         #endregion
+
+        // A port above the last TCP port (the dialog takes any number): the server's search for a
+        // free port ends, and the project opens. The search is watched first on a thread of its own
+        // (Mono's forms keep to the test's thread), so that one without end fails the test instead
+        // of hanging it.
+        [Fact]
+        public void NetServer_PortAboveTheLastTCPPort_SearchEnds_AndTheProjectOpens()
+        {
+            object nFound = Settings["TCPPort"];
+            Settings["TCPPort"] = 70000;
+            try
+            {
+                Thread T = new Thread(delegate () { new UTNetServer(); }) { IsBackground = true };
+                T.Start();
+                Assert.True(T.Join(30000));
+                using (MainForm Main = NewProject("Порт70000"))
+                {
+                    Assert.NotNull(Main.CurProject);
+                    Main.CloseProject();
+                }
+            }
+            finally
+            {
+                Settings["TCPPort"] = nFound;
+            }
+        }
     }
 }
