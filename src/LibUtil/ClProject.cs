@@ -1628,9 +1628,25 @@ namespace OPCClient.LibUtil
         /// </summary>
         public int Start()
         {
-            // Continuous reading. Background threads finish and buffered readings are saved before
-            // any server is touched. A zero DA or HDA period stops with −1 and a message before
-            // any server is started.
+            // Continuous reading. A zero DA or HDA period stops with −1 and a message before
+            // anything is started. Background threads finish and buffered readings are saved before
+            // any server is touched.
+            foreach (OPC_ProjectDA pDA in CArrayDA.Values)
+            {
+                if (TopNodeDA.Nodes.Count > 0 && pDA.FullPeriod == 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения текущих данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return (-1);
+                }
+            }
+            foreach (OPC_ProjectHDA pHDA in CArrayHDA.Values)
+            {
+                if (TopNodeHDA.Nodes.Count > 0 && pHDA.AdvisePeriod == 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения архивных данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return (-1);
+                }
+            }
             Mode = 2;
             WaitThreads(4);
             SaveDataToBase(null, null);
@@ -1654,22 +1670,6 @@ namespace OPCClient.LibUtil
             int? WriteAddress = 0;
 
             OPC_ProjectHDA pHDAServer;
-            foreach (OPC_ProjectDA pDA in CArrayDA.Values)
-            {
-                if (TopNodeDA.Nodes.Count > 0 && pDA.FullPeriod == 0)
-                {
-                    System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения текущих данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return (-1);
-                }
-            }
-            foreach (OPC_ProjectHDA pHDA in CArrayHDA.Values)
-            {
-                if (TopNodeHDA.Nodes.Count > 0 && pHDA.AdvisePeriod == 0)
-                {
-                    System.Windows.Forms.MessageBox.Show("Ошибка! Период чтения архивных данных равен нулю", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return (-1);
-                }
-            }
             CBase.BegUpdate();
             CBase.BegWrUpdate();
             for (i = 0; i < iDAServerCount; i++)

@@ -772,12 +772,12 @@ namespace OPCClient.OPC_Lib
 
                     CurProject.WriteLog("Результат DA Step4");
                     QList.Remove(pTransID);
-                    // The disconnect timer is armed only when the last outstanding read returns
-                    // and the project started in mode 1. It has no period, so it fires once.
+                    // The disconnect timer is armed only when the last outstanding read of a one-off
+                    // read returns (mode 1, or mode 4 of ReadSelect). It has no period, so it fires once.
                     if (QList.Count == 0)
                     {
                         QList.TrimExcess();
-                        if (this.StartMode == 1)
+                        if (this.StartMode == 1 || this.StartMode == 4)
                         {
                             // The call comes after 500 ms; arming it again only moves that time.
                             DisTimer.Change(500, System.Threading.Timeout.Infinite);

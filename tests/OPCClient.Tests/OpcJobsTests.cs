@@ -602,6 +602,7 @@ namespace OPCClient.Tests
                 R.SetFirstIntervals(1, 1, 0);
                 Assert.Equal(-1, R.P.Start());
                 Assert.Equal(new[] { "Сообщение: Ошибка! Период чтения архивных данных равен нулю" }, R.Dialogs);
+                Assert.Equal(1, R.P.Mode);
                 OpcRig.Pump(2500);
                 R.P.SaveDataToBase(null, null);
                 Assert.Empty(R.TagRows(OpcRig.Leaf(R.P.TopNodeDA, "V1"), true));
@@ -699,7 +700,7 @@ namespace OPCClient.Tests
                 Map.EndEdit();
                 R.Main.DisableButtons();
                 R.P.ReadSelect();
-                OpcRig.Pump(5000, () => OpcRig.Leaves(Karat).TrueForAll(d => d.StReq == 2));
+                R.WaitOneRead();
                 Assert.All(OpcRig.Leaves(Karat), d => Assert.Equal(2, d.StReq));
                 Assert.All(OpcRig.Leaves(Elf), d => Assert.Equal(0, d.StReq));
                 Assert.Empty(R.Dialogs);
