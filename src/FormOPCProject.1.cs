@@ -360,6 +360,9 @@ namespace OPCClient
                 SetStatusLabel(GetStatusReq(MyNode));
                 TCCom.SelectedTab = PageTag;
             }
+            // Под Mono закладка при смене страницы забирает фокус: узел, выбранный пользователем,
+            // возвращает его дереву, и Ctrl+Up/Down двигает прибор
+            if (e.Action != TreeViewAction.Unknown) TWTreeMain.Focus();
         }
 
         private void treeView1_Click(object sender, EventArgs e)

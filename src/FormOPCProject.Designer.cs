@@ -2984,6 +2984,7 @@ namespace OPCClient
             BNPriborRasp.AddNewItem = TSBAdd;
             BNPriborRasp.BindingSource = tPriborRaspBindingSource8;
             BNPriborRasp.CountItem = null;
+            TSBDelRasp.Click += new System.EventHandler(TSBDelRasp_Click);
             BNPriborRasp.DeleteItem = TSBDelRasp;
             BNPriborRasp.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             toolStripSeparator1,

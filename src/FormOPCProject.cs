@@ -711,14 +711,16 @@ namespace OPCClient
         private void TSBAdd_Click(object sender, EventArgs e)
         {
             int count = this.tPriborRaspBindingSource8.Count;
-            // The new row is the binding source's last item, and its RaspNum equals the row count.
+            // The new row is the binding source's last item; its RaspNum is one above the highest
+            // number the device's rows use.
+            object max = this.dataSetPribor.TPriborRasp.Compute("MAX(RaspNum)", "");
             // Под Mono запись прежней новой строки показывает ее в таблице дважды: строки берутся
             // заново. Новая строка становится текущей, иначе "Сохранить изменения" ее не запишет
             this.tPriborRaspBindingSource8.ResetBindings(false);
             this.tPriborRaspBindingSource8.Position = count - 1;
             DataRow row = ((DataRowView) this.tPriborRaspBindingSource8.Current).Row;
             row["PriborCode"] = this.PrbDataCode;
-            row["RaspNum"] = count;
+            row["RaspNum"] = (Convert.IsDBNull(max) ? 0 : (int) max) + 1;
             // The default interval runs from 00:00 to one tick before the next midnight, which
             // covers a whole day, on all seven weekdays.
             DateTime time = new DateTime(2000, 1, 1, 0, 0, 0);
@@ -732,6 +734,13 @@ namespace OPCClient
             row["Day5"] = true;
             row["Day6"] = true;
             row["Day7"] = true;
+        }
+
+        // Подключен раньше удаления строки навигатором: правка ячейки удаляемой строки отменяется,
+        // иначе под Mono текущей остается ячейка удаленной строки и таблица падает при ее смене
+        private void TSBDelRasp_Click(object sender, EventArgs e)
+        {
+            this.tPriborRaspDataGridView.CancelEdit();
         }
 
         private void tPriborRaspDataGridView_UserAddedRow(object sender, DataGridViewRowEventArgs e)

@@ -346,13 +346,29 @@ namespace OPCClient.Tests
                 R.Select(Km);
                 Assert.Equal(3, G.Rows.Count);
 
-                // Добавленные удалены, сохранено одно
+                // Второе удалено и сохранено; два новых получают номера выше наибольшего (4, 5)
+                G.CurrentCell = G.Rows[1].Cells[1];
+                R.Get<ToolStripButton>("TSBDelRasp").PerformClick();
+                R.Click("toolStripButton1_Click");
+                R.Get<ToolStripButton>("TSBAdd").PerformClick();
+                R.Get<ToolStripButton>("TSBAdd").PerformClick();
+                R.Click("toolStripButton1_Click");
+                R.Select(Karat);
+                R.Select(Km);
+                List<string> Nums = new List<string>();
+                foreach (DataGridViewRow r in G.Rows) Nums.Add(Convert.ToString(r.Cells[0].Value));
+                Assert.Equal(new[] { "1", "3", "4", "5" }, Nums);
+
+                // Все, кроме первого, удалены (ячейка последней строки в правке) и сохранены
+                G.CurrentCell = G.Rows[3].Cells[0];
+                G.BeginEdit(true);
+                R.Get<ToolStripButton>("TSBDelRasp").PerformClick();
                 G.CurrentCell = G.Rows[2].Cells[1];
                 R.Get<ToolStripButton>("TSBDelRasp").PerformClick();
                 G.CurrentCell = G.Rows[1].Cells[1];
                 R.Get<ToolStripButton>("TSBDelRasp").PerformClick();
-                Assert.Equal(1, G.Rows.Count);
                 R.Click("toolStripButton1_Click");
+                Assert.Equal(1, G.Rows.Count);
                 Assert.Equal("КМ-5 №4", Km.Text);
 
                 Assert.Equal(0, R.P.Start());
