@@ -223,10 +223,11 @@ namespace OPCClient.DataSets
         private void AddReading(DataTable pTable, int pFlags, int pItemID, DateTime pTime, DateTime pLocalTime, int pQuality, object pValue)
         {
             // Показание на время последнего показания переменной уже записано: чтение архива
-            // начинается с этого времени включительно
+            // начинается с этого времени включительно (оно может быть еще в буфере). Показание,
+            // которое уже есть в базе (дочитывание пропусков и хвоста архива), тоже не пишется.
             DateTime? LastTime, LastLocalTime;
             GetLastItemValue(pItemID, out LastTime, out LastLocalTime);
-            if (LastTime == pTime) return;
+            if (LastTime == pTime || CQueriesTA.QCountItemTime(pTable.TableName, pItemID, pTime) > 0) return;
             DataRow NRow = pTable.NewRow();
             NRow["ItemID"] = pItemID;
             NRow["Time"] = pTime;

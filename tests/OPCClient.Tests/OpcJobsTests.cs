@@ -442,7 +442,9 @@ namespace OPCClient.Tests
                 OpcRig.Pump(300);
                 Assert.Empty(R.Dialogs);
 
-                // Пропуск в архиве: из базы убраны сутки подряд (пропуск в 25 часов), "Заполнить отсутствующие данные" их дочитывает
+                // Пропуск в архиве: из базы убраны сутки подряд (пропуск в 25 часов), "Заполнить отсутствующие данные" их дочитывает;
+                // период кончается в полночь раньше последней записи (не меньше чем за 2 часа), и записи после него, что уже
+                // есть в базе, второй раз не пишутся
                 TreeData T1 = OpcRig.Leaf(Hour, "T1");
                 DataSetBase Ds = new DataSetBase();
                 DataSets.DataSetBaseTableAdapters.DataTableAdapter Ta = new DataSets.DataSetBaseTableAdapters.DataTableAdapter();
@@ -457,7 +459,7 @@ namespace OPCClient.Tests
                 Assert.Equal(nAll - 24, Ds.Data.Rows.Count);
                 R.Select(Hour);
                 R.Get<DateTimePicker>("DTPReqDateBeg").Value = DateTime.Today.AddDays(-2);
-                R.Get<DateTimePicker>("DTPReqDateEnd").Value = DateTime.Today;
+                R.Get<DateTimePicker>("DTPReqDateEnd").Value = DateTime.Now.AddHours(-26);
                 R.Click("DTPReqDateBeg_ValueChanged");
                 R.Click("BReqData_Click");
                 R.Click("BReadBlank_Click");
@@ -467,6 +469,11 @@ namespace OPCClient.Tests
                 R.P.SaveDataToBase(null, null);
                 Ta.FillByItem(Ds.Data, T1.DBCode);
                 Assert.Equal(nAll, Ds.Data.Rows.Count);
+                using (SqliteConnection C = new SqliteConnection("Data Source=" + R.P.ProjectFileName))
+                {
+                    C.Open();
+                    Assert.Equal(0L, new SqliteCommand("SELECT COUNT(*) FROM (SELECT ItemID FROM Data GROUP BY ItemID, [Time] HAVING COUNT(*) > 1)", C).ExecuteScalar());
+                }
                 Assert.Empty(R.Dialogs);
             }
         }

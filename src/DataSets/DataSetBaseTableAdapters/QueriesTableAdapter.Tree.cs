@@ -21,7 +21,10 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
                     "UPDATE TTreeProp SET ElemPropValueS = ?, ElemPropValueI = ?, ElemPropValueF = ? WHERE (ElemCode = ?) AND (ElemPropType = ?)",
                     "DELETE FROM Data WHERE (ItemID = ?)",
                     "DELETE FROM DData WHERE (ItemID = ?)",
-                    "DELETE FROM TextData WHERE (ItemID = ?)"};
+                    "DELETE FROM TextData WHERE (ItemID = ?)",
+                    "SELECT COUNT(*) FROM Data WHERE (ItemID = ?) AND ([Time] = ?)",
+                    "SELECT COUNT(*) FROM DData WHERE (ItemID = ?) AND ([Time] = ?)",
+                    "SELECT COUNT(*) FROM TextData WHERE (ItemID = ?) AND ([Time] = ?)"};
             string[][] names = new string[][] {
                     new string[] {"ElemCode"},
                     new string[] {"ElemCode"},
@@ -30,7 +33,10 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
                     new string[] {"ElemPropValueS", "ElemPropValueI", "ElemPropValueF", "Original_ElemCode", "Original_ElemPropType"},
                     new string[] {"ItemID"},
                     new string[] {"ItemID"},
-                    new string[] {"ItemID"}};
+                    new string[] {"ItemID"},
+                    new string[] {"ItemID", "Time"},
+                    new string[] {"ItemID", "Time"},
+                    new string[] {"ItemID", "Time"}};
             this._treeCommandCollection = new global::System.Data.OleDb.OleDbCommand[texts.Length];
             for (int i = 0; (i < texts.Length); i = (i + 1)) {
                 global::System.Data.OleDb.OleDbCommand command = new global::System.Data.OleDb.OleDbCommand();
@@ -45,6 +51,9 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
                     else if ((names[i][j] == "ElemPropValueF")) {
                         type = global::System.Data.OleDb.OleDbType.Double;
                     }
+                    else if ((names[i][j] == "Time")) {
+                        type = global::System.Data.OleDb.OleDbType.Date;
+                    }
                     command.Parameters.Add(new global::System.Data.OleDb.OleDbParameter(names[i][j], type, 0, global::System.Data.ParameterDirection.Input, ((byte)(0)), ((byte)(0)), names[i][j], global::System.Data.DataRowVersion.Current, false, null));
                 }
                 this._treeCommandCollection[i] = command;
@@ -53,7 +62,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         
         /// <summary>
         /// Runs tree command index with the given values in parameter order (null goes as
-        /// DBNull) and returns the number of rows affected.
+        /// DBNull) and returns the number of rows affected (for a SELECT, the count it gives).
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private int ExecuteTreeQuery(int index, params object[] values) {
@@ -76,7 +85,7 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
             }
             int returnValue;
             try {
-                returnValue = command.ExecuteNonQuery();
+                returnValue = command.CommandText.StartsWith("SELECT") ? global::System.Convert.ToInt32(command.ExecuteScalar()) : command.ExecuteNonQuery();
             }
             finally {
                 if ((previousConnectionState == global::System.Data.ConnectionState.Closed)) {
@@ -133,6 +142,16 @@ namespace OPCClient.DataSets.DataSetBaseTableAdapters {
         [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Delete, false)]
         public virtual int QDeleteItemData(global::System.Nullable<int> ItemID) {
             return this.ExecuteTreeQuery(5, ItemID) + this.ExecuteTreeQuery(6, ItemID) + this.ExecuteTreeQuery(7, ItemID);
+        }
+        
+        /// <summary>
+        /// Number of stored readings of the item at that time in table Data, DData or TextData.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Select, false)]
+        public virtual int QCountItemTime(string Table, global::System.Nullable<int> ItemID, global::System.Nullable<global::System.DateTime> Time) {
+            return this.ExecuteTreeQuery(8 + global::System.Array.IndexOf(new string[] {"Data", "DData", "TextData"}, Table), ItemID, Time);
         }
     }
 }

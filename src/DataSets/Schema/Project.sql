@@ -7,6 +7,9 @@ CREATE TABLE Items (ID INTEGER NOT NULL, [Name] TEXT(255) NOT NULL, [Time] DATE,
 CREATE TABLE Data (DataID COUNTER, ItemID INTEGER, [Time] DATE, LocalTime DATE, [Value] DOUBLE, Quality INTEGER, Flags INTEGER, CONSTRAINT PrimaryKey PRIMARY KEY (DataID));
 CREATE TABLE DData (DataID COUNTER, ItemID INTEGER, [Time] DATE, LocalTime DATE, [Value] DATE, Quality INTEGER, Flags INTEGER, CONSTRAINT PrimaryKey PRIMARY KEY (DataID));
 CREATE TABLE TextData (DataID COUNTER, ItemID INTEGER, [Time] DATE, LocalTime DATE, [Value] TEXT(255), Quality INTEGER, Flags INTEGER, CONSTRAINT PrimaryKey PRIMARY KEY (DataID));
+CREATE INDEX DataItemTime ON Data (ItemID, [Time]);
+CREATE INDEX DDataItemTime ON DData (ItemID, [Time]);
+CREATE INDEX TextDataItemTime ON TextData (ItemID, [Time]);
 CREATE TABLE refPropertyType (PropTypeCode INTEGER NOT NULL, PropTypeName TEXT(255), ShortName TEXT(255), ObjectType INTEGER, VarType INTEGER, Summ BIT, Report BIT, Combo BIT, CONSTRAINT PrimaryKey PRIMARY KEY (PropTypeCode));
 CREATE TABLE refPropertyTypeCombo (PropTypeCode INTEGER NOT NULL, PropName TEXT(255), ComboValue INTEGER NOT NULL, ComboName TEXT(255), CONSTRAINT PrimaryKey PRIMARY KEY (PropTypeCode, ComboValue));
 CREATE TABLE refProperty (PropCode INTEGER NOT NULL, PropName TEXT(255), PropTypeCode INTEGER, ObjectCode INTEGER, ObjectType INTEGER, PropValueS TEXT(255), PropValueI INTEGER, PropValueF DOUBLE, PropValueD DATE, DateChange DATE, CONSTRAINT PrimaryKey PRIMARY KEY (PropCode));
