@@ -427,7 +427,7 @@ namespace OPCClient.Tests
             using (OpcRig R = new OpcRig())
             {
                 R.Apply(true, "КАРАТ-307 №1");
-                R.SetFirstIntervals(2);
+                R.SetFirstIntervals(3);
                 R.P.ReadOne();
                 R.WaitOneRead();
                 TreeNode Prb = R.P.TopNodeHDA.Nodes[0];
@@ -459,8 +459,8 @@ namespace OPCClient.Tests
                 Assert.Empty(R.Dialogs);
 
                 // Пропуск в архиве: из базы убраны сутки подряд (пропуск в 25 часов), "Заполнить отсутствующие данные" их дочитывает;
-                // период кончается в полночь раньше последней записи (не меньше чем за 2 часа), и записи после него, что уже
-                // есть в базе, второй раз не пишутся
+                // период (3 дня назад - вчера) кончается раньше последней записи, и записи после него, что уже есть в базе,
+                // второй раз не пишутся
                 TreeData T1 = OpcRig.Leaf(Hour, "T1");
                 DataSetBase Ds = new DataSetBase();
                 DataSets.DataSetBaseTableAdapters.DataTableAdapter Ta = new DataSets.DataSetBaseTableAdapters.DataTableAdapter();
@@ -474,8 +474,8 @@ namespace OPCClient.Tests
                 Ta.FillByItem(Ds.Data, T1.DBCode);
                 Assert.Equal(nAll - 24, Ds.Data.Rows.Count);
                 R.Select(Hour);
-                R.Get<DateTimePicker>("DTPReqDateBeg").Value = DateTime.Today.AddDays(-2);
-                R.Get<DateTimePicker>("DTPReqDateEnd").Value = DateTime.Now.AddHours(-26);
+                R.Get<DateTimePicker>("DTPReqDateBeg").Value = DateTime.Today.AddDays(-3);
+                R.Get<DateTimePicker>("DTPReqDateEnd").Value = DateTime.Today.AddDays(-1);
                 R.Click("DTPReqDateBeg_ValueChanged");
                 R.Click("BReqData_Click");
                 R.Click("BReadBlank_Click");
