@@ -15,8 +15,6 @@ namespace OPCClient
     {
         private TcpListener lst;
         private int CChResp = 17121979, CChSend = 1;
-        private int CCommand;
-        private NetworkStream MyStream;
        
 
      
@@ -64,80 +62,93 @@ namespace OPCClient
         
         private void ClientReceivedCallback(IAsyncResult asyncResult)
         {
+            // Поток и команда - свои у каждого клиента: следующий клиент принимается, пока этот
+            // обслуживается; соединение закрывается после ответа
+            TcpClient clnt = null;
             try
             {
-                TcpClient clnt = lst.EndAcceptTcpClient(asyncResult);
+                clnt = lst.EndAcceptTcpClient(asyncResult);
                 lst.BeginAcceptTcpClient(new AsyncCallback(ClientReceivedCallback), null);
                
-                this.MyStream = clnt.GetStream();
+                NetworkStream MyStream = clnt.GetStream();
 
-                CCommand = ReadInt(MyStream);
+                int CCommand = ReadInt(MyStream);
 
                 switch (CCommand)
                 {
                     case 1:
-                        this.SendInt(this.MyStream, 2);
+                        this.SendInt(MyStream, 2);
                         break;
                    
                     case 2:
-                        CheckLogin();
+                        CheckLogin(MyStream);
                         break;
                     case 3:
-                        ReadDA();
+                        ReadDA(MyStream);
                         break;
                     case 10:
                         int LenFileName = ReadInt(MyStream);
                         byte[] MGName = new byte[LenFileName];
                         try
                         {
-                        this.MyStream.Read(MGName, 0, LenFileName);
+                        MyStream.Read(MGName, 0, LenFileName);
                         String FileName = System.Text.Encoding.Unicode.GetString(MGName);
+                        // Отдаются только файлы из папки открытого проекта (путь полный или от нее)
+                        String ProjectDir = Path.GetDirectoryName(Path.GetFullPath(CurProject.ProjectFileName)) + Path.DirectorySeparatorChar;
+                        FileName = Path.GetFullPath(Path.Combine(ProjectDir, FileName));
 
-                        if (File.Exists(FileName))
+                        if (FileName.StartsWith(ProjectDir, StringComparison.OrdinalIgnoreCase) && File.Exists(FileName))
                         {
                             FileStream MFStream = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read, 64, false);
                             int LenDoc = (int)MFStream.Length;
                             MGName = new byte[LenDoc];
                             MFStream.Read(MGName, 0, LenDoc);
                             MFStream.Close();
-                            this.SendInt(this.MyStream, LenDoc);
+                            this.SendInt(MyStream, LenDoc);
                             Thread.Sleep(100);                           
-                            this.MyStream.Write(MGName, 0, LenDoc);
+                            MyStream.Write(MGName, 0, LenDoc);
                         }
                         else
                         {
-                            this.SendInt(this.MyStream, -1);                            
+                            this.SendInt(MyStream, -1);                            
                         }
                         }
                         catch
                         {
-                            this.SendInt(this.MyStream, -1);
+                            this.SendInt(MyStream, -1);
                         }
                         break;
                 }
             }
             catch (Exception E)
             { System.Windows.Forms.MessageBox.Show(E.Message); }
+            finally
+            {
+                if (clnt != null)
+                {
+                    clnt.Close();
+                }
+            }
         }
 
-        private void ReadDA()
+        private void ReadDA(NetworkStream MyStream)
         {
-            int iTag= ReadInt(this.MyStream);
+            int iTag= ReadInt(MyStream);
 
             CurProject.HandReadDA(iTag); 
         }
 
-        private void CheckLogin()
+        private void CheckLogin(NetworkStream MyStream)
         {
-            int Ln = ReadInt(this.MyStream);
+            int Ln = ReadInt(MyStream);
             byte[] Bt = new byte[Ln];
-            this.MyStream.Read(Bt, 0, Ln);
+            MyStream.Read(Bt, 0, Ln);
 
-            int Lp = ReadInt(this.MyStream);
+            int Lp = ReadInt(MyStream);
             byte[] Bp = new byte[Lp];
-            this.MyStream.Read(Bp, 0, Lp);
+            MyStream.Read(Bp, 0, Lp);
            
-            SendInt(this.MyStream, 1);
+            SendInt(MyStream, 1);
         }
         
 

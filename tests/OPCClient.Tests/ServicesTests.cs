@@ -315,35 +315,49 @@ namespace OPCClient.Tests
         {
             int nPort = FreePort();
             Settings["TCPPort"] = nPort;
-            string sFile = Path.GetTempFileName();
+            string sOutside = Path.GetTempFileName();
             byte[] MDoc = new byte[70000];
             new Random(5).NextBytes(MDoc);
-            File.WriteAllBytes(sFile, MDoc);
+            File.WriteAllBytes(sOutside, MDoc);
             try
             {
                 using (MainForm Main = NewProject("Сервер"))
                 {
+                    // The answer ends the connection
                     using (NetworkStream S = Connect(nPort, 1))
                     {
                         Assert.Equal(2, ReadInt(S));
+                        Assert.Equal(0, S.Read(new byte[1], 0, 1));
                     }
+                    // A ping served while a login is half sent: each client gets its own answer
                     using (NetworkStream S = Connect(nPort, 2))
                     {
                         SendText(S, "Оператор", Encoding.Unicode);
+                        Thread.Sleep(300);
+                        using (NetworkStream S2 = Connect(nPort, 1))
+                        {
+                            Assert.Equal(2, ReadInt(S2));
+                        }
                         SendText(S, "пароль", Encoding.Unicode);
                         Assert.Equal(1, ReadInt(S));
                     }
+                    // A file of the project's folder, by its full path
+                    string sFile = Path.Combine(Path.GetDirectoryName(Main.CurProject.ProjectFileName), "Отчет.bin");
+                    File.WriteAllBytes(sFile, MDoc);
                     using (NetworkStream S = Connect(nPort, 10))
                     {
                         SendText(S, sFile, Encoding.Unicode);
                         Assert.Equal(MDoc.Length, ReadInt(S));
                         Assert.Equal(MDoc, ReadBytes(S, MDoc.Length));
                     }
-                    // No such file: -1, sent as four bytes 255
-                    using (NetworkStream S = Connect(nPort, 10))
+                    // No such file, or one outside the project's folder: -1, sent as four bytes 255
+                    foreach (string sName in new[] { sFile + ".нет", sOutside })
                     {
-                        SendText(S, sFile + ".нет", Encoding.Unicode);
-                        Assert.Equal(new byte[] { 255, 255, 255, 255 }, ReadBytes(S, 4));
+                        using (NetworkStream S = Connect(nPort, 10))
+                        {
+                            SendText(S, sName, Encoding.Unicode);
+                            Assert.Equal(new byte[] { 255, 255, 255, 255 }, ReadBytes(S, 4));
+                        }
                     }
                     Main.CloseProject();
                 }
@@ -351,7 +365,7 @@ namespace OPCClient.Tests
             finally
             {
                 Settings["TCPPort"] = 10001;
-                File.Delete(sFile);
+                File.Delete(sOutside);
             }
         }
 
