@@ -174,6 +174,8 @@ namespace OPCClient.UpdateControl
             }
             catch
             {
+                // Файл версий прочитан не весь (например, без раздела OPC) - версий нет
+                DwLoadRes = 0;
                 MessageBox.Show("При попытке доступа к сайту производителя произошла ошбка. Попробуйте зайти позже или обратитесь к администратору ", "Сообщение программы", MessageBoxButtons.OK, MessageBoxIcon.Hand); 
             }
         }
@@ -204,10 +206,11 @@ namespace OPCClient.UpdateControl
                 
                 string source = Properties.Settings.Default.UpdateSite + pDistrib;
 
-                sLocalPath = appPath + '\\' + pDistrib; 
+                // Имя дистрибутива приходит с сайта: файл кладется в папку Update под одним своим именем
+                sLocalPath = appPath + '\\' + Path.GetFileName(pDistrib.Replace('\\', '/')); 
                 
                 
-                Client.DownloadFileAsync(new Uri(source), appPath + '\\' + pDistrib);
+                Client.DownloadFileAsync(new Uri(source), sLocalPath);
             }
 
             catch (Exception ex)

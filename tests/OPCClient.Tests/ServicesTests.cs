@@ -120,9 +120,9 @@ namespace OPCClient.Tests
         }
 
         #region Update check
-        // The update site stand-in (stubs/UpdateSite/Product) served on 127.0.0.1; the setting
-        // UpdateSite points at it
-        private static HttpListener ServeUpdateSite()
+        // The update site stand-in (stubs/UpdateSite/Product) served on 127.0.0.1, or pInfo as its
+        // version list; the setting UpdateSite points at it
+        private static HttpListener ServeUpdateSite(string pInfo = null)
         {
             string sDir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(sDir, "stubs/UpdateSite/Product")))
@@ -144,7 +144,7 @@ namespace OPCClient.Tests
                         string sFile = Path.Combine(sSite, Path.GetFileName(C.Request.Url.AbsolutePath));
                         if (File.Exists(sFile))
                         {
-                            byte[] MBytes = File.ReadAllBytes(sFile);
+                            byte[] MBytes = pInfo != null && sFile.EndsWith("UpdateIInfo.xml") ? Encoding.UTF8.GetBytes(pInfo) : File.ReadAllBytes(sFile);
                             C.Response.ContentLength64 = MBytes.Length;
                             C.Response.OutputStream.Write(MBytes, 0, MBytes.Length);
                         }
@@ -220,7 +220,7 @@ namespace OPCClient.Tests
                 {
                     string sSaid = null;
                     bool bAsked = false;
-                    WithDialogs(f =>
+                    Action<Form> Answer = f =>
                     {
                         if (f is FormUpdate)
                         {
@@ -232,10 +232,21 @@ namespace OPCClient.Tests
                             sSaid = Said(f);
                             f.Close();
                         }
-                    }, () => ClickMenu(Main, "TSMUpdateOPC"));
+                    };
+                    WithDialogs(Answer, () => ClickMenu(Main, "TSMUpdateOPC"));
 
                     Assert.False(bAsked);
                     Assert.Contains("Более новой версии на сайте не обнаружено", sSaid);
+
+                    // A version list without the OPC section: the site error, nothing offered,
+                    // and the window is enabled again
+                    Site.Stop();
+                    Site = ServeUpdateSite("<Versions><Version Name=\"1.1.0.0\"><Distrib Name=\"OPCClientSetup.exe\"></Distrib></Version></Versions>");
+                    sSaid = null;
+                    WithDialogs(Answer, () => ClickMenu(Main, "TSMUpdateOPC"));
+                    Assert.False(bAsked);
+                    Assert.Contains("При попытке доступа к сайту производителя произошла ошбка", sSaid);
+                    Assert.True(Main.Enabled);
                     Main.CloseProject();
                 }
             }
