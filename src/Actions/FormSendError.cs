@@ -174,11 +174,17 @@ namespace OPCClient.Actions
         // отправка сообщения об ошибке
         private void BSend_Click(object sender, EventArgs e)
         {
-            // Close runs after SendMess returns, so the dialog also closes once the mail-client
-            // warning is dismissed.
+            // Without a mail client the dialog stays open after the warning, so the report can
+            // still be copied and sent by hand.
             SendMess();
-            Close();
+            if (bSent)
+            {
+                Close();
+            }
         }
+
+        // письмо передано почтовой программе
+        private bool bSent;
 
 
         // ф-ция отправки сообщения
@@ -193,23 +199,26 @@ namespace OPCClient.Actions
                 return;
             }
             // Any exception from starting the mailto URL ends here and is reported as a missing
-            // default mail client. '&' is stripped because it would start a new query parameter
-            // and cut the body short.
+            // default mail client. The body is URL-encoded, so line breaks, '&', '#', '%' and '?'
+            // of the report reach the mail client as they are.
             try
             {
                 // готовим строку
                 string Str = TBErrDetail.Text.ToString();
-                // удиляем &
-                Str = Str.Replace("&", "");
                 // если больше допустимого - обрезаем
                 if (Str.Length > 1970)
                 {
-                    // With the 63-character mailto prefix, the whole URL stays at most 2033
-                    // characters.
                     Str = Str.Substring(0, 1970);
                 }
+                // With the 63-character mailto prefix, the whole URL stays at most 2033 characters
+                // once encoded.
+                while (Uri.EscapeDataString(Str).Length > 1970)
+                {
+                    Str = Str.Substring(0, Str.Length - 1);
+                }
                 // запускаем программу формирования письма
-                System.Diagnostics.Process.Start("mailto:support@vendor.example?subject=Сообщение об ошибке&body=" + Str);
+                System.Diagnostics.Process.Start("mailto:support@vendor.example?subject=Сообщение об ошибке&body=" + Uri.EscapeDataString(Str));
+                bSent = true;
             }
             catch
             {
@@ -236,7 +245,7 @@ namespace OPCClient.Actions
 
         /// <summary>
         /// Clipboard access needs the form's STA thread, so calls from other threads are marshalled
-        /// there. An empty report makes Clipboard.SetText throw ArgumentNullException.
+        /// there. An empty report copies nothing (Clipboard.SetText refuses empty text).
         /// </summary>
         public void CopyMess()
         {
@@ -247,7 +256,10 @@ namespace OPCClient.Actions
                 return; 
             }
 
-            Clipboard.SetText(TBErrDetail.Text);
+            if (TBErrDetail.Text.Length > 0)
+            {
+                Clipboard.SetText(TBErrDetail.Text);
+            }
         }
 
     }
