@@ -222,26 +222,37 @@ namespace OPCClient.Actions
 
         /// <summary>
         /// Walks InputP in the same order SetInput walked bEx, so the Nth present input reads grid
-        /// row N. InputP needs at least 4 points with the same X flags. A cell that is not an int
-        /// makes Convert.ToInt32 throw after PMode is already 1, and Close is then skipped.
+        /// row N. InputP needs at least 4 points with the same X flags. The values are read into a
+        /// copy first: a cell that is not an int says "Неправильный формат" and leaves InputP,
+        /// PMode and the dialog as they were.
         /// </summary>
         private void BSetVal_Click(object sender, EventArgs e)
         {
-            PMode = 1;
+            Point[] MInput = (Point[])InputP.Clone();
             // перебираем все строки таблицы и получаем введенные пользователем значения
             int CurRow = 0;
-            // перебираем ВСЕ счетные входы, их 4, и устанавливаем значения только на те на которые задано значение
-            for (int i = 0; i < 4; i++)
+            try
             {
-                // если счетный вход есть
-                if (InputP[i].X == 1)
+                // перебираем ВСЕ счетные входы, их 4, и устанавливаем значения только на те на которые задано значение
+                for (int i = 0; i < 4; i++)
                 {
-                    // получаем из таблицы
-                    InputP[i].Y = Convert.ToInt32(DGVCountersVal.Rows[CurRow].Cells[1].Value);
-                    // переходим к следующей строке
-                    CurRow++;
+                    // если счетный вход есть
+                    if (MInput[i].X == 1)
+                    {
+                        // получаем из таблицы
+                        MInput[i].Y = Convert.ToInt32(DGVCountersVal.Rows[CurRow].Cells[1].Value);
+                        // переходим к следующей строке
+                        CurRow++;
+                    }
                 }
             }
+            catch (Exception Ex) when (Ex is FormatException || Ex is OverflowException)
+            {
+                MessageBox.Show(this, "Неправильный формат", "Сообщение программы", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            MInput.CopyTo(InputP, 0);
+            PMode = 1;
             // закрываемся :)
             Close();
         }

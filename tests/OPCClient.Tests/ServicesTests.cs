@@ -586,21 +586,41 @@ namespace OPCClient.Tests
                 // Inputs 1 and 3 are present (X = 1), with values 10 and 30
                 F.InputP = new[] { new Point(1, 10), new Point(0, 0), new Point(1, 30), new Point(0, 0) };
                 F.SetInput("12345", 2, F.InputP);
-                string sShown = null;
+                string sShown = null, sSaid = null;
+                bool bKept = false;
                 WithDialogs(f =>
                 {
                     if (f == F)
                     {
                         DataGridView G = (DataGridView)f.Controls.Find("DGVCountersVal", true)[0];
                         sShown = string.Join(";", G.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value));
+                        // A value that is not a number: said, and nothing taken (a click that
+                        // throws instead is caught here, so that the dialog still closes)
+                        G.Rows[0].Cells[1].Value = "15";
+                        G.Rows[1].Cells[1].Value = "3x5";
+                        try
+                        {
+                            Click(f, "BSetVal");
+                        }
+                        catch (FormatException)
+                        {
+                        }
+                        bKept = f.Visible && F.PMode == 0 && F.InputP[0] == new Point(1, 10);
                         G.Rows[1].Cells[1].Value = "35";
                         Click(f, "BSetVal");
+                    }
+                    else if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        sSaid = Said(f);
+                        f.Close();
                     }
                 }, () => F.ShowDialog());
 
                 Assert.Equal("1=10;3=30", sShown);
+                Assert.Contains("Неправильный формат", sSaid);
+                Assert.True(bKept);
                 Assert.Equal(1, F.PMode);
-                Assert.Equal(new Point(1, 10), F.InputP[0]);
+                Assert.Equal(new Point(1, 15), F.InputP[0]);
                 Assert.Equal(new Point(1, 35), F.InputP[2]);
             }
         }
