@@ -36,7 +36,7 @@ namespace OPCClient.Actions
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button BGetGPRSClient;
 
-        private int TypeLink ;
+        private int TypeLink = 1;  // 1 - HTTP по адресу УСПД, 2 - полученное GPRS соединение
         private System.Windows.Forms.ListView LVClients;
         private System.Windows.Forms.SplitContainer splitContainer2;
         private System.Windows.Forms.Panel panelModem;
@@ -586,6 +586,12 @@ namespace OPCClient.Actions
         private void BReqData_Click(object sender, System.EventArgs e)
         {
             string xSerNum;
+            // Данные запрашиваются для архива прибора: выбранного узла второго уровня
+            if (TWPribor.SelectedNode == null || TWPribor.SelectedNode.Parent == null)
+            {
+                MessageBox.Show(this, "Выберите архив прибора", "Сообщение программы", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string cAddress = TWPribor.SelectedNode.Text;
             xSerNum = TWPribor.SelectedNode.Parent.Text;
             {
@@ -649,7 +655,7 @@ namespace OPCClient.Actions
                 //-- Выделение пакета данных
 
                 byte[] bDataPak = new byte[entry.Size];
-                gzi.Read(bDataPak, 0, (int)entry.Size);
+                ICSharpCode.SharpZipLib.Core.StreamUtils.ReadFully(gzi, bDataPak);
                 // конец блока выделения пакета данных
 
                 string xXMLdata = System.Text.Encoding.UTF8.GetString(bDataPak);
@@ -667,7 +673,7 @@ namespace OPCClient.Actions
                 if (entry2.Size > 0)
                 {
                     bKey = new byte[entry2.Size];
-                    gzi.Read(bKey,0, (int)entry2.Size);
+                    ICSharpCode.SharpZipLib.Core.StreamUtils.ReadFully(gzi, bKey);
                 }
 
    string s = System.AppDomain.CurrentDomain.BaseDirectory;
@@ -697,7 +703,6 @@ namespace OPCClient.Actions
         void BGetGPRSClient_Click(object sender, System.EventArgs e)
         {
 
-            TypeLink = 2;
             string sNumTel = TBAddress.Text;
             
             GPRSClient = new TMyClient();
@@ -707,6 +712,7 @@ namespace OPCClient.Actions
             iRes = cProject.CTCPServer.GetClient(ref GPRSClient);
             if (iRes == 1)
             {
+                TypeLink = 2;
                 GPRSStream = GPRSClient.cClient.GetStream();
                 MessageBox.Show(this, "Получено подключение");
             }
@@ -731,6 +737,11 @@ namespace OPCClient.Actions
 			if (GPRSStream.DataAvailable)
                  {
                     b=(byte)GPRSStream.ReadByte();
+                    // ответ длиннее буфера - буфер растет
+                    if (k2 == xByte.Length)
+                    {
+                        Array.Resize(ref xByte, k2 * 2);
+                    }
                     xByte[k2] = b;
                     k2++;
                     jj=1;
@@ -749,7 +760,8 @@ namespace OPCClient.Actions
 			  	}
                  }
                 i++;
-           } while (i < 100000 && k3<200);
+           // первый байт ждем до 200 раз, дальше ответ принимается, пока он идет (конец - 16 ожиданий без данных)
+           } while (jj > 0 || k3<200);
           byte[] xByte2 = new byte[k2];
           for (int kk=0; kk<k2 ; kk++)
           {
@@ -822,6 +834,11 @@ namespace OPCClient.Actions
         {
             Modem_Device cMod = new Modem_Device();
             ConnParam xCP = GetConnParam();
+            // Не заданы порт, скорость или номер - GetConnParam уже сказал об этом
+            if (xCP == null)
+            {
+                return;
+            }
             cMod.SetConnection(xCP);
             cMod.OpenDevice();
         }
