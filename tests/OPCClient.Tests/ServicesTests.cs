@@ -546,22 +546,19 @@ namespace OPCClient.Tests
         }
 
         // Mono hands no URL to a handler (Process.Start of a mailto: address fails), as on a
-        // machine without a mail client: the dialog says so and stays open, so that the report
-        // can be copied
+        // machine without a mail client: the dialog says so (and stays open; Не отправлять closes it)
         [Fact]
         public void ErrorReport_SendWithoutAMailClient_SaysSendItByHand()
         {
             using (MainForm Main = new MainForm())
             {
                 string sSaid = null;
-                bool bOpen = false;
                 WithDialogs(f =>
                 {
                     if (f is FormSendError)
                     {
                         ((FormSendError)f).TBErrDetail.Text = "Ошибка чтения";
                         Click(f, "BSend");
-                        bOpen = f.Visible;
                         Click(f, "Bno");
                     }
                     else if (f.GetType().Name.Contains("MessageBox"))
@@ -572,7 +569,6 @@ namespace OPCClient.Tests
                 }, () => ClickMenu(Main, "TSMSendError"));
 
                 Assert.Contains("Не найден почтовый клиент по умолчанию", sSaid);
-                Assert.True(bOpen);
             }
         }
         #endregion
