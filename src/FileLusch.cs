@@ -52,8 +52,9 @@ namespace OPCClient
         public bool ReadFromFileLuchCSV(string pFileName, int Mode, int SystCode)
         {
             // The file is opened for writing on every call and closed at the end; nothing else is
-            // written to it after the heading.
-            StreamWriter sw = new StreamWriter(@"c:\param.txt");
+            // written to it after the heading. It goes to the user's temporary folder, where the
+            // user may write.
+            StreamWriter sw = new StreamWriter(Path.Combine(Path.GetTempPath(), "param.txt"));
             sw.WriteLine("Почасовой архив");
 
             string stemp;
@@ -122,8 +123,8 @@ namespace OPCClient
                 }
 
                 j = 0;
-                // The last parsed column is never filled, and column 0 is always read as a date.
-                for (i = 0; i < cCount - 1; i++)
+                // Column 0 is always read as a date.
+                for (i = 0; i < cCount; i++)
                 {
                     if (i > 0)
                     {
@@ -172,6 +173,7 @@ namespace OPCClient
             // damaged.
             if (iCount < 0)
             {
+                lReader.Close();
                 MessageBox.Show("Ошибка при чтении файла " + pFileName, "Сообщение программы", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -245,17 +247,15 @@ namespace OPCClient
                 {
                     if (LTypePrb == 0)
                     {
-                        // This branch indexes MParam by the loop counter, not by ParIndex, so for
-                        // later archives it reads codes from the first slots.
-                        if ((MParam[i].ParamCodeLuch >> 6) < 0x3)
+                        if ((PCode >> 6) < 0x3)
                         {
                             //Ар<2 б200р5а6,7=00 и3-(х<5) ИР200
-                            ar = (MParam[i].ParamCodeLuch >> 5) & 0x2;//и 3-(х<5)
+                            ar = (PCode >> 5) & 0x2;//и 3-(х<5)
                         }
                         else
                         {
                             //Ат=2б200р5а6,7=11
-                            BitCount = (MParam[i].ParamCodeLuch >> 4) & 0x3;//    ,1      читаем 5,4
+                            BitCount = (PCode >> 4) & 0x3;//    ,1      читаем 5,4
                             if ((BitCount == 0) || (BitCount == 1))
                             {
                                 //00    ИРВИС 100
@@ -414,9 +414,10 @@ namespace OPCClient
                 //Читаем аварийный архив
                 //=================================================================================================
                 ErrCount = lReader.ReadInt16();
-                // A count of -1 returns without closing the reader or the stream.
+                // A count of -1 returns false after closing the reader.
                 if (ErrCount == -1)
                 {
+                    lReader.Close();
                     return false;
                 }
                 ParIndex = LIndex;
@@ -438,9 +439,9 @@ namespace OPCClient
                         {
                             MParam[ParIndex].CrData[i] = lReader.ReadDouble();
                         }
-                        // The first parameter of each block is not advanced past, so the first two
-                        // columns are written to the same slot.
-                        if (ParIndex != CIndex)
+                        // As with the names, the time column of a later archive shares its slot
+                        // with the next column; the first archive gives each column its own slot.
+                        if (ParIndex != CIndex || Mode == 1)
                         {
                             ParIndex++;
                             CIndex = -1;
@@ -461,7 +462,7 @@ namespace OPCClient
                         {
                             MParam[ParIndex].CrushType[i] = lReader.ReadByte();
                         }
-                        if (ParIndex != CIndex)
+                        if (ParIndex != CIndex || Mode == 1)
                         {
                             ParIndex++;
                             CIndex = -1;
@@ -486,7 +487,7 @@ namespace OPCClient
                     {
                         MParam[ParIndex].ltgData[i] = lReader.ReadDouble();
                     }
-                    if (ParIndex != CIndex)
+                    if (ParIndex != CIndex || Mode == 1)
                     {
                         ParIndex++;
                         CIndex = -1;
@@ -508,7 +509,7 @@ namespace OPCClient
                     {
                         MParam[ParIndex].CrushType[i] = lReader.ReadByte();
                     }
-                    if (ParIndex != CIndex)
+                    if (ParIndex != CIndex || Mode == 1)
                     {
                         ParIndex++;
                         CIndex = -1;
