@@ -355,7 +355,8 @@ namespace OPCClient
 		public void OpenTable(string SQLText)
 		{
 			SQLDA.SelectCommand.CommandText = SQLText;
-			DS.Clear();
+			// Another query may return other columns, so the old table goes with its rows.
+			DS.Reset();
 			SQLDA.Fill(DS);
 			TData = DS.Tables[0];
 		}
@@ -363,7 +364,9 @@ namespace OPCClient
 		public void Post()
 		{
 			// Update needs an insert, update or delete command for the kinds of row changes
-			// present, and only a select is set here.
+			// present, and the adapter holds only a select: a command builder makes them from the
+			// select that OpenTable last set.
+			new SqlCommandBuilder(SQLDA);
 			SQLDA.Update(TData);
 		}
 	}
@@ -387,14 +390,17 @@ namespace OPCClient
 			SQLDA.InsertCommand.CommandText = pInsertCommand;
 			SQLDA.InsertCommand.CommandType = CommandType.Text;
 			// Running the select fills TData, and its columns become the insert parameters, one
-			// per column and named after it. Every parameter is typed Int whatever the column type
-			// is.
+			// per column and named after it. Each takes its value from that column of the row
+			// inserted, and its type from that value.
 			SQLDA.Fill(DS);
 			TData = DS.Tables[0];
 			int n = TData.Columns.Count;
 			for (int i = 0; i < n; i++)
 			{
-				SQLDA.InsertCommand.Parameters.Add(new SqlParameter(TData.Columns[i].ColumnName, SqlDbType.Int, TData.Columns[i].MaxLength));
+				SqlParameter pPar = new SqlParameter();
+				pPar.ParameterName = TData.Columns[i].ColumnName;
+				pPar.SourceColumn = TData.Columns[i].ColumnName;
+				SQLDA.InsertCommand.Parameters.Add(pPar);
 			}
 		}
 		
@@ -408,7 +414,8 @@ namespace OPCClient
 		public void OpenTable(string SQLText)
 		{
 			SQLDA.SelectCommand.CommandText = SQLText;
-			DS.Clear();
+			// Another query may return other columns, so the old table goes with its rows.
+			DS.Reset();
 			SQLDA.Fill(DS);
 			TData = DS.Tables[0];
 		}

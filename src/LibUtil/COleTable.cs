@@ -39,7 +39,8 @@ namespace OPCClient.LibUtil
         public void OpenTable(String SQLText)
         {
             SQLDA.SelectCommand.CommandText = SQLText;
-            DS.Clear();
+            // Another query may return other columns, so the old table goes with its rows.
+            DS.Reset();
             SQLDA.Fill(DS);
             TData = DS.Tables[0];
         }
