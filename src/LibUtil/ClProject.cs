@@ -2009,6 +2009,7 @@ namespace OPCClient.LibUtil
                 string SFieldsAVG;
                 string sFieldsSUM;
                
+                MParam.Clear();
                 GetItemStruct(CurShowNode, out SFields, out SFieldsAVG, out sFieldsSUM);
                 object oVal;
                 int i, j, k;
@@ -3606,6 +3607,7 @@ namespace OPCClient.LibUtil
                 string SFieldsAVG;
                 string sFieldsSUM;
                 string S;
+                MParam.Clear();
                 GetItemStruct(pNode, out SFields, out SFieldsAVG, out sFieldsSUM);
                 double d;
                 int i, j, k;
@@ -5102,6 +5104,8 @@ namespace OPCClient.LibUtil
             }
 
             DTS = DTBeg.AddMonths(1).AddMinutes(-1);
+            // Subnodes are searched for the report month itself, whatever shift is made here.
+            DateTime DTMonth = DTBeg;
             // For archive type 5 with RBMonthC checked, the search starts a month earlier and the
             // value written is the current reading minus the previous month's. Example: 1520 now
             // and 1400 a month earlier give 120. Otherwise d0 stays 0 and the reading itself is
@@ -5141,7 +5145,7 @@ namespace OPCClient.LibUtil
                 }
                 if (kj > 0)
                 {
-                    GetItemDataMonth(DevNode, DTBeg);
+                    GetItemDataMonth(DevNode, DTMonth);
                 }
                 else if (DevNode.Text == "Статус")
                 {
@@ -5222,8 +5226,8 @@ namespace OPCClient.LibUtil
         }
 
         /// <summary>
-        /// Walks CDSBase.Data from the last row back and returns the first value whose month number
-        /// equals DTSeek's, moving DTSeek to that row's time. If an earlier month comes first, bS =
+        /// Walks CDSBase.Data from the last row back and returns the first value whose year and month
+        /// equal DTSeek's, moving DTSeek to that row's time. If an earlier month comes first, bS =
         /// 1 accepts that row as the nearest earlier value, while bS = 0 gives up with 0. Returns 1
         /// on success and 0 otherwise. The caller must have filled the rows, in time order.
         /// </summary>
@@ -5237,13 +5241,13 @@ namespace OPCClient.LibUtil
 
                 Co = CDSBase.Data.Rows[i]["Value"];
                 DT = (DateTime)CDSBase.Data.Rows[i]["Time"];
-                if (DT.Month == DTSeek.Month)
+                if (DT.Year == DTSeek.Year && DT.Month == DTSeek.Month)
                 {
                     fVal = (double)Co;
                     DTSeek = DT;
                     return (1);
                 }
-                else if (DT.Month < DTSeek.Month)
+                else if (DT.Year < DTSeek.Year || (DT.Year == DTSeek.Year && DT.Month < DTSeek.Month))
                 {
                     if (bS == 1)
                     {
@@ -5351,7 +5355,8 @@ namespace OPCClient.LibUtil
                         for (m = 0; m < mj; m++)
                         {
                             CDTStart = (DateTime)TReport.Rows[m]["PDate"];
-                            CDTEnd = (DateTime)TReport.Rows[m]["PDateEnd"];
+                            // A blank row of CreateBlank has only PDate set: it spans just its start.
+                            CDTEnd = Convert.IsDBNull(TReport.Rows[m]["PDateEnd"]) ? CDTStart : (DateTime)TReport.Rows[m]["PDateEnd"];
                             if (CMDate <= CDTStart)
                             {
                                 bFind = 1;
@@ -5376,6 +5381,7 @@ namespace OPCClient.LibUtil
                                 {
                                     TReport.Rows[m][MParam[i].ParamName] = D;
                                 }
+                                break;
                             }
                             CDTOne = CDTStart;
                         }
@@ -5531,8 +5537,8 @@ namespace OPCClient.LibUtil
                 }
 
                 // Example: data from the 1st to the 11th of a month spans 10 days, so TimeWork is
-                // 240.
-                WorkT = DTEndDevice.Subtract(DTBegDevice).Days * 24;
+                // 240. Without a monthly reading found the dates are not both set, and it is 0.
+                WorkT = (DTBegDevice <= DTEndDevice) ? DTEndDevice.Subtract(DTBegDevice).Days * 24 : 0;
 
                 CRow["TimeWork"] = WorkT;
             }
@@ -5549,6 +5555,7 @@ namespace OPCClient.LibUtil
             if (pNode.Nodes.Count > 0 && pNode.Nodes[0].Text == "Пользовательские данные")
             {
                 pNode = pNode.Nodes[0];
+                j = pNode.Nodes.Count;
             }
             for(int i=0; i < j; i++)
             {

@@ -259,6 +259,8 @@ namespace OPCClient.Tests
             Assert.Equal("КАРАТ-307 №1", Title["Pribor"]);
             Assert.Equal(62, Convert.ToDouble(Title["T1_Avg"]), 3);
             Assert.Equal(24, Convert.ToDouble(Title["Наработка_Avg"]), 3);
+            // Помесячных показаний нет: наработка по интегратору не считается
+            Assert.Equal(0, Convert.ToDouble(Title["TimeWork"]), 3);
             Assert.Equal(1, Read(DBReport, "SELECT ID FROM PropRep").Rows.Count);
             Assert.NotNull(Opened("Отчет"));
         }
@@ -279,19 +281,28 @@ namespace OPCClient.Tests
             {
                 AddReading(DS, "КАРАТ-307 №1", "Текущие данные", "T1", Day1.AddHours(10 + h), 50 + h);
             }
+            // Q прочитан только в первом опросе
+            AddReading(DS, "КАРАТ-307 №1", "Текущие данные", "Q", Day1.AddHours(10), 7);
             new DataTableAdapter().Update(DS.Data);
+            // Данные узла после данных другого прибора: столбцы его собственные
+            Select(Node("Эльф №3", "Помесячный архив"));
+            Run("BReqData_Click");
             TreeNode NCur = Node("КАРАТ-307 №1", "Текущие данные");
             Select(NCur);
+            Run("BReqData_Click");
+            Assert.Equal("P1", Find<DataGridView>("DGVDataBranch").Columns[4].HeaderText);
             ((TreeData)NCur.Tag).SReport1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Шаблон по умолчанию.fr3");
             Find<RadioButton>("RBReport1").Checked = true;
             Pick("DTPBeg", Day1);
             Pick("DTPEnd", Day1);
             Run("BReport_Click");
 
-            DataTable Data = Read(DBReport, "SELECT PDate, PDateEnd, T1 FROM TableReport_Data ORDER BY PDate");
+            DataTable Data = Read(DBReport, "SELECT PDate, PDateEnd, T1, Q FROM TableReport_Data ORDER BY PDate");
             Assert.Equal(3, Data.Rows.Count);
             Assert.Equal(Day1.AddHours(12), Data.Rows[2]["PDate"]);
             Assert.Equal(52, Convert.ToDouble(Data.Rows[2]["T1"]), 3);
+            Assert.Equal(7, Convert.ToDouble(Data.Rows[0]["Q"]), 3);
+            Assert.True(Convert.IsDBNull(Data.Rows[1]["Q"]));
             Assert.NotNull(Opened("Отчет"));
         }
 
