@@ -1168,7 +1168,7 @@ namespace OPCClient.LibUtil
                 {
                     pData.ProjHead = (string)oVal;
                 }
-                pData.TechType = GetPropInt(iElemCode, 9, 1);
+                pData.TechType = GetPropInt(pData.ElemCode, 9, 1);
             }
         }
 
@@ -1192,7 +1192,7 @@ namespace OPCClient.LibUtil
             {
                 // Types 1 to 5 are looked up by key and 6 to 8 by position, which again assumes
                 // types 1 to 5 are all present.
-                DataRow MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(iElemCode, 1);
+                DataRow MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(pData.ElemCode, 1);
                 if (MyRow != null)
                 {
                     oVal = MyRow["ElemPropValueS"];
@@ -1202,7 +1202,7 @@ namespace OPCClient.LibUtil
                     }
                 }
 
-                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(iElemCode, 2);
+                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(pData.ElemCode, 2);
                 if (MyRow != null)
                 {
                     oVal = MyRow["ElemPropValueS"];
@@ -1212,7 +1212,7 @@ namespace OPCClient.LibUtil
                     }
                 }
 
-                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(iElemCode, 3);
+                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(pData.ElemCode, 3);
                 if (MyRow != null)
                 {
                     oVal = MyRow["ElemPropValueI"];
@@ -1223,7 +1223,7 @@ namespace OPCClient.LibUtil
                     }
                 }
 
-                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(iElemCode, 4);
+                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(pData.ElemCode, 4);
                 if (MyRow != null)
                 {
                     oVal = MyRow["ElemPropValueI"];
@@ -1234,7 +1234,7 @@ namespace OPCClient.LibUtil
                     }
                 }
 
-                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(iElemCode, 5);
+                MyRow = CDSBase.TTreeProp.FindByElemCodeElemPropType(pData.ElemCode, 5);
                 if (MyRow != null)
                 {
                     oVal = MyRow["ElemPropValueI"];
@@ -1263,7 +1263,7 @@ namespace OPCClient.LibUtil
                 }
                 // The stored project head is replaced by "ParentText.NodeText" from the tree.
                 pData.ProjHead = pData.pNode.Parent.Text + "." + pData.pNode.Text;
-                pData.TechType = GetPropInt(iElemCode, 9, 1);
+                pData.TechType = GetPropInt(pData.ElemCode, 9, 1);
             }
             TopNodeHDA = pData.pNode;
         }
@@ -1388,9 +1388,9 @@ namespace OPCClient.LibUtil
             }
             // Defaults when a property is absent: VarType 0, TechType 1, and DBCode −1, which
             // UpdateItem treats as not yet registered.
-            pData.VarType = GetPropInt(iElemCode, 1, 0);
-            pData.TechType = GetPropInt(iElemCode, 9, 1);
-            pData.DBCode = GetPropInt(iElemCode, 10, -1);
+            pData.VarType = GetPropInt(pData.ElemCode, 1, 0);
+            pData.TechType = GetPropInt(pData.ElemCode, 9, 1);
+            pData.DBCode = GetPropInt(pData.ElemCode, 10, -1);
           
 
             // нужно для удаления из базы
@@ -2701,8 +2701,13 @@ namespace OPCClient.LibUtil
                  {
                      dVal = null;
                  }
-                 CBase.AddValue(1, pData.DBCode, pRVAlue.Time, pRVAlue.CurTime, pRVAlue.Quality, dVal);
-                 CBase.EndAdd(1, pData.DBCode, pRVAlue.Time, pRVAlue.CurTime);
+                 SleepLock(LockThis);
+
+                 lock (LockThis)
+                 {
+                     CBase.AddValue(1, pData.DBCode, pRVAlue.Time, pRVAlue.CurTime, pRVAlue.Quality, dVal);
+                     CBase.EndAdd(1, pData.DBCode, pRVAlue.Time, pRVAlue.CurTime);
+                 }
              }
              CPForm.DateRet = DateTime.Now;
              CPForm.BIntRet = 1;

@@ -331,16 +331,16 @@ namespace OPCClient.LibUtil
 				object o2 = (object)string.Copy((string)o1);
 				result = (T)o2;
 			}
-			else if (o is TreeNode)
+			else if (o is TreeNode || o is ValueType)
 			{
 				result = o;
 			}
 			else
 			{
 				result = CreateShallowCopy<T>(o);
-				// Fields come from the static type T, so on recursive calls with T = object no
-				// fields are visited and nested objects are only shallow-copied.
-				foreach (var field in typeof(T).GetFields(
+				// Fields come from the object's own type, as the recursive calls have T = object.
+				// Values (numbers, dates) are copied with their boxes and not walked into.
+				foreach (var field in o.GetType().GetFields(
 				    System.Reflection.BindingFlags.Instance
 				    | System.Reflection.BindingFlags.Public
 				    | System.Reflection.BindingFlags.NonPublic))
@@ -406,13 +406,14 @@ namespace OPCClient.LibUtil
 			}
 
 			// Renumbers TreeIndex to 0..Cnt-1 in display order, so gaps and duplicates from the
-			// database disappear. The setter marks each property as changed, so every child is
-			// saved again on the next save.
+			// database disappear. The setter marks the property as changed and bChange the node,
+			// so every child is saved again on the next save.
 			for (m = 0; m < Cnt; m++)
 			{
 				pNode1 = this.pNode.Nodes[m];
 				CurData = (TreeData)pNode1.Tag;
 				CurData.TreeIndex = m;
+				CurData.bChange = 1;
 			}
 		}
 
@@ -555,6 +556,8 @@ namespace OPCClient.LibUtil
 					{
 						this.CBase.CQueriesTA.QUpdTreeProp(RecProp.PropStrValue, RecProp.PropIntValue, (decimal)RecProp.PropFloatValue, ElemCode, RecProp.PropCode);
 					}
+					// The row exists now, so a later save updates it.
+					RecProp.bAdd = 0;
 				}
 			}
 		}
@@ -761,9 +764,11 @@ namespace OPCClient.LibUtil
 					}
 					else if (RecProp.PropType == 4)
 					{
-						// Float values are read through an int cast, so the stored column must box
-						// as int; any other boxed type throws an InvalidCastException.
-						RecProp.PropFloatValue = (int)DRTreeProp["ElemPropValueF"];
+						Obj = DRTreeProp["ElemPropValueF"];
+						if (!Convert.IsDBNull(Obj))
+							RecProp.PropFloatValue = Convert.ToDouble(Obj);
+						else
+							RecProp.PropFloatValue = 0;
 					}
 				}
 				else

@@ -655,6 +655,35 @@ namespace OPCClient.Tests
 
                 R.Reopen();
                 Assert.Equal(Order, Array.ConvertAll(new ArrayList(R.P.TopNodeHDA.Nodes).ToArray(), n => ((TreeNode)n).Text));
+
+                // Проект, где у приборов нет строк порядка (свойство 5): открытый, он их получает при сохранении,
+                // а следующие сохранения их обновляют
+                string sFile = R.P.ProjectFileName;
+                Func<string, long> Sql = q =>
+                {
+                    using (SqliteConnection C = new SqliteConnection("Data Source=" + sFile))
+                    {
+                        C.Open();
+                        return Convert.ToInt64(new SqliteCommand(q, C).ExecuteScalar());
+                    }
+                };
+                const string Devices = " FROM TTreeProp WHERE ElemPropType = 5 AND ElemCode IN (SELECT ElemCode FROM TTree WHERE ArhType = 10)";
+                Assert.True(R.Main.CloseProject());
+                Sql("DELETE" + Devices);
+                Assert.Equal(0, R.Main.OpenProject(sFile));
+                R.P = R.Main.CurProject;
+                R.F = R.P.CPForm;
+                T = R.Get<TreeView>("TWTreeMain");
+                R.P.SaveProject("");
+                Assert.Equal(3L, Sql("SELECT COUNT(*)" + Devices));
+                R.Select(OpcRig.Child(R.P.TopNodeHDA, "Эльф №3"));
+                CtrlKey(Keys.Down);
+                R.P.SaveProject("");
+                OpcRig.Pump(5000, () => !R.P.IsWaitThread());
+                CtrlKey(Keys.Up);
+                R.Reopen();
+                Assert.Equal(Order, Array.ConvertAll(new ArrayList(R.P.TopNodeHDA.Nodes).ToArray(), n => ((TreeNode)n).Text));
+                Assert.Equal(3L, Sql("SELECT COUNT(*)" + Devices));
                 Assert.Empty(R.Dialogs);
             }
         }
