@@ -169,7 +169,7 @@ namespace OPCClient.LibUtil
 					buf = (byte[])bodyResp.ToArray(typeof(Byte));
 					
 					if (l < MAX_BUF_SIZE)
-						rspEnvelope.LoadXml(System.Text.Encoding.Default.GetString(buf,0,l));
+						rspEnvelope.LoadXml(System.Text.Encoding.UTF8.GetString(buf,0,l));
 				} //end if (rsp==null)
 
 			}//end try
@@ -229,7 +229,7 @@ namespace OPCClient.LibUtil
 				node.WriteTo(writer);
 				writer.Close();
 				ms.Close();
-				result = Encoding.Default.GetString(ms.ToArray());
+				result = Encoding.UTF8.GetString(ms.ToArray());
 				
 			}
 			catch(Exception e)
