@@ -37,7 +37,13 @@ namespace OPCDAHDA
         public void ChangeBrowsePosition(OPCBROWSEDIRECTION dwBrowseDirection, string szString)
         {
             if (dwBrowseDirection == OPCBROWSEDIRECTION.OPC_BROWSE_DOWN)
+            {
+                // Вниз - только в ветвь текущего места; в лист (параметр) нельзя
+                string[] b, l;
+                Pribors.Browse(false, BrowsePos, out b, out l);
+                if (Array.IndexOf(b, szString) < 0) throw new ArgumentException("E_INVALIDARG");
                 BrowsePos.Add(szString);
+            }
             else if (dwBrowseDirection == OPCBROWSEDIRECTION.OPC_BROWSE_UP)
             {
                 if (BrowsePos.Count > 0) BrowsePos.RemoveAt(BrowsePos.Count - 1);

@@ -435,8 +435,7 @@ namespace OPCClient.OPC_Lib
                 mNode.Tag = pTData;
                 pTData.FullName = sPath;
                 pTData.TechType = pTData2.TechType;
-                MyBrows.ChangeBrowsePosition(OPCBROWSEDIRECTION.OPC_BROWSE_DOWN, sBranch[i]);
-                ReqNodes(mNode, SecNode);
+                // A leaf has no children, and the server refuses a move down into it.
             }
             if (SubNode.Text != "Устройства")
             {
