@@ -146,6 +146,7 @@ namespace OPCDAHDA
                 {
                     q[i] = QualityRaw;
                     v[i] = rec[i].Value;
+                    if (Pribors.TypeOf(item.Path[2]) == 4) v[i] = Convert.ToSingle(v[i]);
                     Marshal.WriteInt64(r.pftTimeStamps, 8 * i, rec[i].Key.ToFileTime());
                 }
                 r.pdwQualities = Pribors.AllocInts(q);

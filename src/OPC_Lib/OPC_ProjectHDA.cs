@@ -1287,10 +1287,10 @@ private void CBDisconnect( Object state )
                         iVals = new IntPtr[VariantSize / IntPtr.Size];
 
                         Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
-                        // For VarType 4 the double is read from offset 8 of the VARIANT, after the
-                        // type tag and reserved words.
+                        // For VarType 4 (VT_R4) the 4-byte float is read from offset 8 of the
+                        // VARIANT, after the type tag and reserved words.
                         long val8 = dQ + 8 * 1;
-                        double dval = (double)Marshal.PtrToStructure(new IntPtr(val8), typeof(double));
+                        double dval = (float)Marshal.PtrToStructure(new IntPtr(val8), typeof(float));
                         CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, dval);

@@ -249,7 +249,10 @@ namespace OPCClient.Tests
 
                 // Архивы: почасовой за 2 суток, посуточный за 2 суток, помесячный за 62 дня
                 TreeNode Prb = R.P.TopNodeHDA.Nodes[0];
-                Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "T1"), true).Count, 47, 49);
+                List<string[]> HourT1 = R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "T1"), true);
+                Assert.InRange(HourT1.Count, 47, 49);
+                // Числа (VT_R4) из VARIANT архива
+                foreach (string[] r in HourT1) Assert.InRange(double.Parse(r[1]), 60, 80);
                 Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[1], "Наработка"), true).Count, 2, 3);
                 Assert.InRange(R.TagRows(OpcRig.Leaf(Prb.Nodes[2], "Q"), true).Count, 2, 3);
                 // Целые (наработка за час) и коды ошибок (один бит) из VARIANT архива
