@@ -723,7 +723,7 @@ namespace OPCClient.OPC_Lib
                         }
                         CurValue = new RetValue(CurData.VarType, (Int32)pwQualities[0], LocTime, DateTime.Now, pValInt);
 
-                        CurProject.WriteLog(DateTime.Now.ToString() + " DA запись в базу: " + CurData.FullName + " - " + pValInt.ToString() + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
+                        CurProject.WriteLog(DateTime.Now.ToString() + " DA запись в базу: " + CurData.FullName + " - " + Convert.ToString(pValInt) + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
 
                         try
                         {
@@ -731,18 +731,17 @@ namespace OPCClient.OPC_Lib
                         }
                         catch (Exception ex)
                         {
-                            CurProject.WriteLog("Рез исключение записи - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + CurValue.Value.ToString() + "  " + ex.Message);
+                            CurProject.WriteLog("Рез исключение записи - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + Convert.ToString(CurValue.Value) + "  " + ex.Message);
                         }
-                        // This sets status 2 again even when the value was null, so the null case
-                        // above only lasts until this line is reached.
-                        CurData.StReq = 2;
-                        CurProject.WriteLog("Результат DA: " + CurData.FullName + " - " + pValInt.ToString() + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
+                        // A value read keeps status 2; a null value keeps the status set above.
+                        if (pValInt != null) CurData.StReq = 2;
+                        CurProject.WriteLog("Результат DA: " + CurData.FullName + " - " + Convert.ToString(pValInt) + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
                     }
                     catch (Exception ex)
                     {
                         // CurValue is still null if the failure happened before RetValue was
-                        // built, and CurData.FullName is read here as well.
-                        CurProject.WriteLog("Рез исключение обраб - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + CurValue.Value.ToString() + "  " + ex.Message);
+                        // built, and its value may be null.
+                        CurProject.WriteLog("Рез исключение обраб - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + (CurValue == null ? "" : Convert.ToString(CurValue.Value)) + "  " + ex.Message);
                     }
 
                     CurProject.WriteLog("Результат DA Step3");
