@@ -498,6 +498,11 @@ namespace OPCClient.OPC_Lib
                     // OnReadComplete takes this lock too, so a reply arriving on another thread
                     // waits until the entry exists.
                     MyOPCAsync.Read(1, phServer, TransID, out pCancelID, out Errors);
+                    // The server's error array is freed here. An item the server refused gets no
+                    // reply, so it goes to the catch and is not queued.
+                    int ItemError = Marshal.ReadInt32(Errors);
+                    Marshal.FreeCoTaskMem(Errors);
+                    Marshal.ThrowExceptionForHR(ItemError);
                     // The key is the TransID that was sent to the server. It is bumped only after
                     // a successful Read, so a failed call reuses the same ID next time.
                     QList.Add(TransID, pReq);
@@ -524,6 +529,9 @@ namespace OPCClient.OPC_Lib
                 try
                 {
                     MyOPCAsync.Read(1, phServer, TransID, out pCancelID, out Errors);
+                    int ItemError = Marshal.ReadInt32(Errors);
+                    Marshal.FreeCoTaskMem(Errors);
+                    Marshal.ThrowExceptionForHR(ItemError);
                     QList.Add(TransID, pReq);
                     TransID++;
                     pReq.CancelID = pCancelID;
