@@ -453,6 +453,9 @@ namespace OPCClient.OPC_Lib
             // Only the first OPCITEMRESULT is marshalled, which matches the single item passed to
             // AddItems.
             CAddREsults = (OPCITEMRESULT)Marshal.PtrToStructure(pointer, typeof(OPCITEMRESULT));
+            // The result and error arrays are allocated by the server and freed by the client.
+            Marshal.FreeCoTaskMem(p3);
+            Marshal.FreeCoTaskMem(p4);
 
             pAddREsults = CAddREsults;
         }
