@@ -663,19 +663,24 @@ namespace OPCClient.OPC_Lib
 
             int CountReq;
             int i;
-            CountReq = QList.Count;
             MyTimer.Enabled = false;
-            for (i = 0; i < CountReq; i++)
+            // The queue is emptied under the lock OnReadComplete takes, so a reply arriving
+            // meanwhile waits and then finds its request gone.
+            lock (LockThis)
             {
-                // Index 0 is taken each time because the entry just cancelled is removed. The loop
-                // runs at most the count read before it started and stops early once the list is
-                // empty.
-                TreeDataRet pD = QList.Values[0];
-                MyOPCAsync.Cancel2((int)pD.CancelID);
-                QList.RemoveAt(0);
-                if (QList.Count == 0)
+                CountReq = QList.Count;
+                for (i = 0; i < CountReq; i++)
                 {
-                    return;
+                    // Index 0 is taken each time because the entry just cancelled is removed. The
+                    // loop runs at most the count read before it started and stops early once the
+                    // list is empty.
+                    TreeDataRet pD = QList.Values[0];
+                    MyOPCAsync.Cancel2((int)pD.CancelID);
+                    QList.RemoveAt(0);
+                    if (QList.Count == 0)
+                    {
+                        return;
+                    }
                 }
             }
         }

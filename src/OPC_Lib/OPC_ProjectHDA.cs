@@ -1052,10 +1052,13 @@ private void CBDisconnect( Object state )
                 {
                     // Only leaf nodes own a request, and it is cancelled by the id the server
                     // returned, then dropped from QList.
-                    MyAsyncRead.Cancel((int)tData.pDataRet.CancelID);
-                    tData.BRun = 0;
-                    tData.StReq = 0;
-                    QList.Remove((int)tData.pDataRet.TransID);
+                    lock (LockThis)
+                    {
+                        MyAsyncRead.Cancel((int)tData.pDataRet.CancelID);
+                        tData.BRun = 0;
+                        tData.StReq = 0;
+                        QList.Remove((int)tData.pDataRet.TransID);
+                    }
                 }
             }
             catch (Exception eer)
@@ -1068,43 +1071,47 @@ private void CBDisconnect( Object state )
         public void Stop_Cancel()
         {
             Int32 i, nCout;
-            nCout = QList.Count;
-            for (i = 0; i < nCout; i++)
+            // The queue is emptied under the lock the reply handlers take.
+            lock (LockThis)
             {
-                // Index 0 is always used because RemoveAt(0) shifts the list each pass. The loop
-                // bound is the count taken before removal.
-                TreeDataRet pItem1 = (TreeDataRet)QList.Values[0];
-                if (pItem1 != null)
+                nCout = QList.Count;
+                for (i = 0; i < nCout; i++)
                 {
-                    try
+                    // Index 0 is always used because RemoveAt(0) shifts the list each pass. The
+                    // loop bound is the count taken before removal.
+                    TreeDataRet pItem1 = (TreeDataRet)QList.Values[0];
+                    if (pItem1 != null)
                     {
-                        lock (LockThis)
+                        try
                         {
-                            CurProject.WriteLog("HDA отмена задания " + pItem1.CurData.FullName);
-                            MyAsyncRead.Cancel((int)pItem1.CancelID);
+                            lock (LockThis)
+                            {
+                                CurProject.WriteLog("HDA отмена задания " + pItem1.CurData.FullName);
+                                MyAsyncRead.Cancel((int)pItem1.CancelID);
+                            }
                         }
+                        catch
+                        {
+                        }
+                        pItem1.CurData.BRun = 0;
+                        // When a subscription is cancelled its last result is preserved: 31 becomes
+                        // "data read" (2), 32 becomes "no data" (5), and any other state resets to 0.
+                        if (pItem1.CurData.StReq == 31)
+                        {
+                            pItem1.CurData.StReq = 2;
+                        }
+                        else if (pItem1.CurData.StReq == 32)
+                        {
+                            pItem1.CurData.StReq = 5;
+                        }
+                        else
+                            pItem1.CurData.StReq = 0;
                     }
-                    catch
-                    {
-                    }
-                    pItem1.CurData.BRun = 0;
-                    // When a subscription is cancelled its last result is preserved: 31 becomes
-                    // "data read" (2), 32 becomes "no data" (5), and any other state resets to 0.
-                    if (pItem1.CurData.StReq == 31)
-                    {
-                        pItem1.CurData.StReq = 2;
-                    }
-                    else if (pItem1.CurData.StReq == 32)
-                    {
-                        pItem1.CurData.StReq = 5;
-                    }
-                    else
-                        pItem1.CurData.StReq = 0;
-                }
-                QList.RemoveAt(0);
+                    QList.RemoveAt(0);
 
-                if (QList.Count == 0)
-                    break;
+                    if (QList.Count == 0)
+                        break;
+                }
             }
 
             StopNodeHDA(pNode);
