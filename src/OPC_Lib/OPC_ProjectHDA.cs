@@ -1123,14 +1123,18 @@ private void CBDisconnect( Object state )
 
             int  NumItems;
 
-            i = QList.IndexOfKey(pTransID);
+            // The request is looked up under the lock its registration and removal take.
+            TreeDataRet pTData = null;
+            lock (LockThis)
+            {
+                i = QList.IndexOfKey(pTransID);
+                if (i >= 0) pTData = QList.Values[i];
+            }
             CurProject.WriteLogHdr("HDA возврат дынных " + i.ToString());
             {
                 if (i >= 0)
                 {
-                    TreeDataRet pTData;
                     TreeData LTData;
-                    pTData = QList[pTransID];
                     LTData = pTData.CurData;
                     int ires;
                     // This status code, and 1074008066 below, are compared as unsigned values
@@ -1352,9 +1356,9 @@ private void CBDisconnect( Object state )
 
             try
             {
-                i = QList.IndexOfKey(pTransID);
                 lock (LockThis)
                 {
+                    i = QList.IndexOfKey(pTransID);
                     CurProject.WriteLogHdr("HDA возврат подписки " + System.DateTime.Now.ToString() + "  " + i.ToString());
                     if (i >= 0)
                     {
