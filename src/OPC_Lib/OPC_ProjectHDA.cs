@@ -765,11 +765,15 @@ private void CBDisconnect( Object state )
             ph_server[0] = pData.hServerHDA;
             int ppErrors;
             IntPtr pResult;
-            TreeDataRet LData = new TreeDataRet(4, TransID, pData);
+            TreeDataRet LData;
             try
             {
-                MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out ppErrors, out pResult);
+                // Called from the read callback as well: the TransID is taken and advanced, and the
+                // request registered, under the lock the UI thread's requests take.
+                lock (LockThis)
                 {
+                    LData = new TreeDataRet(4, TransID, pData);
+                    MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out ppErrors, out pResult);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 3;
@@ -777,8 +781,8 @@ private void CBDisconnect( Object state )
                     pData.RTransID = TransID;
                     pData.RCancelID = ppErrors;
                     pData.pDataRet = LData;
+                    TransID++;
                 }
-                TransID++;
                 return 0;
             }
             catch
@@ -816,13 +820,16 @@ private void CBDisconnect( Object state )
             Int32 pCode;
             // The value 240 is passed as the maximum value count of this ReadRaw request.
             pCode = 240;
-           TreeDataRet LData = new TreeDataRet(pMode, TransID, pData);
+           TreeDataRet LData;
             try
             {
                 lock (LockThis)
                 {
                     // Registration in QList happens under the same lock the callbacks use, so a
-                    // completion for this TransID cannot look it up before it is recorded.
+                    // completion for this TransID cannot look it up before it is recorded. The
+                    // TransID is taken and advanced under it too, as the read callback issues
+                    // subscriptions (AsyncReadAdvise) meanwhile.
+                    LData = new TreeDataRet(pMode, TransID, pData);
                     MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
@@ -831,9 +838,9 @@ private void CBDisconnect( Object state )
                     pData.RTransID = TransID;
                     pData.RCancelID = ppErrors;
                     pData.pDataRet = LData;
+                    TransID++;
                 }
 
-                TransID++;
                 return 0;
             }
             catch
@@ -870,11 +877,12 @@ private void CBDisconnect( Object state )
             IntPtr pResult;
             Int32 pCode;
             pCode = 240;
-            TreeDataRet LData = new TreeDataRet(pMode, TransID, pData);
+            TreeDataRet LData;
             try
             {
                 lock (LockThis)
                 {
+                    LData = new TreeDataRet(pMode, TransID, pData);
                     MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
@@ -883,9 +891,9 @@ private void CBDisconnect( Object state )
                     pData.RTransID = TransID;
                     pData.RCancelID = ppErrors;
                     pData.pDataRet = LData;
+                    TransID++;
                 }
 
-                TransID++;
                 return 0;
             }
             catch
