@@ -126,7 +126,7 @@ namespace OPCClient.OPC_Lib
                         {
                             CurProject.WriteLog("HDA Отвязка AsyncConnection");
                             CP.Unadvise(AsyncConnection);
-                            fres = Marshal.IsComObject(CPContainer) ? Marshal.ReleaseComObject(CPContainer) : 0;
+                            fres = Marshal.IsComObject(CP) ? Marshal.ReleaseComObject(CP) : 0;
                             AsyncConnection = -1;
                             CP = null;
                         }
