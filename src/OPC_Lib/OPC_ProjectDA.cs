@@ -126,11 +126,11 @@ namespace OPCClient.OPC_Lib
             StartNow = 0;
 
             DateTime date1 = DateTime.UtcNow;
-            DateTime date2 = DateTime.Now;
+            DateTime date2 = date1.ToLocalTime();
 
             TimeSpan ts = date2.Subtract(date1);
             // The local offset from UTC is cut to whole hours. A +5:30 zone gives 5, and a -3:30
-            // zone gives -3.
+            // zone gives -3. Both times come from one clock reading, so a -5 zone gives -5.
             nUTC = (int)ts.TotalHours;
         }
         private void TimerEventProcessor(Object myObject, EventArgs myEventArgs)

@@ -73,10 +73,10 @@ namespace OPCClient.OPC_Lib
             RaspTimer.Interval = 5000;
             RaspTimer.Tick += TimerRaspProcessor;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
-            // Whole-hour local offset from UTC. Half-hour zones are truncated, so UTC+5:30 gives
-            // 5.
+            // Whole-hour local offset from UTC, from one clock reading. Half-hour zones are
+            // truncated, so UTC+5:30 gives 5.
             nUTC = (int)(dtSp.TotalHours);
         }
 
@@ -748,7 +748,7 @@ private void CBDisconnect( Object state )
             OPCHDA_TIME ttStart = new OPCHDA_TIME();
             OPCHDA_FILETIME HNew = new OPCHDA_FILETIME();
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);
             // The request start is LastTime shifted back by the whole-hour local offset and sent
@@ -799,7 +799,7 @@ private void CBDisconnect( Object state )
             OPCHDA_TIME ttEnd = new OPCHDA_TIME();
             long i64;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);
             DateTime ls = pData.LastTime.AddHours(-nUTC);
@@ -858,7 +858,7 @@ private void CBDisconnect( Object state )
             OPCHDA_TIME ttEnd = new OPCHDA_TIME();
             long i64;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);
             
@@ -1236,7 +1236,7 @@ private void CBDisconnect( Object state )
             OPCHDA_FILETIME CurTms;
             Int64 val1;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);            
             // For VarType 8 the whole value block is copied once, VariantSize / IntPtr.Size
