@@ -126,11 +126,11 @@ namespace OPCClient.OPC_Lib
             StartNow = 0;
 
             DateTime date1 = DateTime.UtcNow;
-            DateTime date2 = DateTime.Now;
+            DateTime date2 = date1.ToLocalTime();
 
             TimeSpan ts = date2.Subtract(date1);
             // The local offset from UTC is cut to whole hours. A +5:30 zone gives 5, and a -3:30
-            // zone gives -3.
+            // zone gives -3. Both times come from one clock reading, so a -5 zone gives -5.
             nUTC = (int)ts.TotalHours;
         }
         private void TimerEventProcessor(Object myObject, EventArgs myEventArgs)
@@ -435,8 +435,7 @@ namespace OPCClient.OPC_Lib
                 mNode.Tag = pTData;
                 pTData.FullName = sPath;
                 pTData.TechType = pTData2.TechType;
-                MyBrows.ChangeBrowsePosition(OPCBROWSEDIRECTION.OPC_BROWSE_DOWN, sBranch[i]);
-                ReqNodes(mNode, SecNode);
+                // A leaf has no children, and the server refuses a move down into it.
             }
             if (SubNode.Text != "Устройства")
             {
@@ -454,6 +453,9 @@ namespace OPCClient.OPC_Lib
             // Only the first OPCITEMRESULT is marshalled, which matches the single item passed to
             // AddItems.
             CAddREsults = (OPCITEMRESULT)Marshal.PtrToStructure(pointer, typeof(OPCITEMRESULT));
+            // The result and error arrays are allocated by the server and freed by the client.
+            Marshal.FreeCoTaskMem(p3);
+            Marshal.FreeCoTaskMem(p4);
 
             pAddREsults = CAddREsults;
         }
@@ -499,6 +501,11 @@ namespace OPCClient.OPC_Lib
                     // OnReadComplete takes this lock too, so a reply arriving on another thread
                     // waits until the entry exists.
                     MyOPCAsync.Read(1, phServer, TransID, out pCancelID, out Errors);
+                    // The server's error array is freed here. An item the server refused gets no
+                    // reply, so it goes to the catch and is not queued.
+                    int ItemError = Marshal.ReadInt32(Errors);
+                    Marshal.FreeCoTaskMem(Errors);
+                    Marshal.ThrowExceptionForHR(ItemError);
                     // The key is the TransID that was sent to the server. It is bumped only after
                     // a successful Read, so a failed call reuses the same ID next time.
                     QList.Add(TransID, pReq);
@@ -525,6 +532,9 @@ namespace OPCClient.OPC_Lib
                 try
                 {
                     MyOPCAsync.Read(1, phServer, TransID, out pCancelID, out Errors);
+                    int ItemError = Marshal.ReadInt32(Errors);
+                    Marshal.FreeCoTaskMem(Errors);
+                    Marshal.ThrowExceptionForHR(ItemError);
                     QList.Add(TransID, pReq);
                     TransID++;
                     pReq.CancelID = pCancelID;
@@ -653,19 +663,24 @@ namespace OPCClient.OPC_Lib
 
             int CountReq;
             int i;
-            CountReq = QList.Count;
             MyTimer.Enabled = false;
-            for (i = 0; i < CountReq; i++)
+            // The queue is emptied under the lock OnReadComplete takes, so a reply arriving
+            // meanwhile waits and then finds its request gone.
+            lock (LockThis)
             {
-                // Index 0 is taken each time because the entry just cancelled is removed. The loop
-                // runs at most the count read before it started and stops early once the list is
-                // empty.
-                TreeDataRet pD = QList.Values[0];
-                MyOPCAsync.Cancel2((int)pD.CancelID);
-                QList.RemoveAt(0);
-                if (QList.Count == 0)
+                CountReq = QList.Count;
+                for (i = 0; i < CountReq; i++)
                 {
-                    return;
+                    // Index 0 is taken each time because the entry just cancelled is removed. The
+                    // loop runs at most the count read before it started and stops early once the
+                    // list is empty.
+                    TreeDataRet pD = QList.Values[0];
+                    MyOPCAsync.Cancel2((int)pD.CancelID);
+                    QList.RemoveAt(0);
+                    if (QList.Count == 0)
+                    {
+                        return;
+                    }
                 }
             }
         }
@@ -724,7 +739,7 @@ namespace OPCClient.OPC_Lib
                         }
                         CurValue = new RetValue(CurData.VarType, (Int32)pwQualities[0], LocTime, DateTime.Now, pValInt);
 
-                        CurProject.WriteLog(DateTime.Now.ToString() + " DA запись в базу: " + CurData.FullName + " - " + pValInt.ToString() + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
+                        CurProject.WriteLog(DateTime.Now.ToString() + " DA запись в базу: " + CurData.FullName + " - " + Convert.ToString(pValInt) + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
 
                         try
                         {
@@ -732,18 +747,17 @@ namespace OPCClient.OPC_Lib
                         }
                         catch (Exception ex)
                         {
-                            CurProject.WriteLog("Рез исключение записи - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + CurValue.Value.ToString() + "  " + ex.Message);
+                            CurProject.WriteLog("Рез исключение записи - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + Convert.ToString(CurValue.Value) + "  " + ex.Message);
                         }
-                        // This sets status 2 again even when the value was null, so the null case
-                        // above only lasts until this line is reached.
-                        CurData.StReq = 2;
-                        CurProject.WriteLog("Результат DA: " + CurData.FullName + " - " + pValInt.ToString() + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
+                        // A value read keeps status 2; a null value keeps the status set above.
+                        if (pValInt != null) CurData.StReq = 2;
+                        CurProject.WriteLog("Результат DA: " + CurData.FullName + " - " + Convert.ToString(pValInt) + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
                     }
                     catch (Exception ex)
                     {
                         // CurValue is still null if the failure happened before RetValue was
-                        // built, and CurData.FullName is read here as well.
-                        CurProject.WriteLog("Рез исключение обраб - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + CurValue.Value.ToString() + "  " + ex.Message);
+                        // built, and its value may be null.
+                        CurProject.WriteLog("Рез исключение обраб - " + CurData.FullName + " TransID" + pTransID.ToString() + ";  Задач: " + QList.Count.ToString() + " - CValue" + (CurValue == null ? "" : Convert.ToString(CurValue.Value)) + "  " + ex.Message);
                     }
 
                     CurProject.WriteLog("Результат DA Step3");

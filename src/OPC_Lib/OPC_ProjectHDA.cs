@@ -73,10 +73,10 @@ namespace OPCClient.OPC_Lib
             RaspTimer.Interval = 5000;
             RaspTimer.Tick += TimerRaspProcessor;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
-            // Whole-hour local offset from UTC. Half-hour zones are truncated, so UTC+5:30 gives
-            // 5.
+            // Whole-hour local offset from UTC, from one clock reading. Half-hour zones are
+            // truncated, so UTC+5:30 gives 5.
             nUTC = (int)(dtSp.TotalHours);
         }
 
@@ -126,7 +126,7 @@ namespace OPCClient.OPC_Lib
                         {
                             CurProject.WriteLog("HDA Отвязка AsyncConnection");
                             CP.Unadvise(AsyncConnection);
-                            fres = Marshal.IsComObject(CPContainer) ? Marshal.ReleaseComObject(CPContainer) : 0;
+                            fres = Marshal.IsComObject(CP) ? Marshal.ReleaseComObject(CP) : 0;
                             AsyncConnection = -1;
                             CP = null;
                         }
@@ -748,7 +748,7 @@ private void CBDisconnect( Object state )
             OPCHDA_TIME ttStart = new OPCHDA_TIME();
             OPCHDA_FILETIME HNew = new OPCHDA_FILETIME();
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);
             // The request start is LastTime shifted back by the whole-hour local offset and sent
@@ -765,11 +765,15 @@ private void CBDisconnect( Object state )
             ph_server[0] = pData.hServerHDA;
             int ppErrors;
             IntPtr pResult;
-            TreeDataRet LData = new TreeDataRet(4, TransID, pData);
+            TreeDataRet LData;
             try
             {
-                MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out ppErrors, out pResult);
+                // Called from the read callback as well: the TransID is taken and advanced, and the
+                // request registered, under the lock the UI thread's requests take.
+                lock (LockThis)
                 {
+                    LData = new TreeDataRet(4, TransID, pData);
+                    MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out ppErrors, out pResult);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 3;
@@ -777,8 +781,8 @@ private void CBDisconnect( Object state )
                     pData.RTransID = TransID;
                     pData.RCancelID = ppErrors;
                     pData.pDataRet = LData;
+                    TransID++;
                 }
-                TransID++;
                 return 0;
             }
             catch
@@ -795,7 +799,7 @@ private void CBDisconnect( Object state )
             OPCHDA_TIME ttEnd = new OPCHDA_TIME();
             long i64;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);
             DateTime ls = pData.LastTime.AddHours(-nUTC);
@@ -816,13 +820,16 @@ private void CBDisconnect( Object state )
             Int32 pCode;
             // The value 240 is passed as the maximum value count of this ReadRaw request.
             pCode = 240;
-           TreeDataRet LData = new TreeDataRet(pMode, TransID, pData);
+           TreeDataRet LData;
             try
             {
                 lock (LockThis)
                 {
                     // Registration in QList happens under the same lock the callbacks use, so a
-                    // completion for this TransID cannot look it up before it is recorded.
+                    // completion for this TransID cannot look it up before it is recorded. The
+                    // TransID is taken and advanced under it too, as the read callback issues
+                    // subscriptions (AsyncReadAdvise) meanwhile.
+                    LData = new TreeDataRet(pMode, TransID, pData);
                     MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
@@ -831,9 +838,9 @@ private void CBDisconnect( Object state )
                     pData.RTransID = TransID;
                     pData.RCancelID = ppErrors;
                     pData.pDataRet = LData;
+                    TransID++;
                 }
 
-                TransID++;
                 return 0;
             }
             catch
@@ -851,7 +858,7 @@ private void CBDisconnect( Object state )
             OPCHDA_TIME ttEnd = new OPCHDA_TIME();
             long i64;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);
             
@@ -870,11 +877,12 @@ private void CBDisconnect( Object state )
             IntPtr pResult;
             Int32 pCode;
             pCode = 240;
-            TreeDataRet LData = new TreeDataRet(pMode, TransID, pData);
+            TreeDataRet LData;
             try
             {
                 lock (LockThis)
                 {
+                    LData = new TreeDataRet(pMode, TransID, pData);
                     MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
@@ -883,9 +891,9 @@ private void CBDisconnect( Object state )
                     pData.RTransID = TransID;
                     pData.RCancelID = ppErrors;
                     pData.pDataRet = LData;
+                    TransID++;
                 }
 
-                TransID++;
                 return 0;
             }
             catch
@@ -1052,10 +1060,13 @@ private void CBDisconnect( Object state )
                 {
                     // Only leaf nodes own a request, and it is cancelled by the id the server
                     // returned, then dropped from QList.
-                    MyAsyncRead.Cancel((int)tData.pDataRet.CancelID);
-                    tData.BRun = 0;
-                    tData.StReq = 0;
-                    QList.Remove((int)tData.pDataRet.TransID);
+                    lock (LockThis)
+                    {
+                        MyAsyncRead.Cancel((int)tData.pDataRet.CancelID);
+                        tData.BRun = 0;
+                        tData.StReq = 0;
+                        QList.Remove((int)tData.pDataRet.TransID);
+                    }
                 }
             }
             catch (Exception eer)
@@ -1068,43 +1079,47 @@ private void CBDisconnect( Object state )
         public void Stop_Cancel()
         {
             Int32 i, nCout;
-            nCout = QList.Count;
-            for (i = 0; i < nCout; i++)
+            // The queue is emptied under the lock the reply handlers take.
+            lock (LockThis)
             {
-                // Index 0 is always used because RemoveAt(0) shifts the list each pass. The loop
-                // bound is the count taken before removal.
-                TreeDataRet pItem1 = (TreeDataRet)QList.Values[0];
-                if (pItem1 != null)
+                nCout = QList.Count;
+                for (i = 0; i < nCout; i++)
                 {
-                    try
+                    // Index 0 is always used because RemoveAt(0) shifts the list each pass. The
+                    // loop bound is the count taken before removal.
+                    TreeDataRet pItem1 = (TreeDataRet)QList.Values[0];
+                    if (pItem1 != null)
                     {
-                        lock (LockThis)
+                        try
                         {
-                            CurProject.WriteLog("HDA отмена задания " + pItem1.CurData.FullName);
-                            MyAsyncRead.Cancel((int)pItem1.CancelID);
+                            lock (LockThis)
+                            {
+                                CurProject.WriteLog("HDA отмена задания " + pItem1.CurData.FullName);
+                                MyAsyncRead.Cancel((int)pItem1.CancelID);
+                            }
                         }
+                        catch
+                        {
+                        }
+                        pItem1.CurData.BRun = 0;
+                        // When a subscription is cancelled its last result is preserved: 31 becomes
+                        // "data read" (2), 32 becomes "no data" (5), and any other state resets to 0.
+                        if (pItem1.CurData.StReq == 31)
+                        {
+                            pItem1.CurData.StReq = 2;
+                        }
+                        else if (pItem1.CurData.StReq == 32)
+                        {
+                            pItem1.CurData.StReq = 5;
+                        }
+                        else
+                            pItem1.CurData.StReq = 0;
                     }
-                    catch
-                    {
-                    }
-                    pItem1.CurData.BRun = 0;
-                    // When a subscription is cancelled its last result is preserved: 31 becomes
-                    // "data read" (2), 32 becomes "no data" (5), and any other state resets to 0.
-                    if (pItem1.CurData.StReq == 31)
-                    {
-                        pItem1.CurData.StReq = 2;
-                    }
-                    else if (pItem1.CurData.StReq == 32)
-                    {
-                        pItem1.CurData.StReq = 5;
-                    }
-                    else
-                        pItem1.CurData.StReq = 0;
-                }
-                QList.RemoveAt(0);
+                    QList.RemoveAt(0);
 
-                if (QList.Count == 0)
-                    break;
+                    if (QList.Count == 0)
+                        break;
+                }
             }
 
             StopNodeHDA(pNode);
@@ -1116,14 +1131,18 @@ private void CBDisconnect( Object state )
 
             int  NumItems;
 
-            i = QList.IndexOfKey(pTransID);
+            // The request is looked up under the lock its registration and removal take.
+            TreeDataRet pTData = null;
+            lock (LockThis)
+            {
+                i = QList.IndexOfKey(pTransID);
+                if (i >= 0) pTData = QList.Values[i];
+            }
             CurProject.WriteLogHdr("HDA возврат дынных " + i.ToString());
             {
                 if (i >= 0)
                 {
-                    TreeDataRet pTData;
                     TreeData LTData;
-                    pTData = QList[pTransID];
                     LTData = pTData.CurData;
                     int ires;
                     // This status code, and 1074008066 below, are compared as unsigned values
@@ -1217,7 +1236,7 @@ private void CBDisconnect( Object state )
             OPCHDA_FILETIME CurTms;
             Int64 val1;
             DateTime dtUTC = DateTime.UtcNow;
-            DateTime dtLocl = DateTime.Now;
+            DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
             nUTC = (int)(dtSp.TotalHours);            
             // For VarType 8 the whole value block is copied once, VariantSize / IntPtr.Size
@@ -1287,10 +1306,10 @@ private void CBDisconnect( Object state )
                         iVals = new IntPtr[VariantSize / IntPtr.Size];
 
                         Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
-                        // For VarType 4 the double is read from offset 8 of the VARIANT, after the
-                        // type tag and reserved words.
+                        // For VarType 4 (VT_R4) the 4-byte float is read from offset 8 of the
+                        // VARIANT, after the type tag and reserved words.
                         long val8 = dQ + 8 * 1;
-                        double dval = (double)Marshal.PtrToStructure(new IntPtr(val8), typeof(double));
+                        double dval = (float)Marshal.PtrToStructure(new IntPtr(val8), typeof(float));
                         CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, dval);
@@ -1345,9 +1364,9 @@ private void CBDisconnect( Object state )
 
             try
             {
-                i = QList.IndexOfKey(pTransID);
                 lock (LockThis)
                 {
+                    i = QList.IndexOfKey(pTransID);
                     CurProject.WriteLogHdr("HDA возврат подписки " + System.DateTime.Now.ToString() + "  " + i.ToString());
                     if (i >= 0)
                     {
