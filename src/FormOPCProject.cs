@@ -29,8 +29,9 @@ namespace OPCClient
             }
             this.DGVDataTag.Rows.Clear();
             // The window is the last N hours, ending now. For example, TBHours = 24 at 10:00 reads
-            // from 10:00 yesterday to 10:00 today.
-            int absoluteHours = Convert.ToInt32(this.TBHours.Text);
+            // from 10:00 yesterday to 10:00 today. An empty box gives 0 hours, so no rows.
+            int absoluteHours;
+            int.TryParse(this.TBHours.Text, out absoluteHours);
             DateTime time = DateTime.Now.AddHours((double) -absoluteHours);
             DateTime now = DateTime.Now;
             // VarType 7 rows are kept in the DData table, and all other types in Data. Both tables

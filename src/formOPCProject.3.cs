@@ -564,9 +564,8 @@ namespace OPCClient
         private void DGVProjRead_Resize(object sender, EventArgs e)
         {
             // The first column takes whatever width the fixed 459 pixels for the other columns
-            // leave; if the grid is narrower than that, the value is negative and the setter
-            // throws.
-            DGVProjRead.Columns[0].Width = DGVProjRead.Width - 459;
+            // leave, but no less than its minimum width when the grid is narrower than that.
+            DGVProjRead.Columns[0].Width = Math.Max(DGVProjRead.Columns[0].MinimumWidth, DGVProjRead.Width - 459);
         }
 
         private void DGVProjRead_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -766,8 +765,8 @@ namespace OPCClient
                     if (DGVProjRead.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag == null)
                     {
                         Brush gridBrush = Brushes.Gray;
-                        e.Graphics.FillRectangle(gridBrush, e.CellBounds);
                         e.PaintBackground(e.CellBounds, false);
+                        e.Graphics.FillRectangle(gridBrush, e.CellBounds);
                         e.Handled = true;
                     }
                 }

@@ -277,6 +277,8 @@ namespace OPCClient.Tests
                 R.Get<TextBox>("TBHours").Text = "3";
                 typeof(FormOPCProject).GetMethod("TBHours_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(R.F, new object[] { R.F, new KeyPressEventArgs('\r') });
                 Assert.InRange(R.Get<DataGridView>("DGVDataTag").Rows.Count, 2, 4);
+                // Поле часов стерто: "Получить" не показывает ничего
+                Assert.Empty(R.TagRows(OpcRig.Leaf(Prb.Nodes[0], "T1"), false, ""));
                 foreach (TreeData d in OpcRig.Leaves(Prb)) Assert.Equal(2, d.StReq);
                 Assert.Empty(R.Dialogs);
             }
@@ -402,6 +404,10 @@ namespace OPCClient.Tests
                 TCP.SelectedTab = R.Get<TabPage>("PageProjRead");
                 DataGridView Map = R.Get<DataGridView>("DGVProjRead");
                 Assert.Equal(2, Map.Rows.Count);
+                // Главное окно сужено: таблица уже столбцов, первый столбец - не уже своего минимума
+                R.Main.Width = 600;
+                OpcRig.Pump(500);
+                Assert.Equal(Map.Columns[0].MinimumWidth, Map.Columns[0].Width);
                 R.Get<CheckBox>("CBJournalRead").Checked = false;
                 foreach (string cb in new[] { "CBMonthPrb", "CBDayPrb", "CBHourPrb", "CBOperPrb" })
                 {
