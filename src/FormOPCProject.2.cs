@@ -41,16 +41,16 @@ namespace OPCClient
 
             MyOPC.ServerName = MyNode.Text;
 
-            // AfterCheck is detached while connecting so that check changes made during the
-            // reconnect do not reach TVDAItem_AfterCheck.
+            // AfterCheck is detached while connecting and while GetTree rebuilds the tree, so that
+            // check states set while loading do not reach TVDAItem_AfterCheck.
             TVDAItem.AfterCheck -= new TreeViewEventHandler(TVDAItem_AfterCheck);
             MyOPC.Connect();
             // The generation recorded here is used below as the upper generation for the forced
             // collection.
             oGCCur = MyOPC.GCGen;
 
-            TVDAItem.AfterCheck += new TreeViewEventHandler(TVDAItem_AfterCheck);
             MyOPC.GetTree(TVDAItem);
+            TVDAItem.AfterCheck += new TreeViewEventHandler(TVDAItem_AfterCheck);
             // With an empty QList the connection has nothing to serve, so it is dropped right
             // after the tree is filled.
             if (MyOPC.QList.Count == 0)
@@ -426,7 +426,7 @@ namespace OPCClient
             {
                 ListViewItem cListVIPlots = LVPlots.Items[i];
                 if (cListVIPlots != null && LVPlots.Items[i].Checked == true &&
-                    cListVIPlots.Text.IndexOf("Причины ненаработки") <= 0)
+                    cListVIPlots.Text.IndexOf("Причины ненаработки") < 0)
                 {
                     tempRecPlot = (RecPlot)alPlot[i];
                     int PlotSize = tempRecPlot.RecPoint.Count;
@@ -481,6 +481,8 @@ namespace OPCClient
             }
 
             double Offs;
+            // With no point plotted MinY still holds its sentinel; the axis then starts at MaxY.
+            if (MinY > MaxY) MinY = MaxY;
             // The Y range is widened by 10% of the larger absolute extreme. For example, MaxY 50
             // and MinY -20 give an offset of 5, so the axis runs from -25 to 55.
             if (Math.Abs(MaxY) > Math.Abs(MinY)) Offs = 0.1 * Math.Abs(MaxY);
@@ -565,6 +567,14 @@ namespace OPCClient
                             string sPath = saveFileDialog.FileName;
                             CMainForm.InitPath = Path.GetDirectoryName(sPath);
                             CurProject.SaveProject(sPath);
+                        }
+                        else
+                        {
+                            // No file chosen: the project stays open and unsaved, as after Cancel.
+                            fw.Close();
+                            e.Cancel = true;
+                            CurProject.CProjectLib.ClosingMode = 2;
+                            return;
                         }
                     }
                     fw.Close();
@@ -986,8 +996,11 @@ namespace OPCClient
             Brush brush = Brushes.Red;
             Brush TTBrush = Brushes.White;
             Font MFont = DGVHDALastTime.Font;
+            // The cell is painted first and the event marked handled, so the band stays on top.
+            e.Paint(e.CellBounds, DataGridViewPaintParts.All);
             e.Graphics.FillRectangle(brush, TRect);
             e.Graphics.DrawString("НЕТ", MFont, TTBrush, TRect.X, TRect.Y);
+            e.Handled = true;
         }
 
         #region Обработчики таблицы свойств
