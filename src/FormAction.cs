@@ -108,8 +108,14 @@ private void BRemove_Click(object sender, EventArgs e)
         OleDbCommand cmd = new OleDbCommand("DELETE FROM DBProjectList WHERE DBName = ?", conn);
         cmd.Parameters.AddWithValue("?", LVProjects.SelectedItems[0].Text);
         conn.Open();
-        cmd.ExecuteNonQuery();
-        conn.Close();
+        try
+        {
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            conn.Close();
+        }
         LVProjects.SelectedItems[0].Remove();
     }
 }
@@ -120,8 +126,14 @@ private void BClear_Click(object sender, EventArgs e)
         OleDbConnection conn = new OleDbConnection(P["ParamDBConnectionString1"].ToString());
         OleDbCommand cmd = new OleDbCommand("DELETE FROM DBProjectList ", conn);
         conn.Open();
-        cmd.ExecuteNonQuery();
-        conn.Close();
+        try
+        {
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            conn.Close();
+        }
         LVProjects.Items.Clear();
 }
 }

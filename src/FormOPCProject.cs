@@ -520,6 +520,7 @@ namespace OPCClient
                 // The project is marked as changed even when the save dialog is cancelled.
                 this.CurProject.ProjectChange = 1;
             }
+            dlg.Dispose();
         }
 
         private void BuildProp()
@@ -593,7 +594,7 @@ namespace OPCClient
                     }
                     else
                     {
-                        code = 5;
+                        vtype = 5;
                     }
                     // A missing or zero VarType is treated as 5, a string property.
                     if (vtype == 0)

@@ -80,6 +80,7 @@ namespace OPCClient
 				YBeg.Top = LY;
 				YBeg.Left = 10;
 				YBeg.Width = 200;
+				YBeg.DropDownStyle = ComboBoxStyle.DropDownList;
 				InitYear(YBeg);
 				// Setting the text to the current year selects index 2 of the five-year list.
 				YBeg.Text = DateTime.Today.Year.ToString();
@@ -88,6 +89,7 @@ namespace OPCClient
 				YEnd.Top = LY;
 				YEnd.Left = 220;
 				YEnd.Width = 200;
+				YEnd.DropDownStyle = ComboBoxStyle.DropDownList;
 				InitYear(YEnd);
 				YEnd.Text = DateTime.Today.Year.ToString();				
 				MBeg = new ComboBox();
@@ -95,6 +97,7 @@ namespace OPCClient
 				MBeg.Top = LY+25;
 				MBeg.Left = 10;
 				MBeg.Width = 200;
+				MBeg.DropDownStyle = ComboBoxStyle.DropDownList;
 				InitMonth(MBeg);
 				// Month indexes are zero-based, so January is 0.
 				MBeg.SelectedIndex = DateTime.Today.Month - 1;
@@ -103,6 +106,7 @@ namespace OPCClient
 				MEnd.Top = LY+25;
 				MEnd.Left = 220;
 				MEnd.Width = 200;
+				MEnd.DropDownStyle = ComboBoxStyle.DropDownList;
 				InitMonth(MEnd);
 				MEnd.SelectedIndex = DateTime.Today.Month - 1;
 				LY = LY + 60;
@@ -172,8 +176,7 @@ namespace OPCClient
 			else
 			{
 				// Index 0 maps to the current year minus 2, and the result is the first day of the
-				// chosen month. Both combos need a selection, since index -1 gives an invalid
-				// month.
+				// chosen month. The combos take no typed text, so each keeps a selection.
 				dt = new DateTime((YBeg.SelectedIndex + DateTime.Today.Year-2), MBeg.SelectedIndex + 1, 1);
 				return dt;
 			}
