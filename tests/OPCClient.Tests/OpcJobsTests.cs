@@ -302,7 +302,8 @@ namespace OPCClient.Tests
                 Assert.False(R.Get<Button>("BApplyDA").Enabled);
                 TreeData V1 = OpcRig.Leaf(Arh, "V1");
                 DateTime? Last = null, LastLocal;
-                OpcRig.Pump(5000, () => { R.P.CBase.GetLastItemValue(V1.DBCode, out Last, out LastLocal); return Last != null && OpcRig.Leaf(R.P.TopNodeDA, "V1").StReq == 2; });
+                // Ждет, пока все теги архива получат первый ответ подписки, а не только V1
+                OpcRig.Pump(5000, () => { R.P.CBase.GetLastItemValue(V1.DBCode, out Last, out LastLocal); return Last != null && R.F.GetStatusReq(Arh) == 31 && OpcRig.Leaf(R.P.TopNodeDA, "V1").StReq == 2; });
                 // Архив прочитан и подписан на новые записи, текущие прочитаны
                 Assert.Equal(31, V1.StReq);
                 Assert.Equal(2, OpcRig.Leaf(R.P.TopNodeDA, "V1").StReq);
