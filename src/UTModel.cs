@@ -365,9 +365,11 @@ namespace OPCClient
 		{
 			// Update needs an insert, update or delete command for the kinds of row changes
 			// present, and the adapter holds only a select: a command builder makes them from the
-			// select that OpenTable last set.
-			new SqlCommandBuilder(SQLDA);
-			SQLDA.Update(TData);
+			// select that OpenTable last set, and leaves the adapter with the update.
+			using (new SqlCommandBuilder(SQLDA))
+			{
+				SQLDA.Update(TData);
+			}
 		}
 	}
 
