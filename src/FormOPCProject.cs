@@ -30,9 +30,9 @@ namespace OPCClient
             this.DGVDataTag.Rows.Clear();
             // The window is the last N hours, ending now. For example, TBHours = 24 at 10:00 reads
             // from 10:00 yesterday to 10:00 today. An empty box gives 0 hours, so no rows.
-            int absoluteHours;
-            int.TryParse(this.TBHours.Text, out absoluteHours);
-            DateTime time = DateTime.Now.AddHours((double) -absoluteHours);
+            int hours;
+            int.TryParse(this.TBHours.Text, out hours);
+            DateTime time = DateTime.Now.AddHours(-hours);
             DateTime now = DateTime.Now;
             // VarType 7 rows are kept in the DData table, and all other types in Data. Both tables
             // share the Time/Value/Quality columns.
@@ -53,14 +53,14 @@ namespace OPCClient
             else
             {
                 this.dDataTableAdapter.FillByItemTime(this.dataSetBase.DData, tag.DBCode, time, now);
-                int num5 = this.dataSetBase.DData.Rows.Count;
-                for (int j = 0; j < num5; j++)
+                int rowCount = this.dataSetBase.DData.Rows.Count;
+                for (int j = 0; j < rowCount; j++)
                 {
-                    int num6 = this.DGVDataTag.Rows.Add();
-                    this.DGVDataTag.Rows[num6].Cells[0].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
-                    this.DGVDataTag.Rows[num6].Cells[1].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
-                    this.DGVDataTag.Rows[num6].Cells[2].Value = this.dataSetBase.DData.Rows[j]["Value"].ToString();
-                    this.DGVDataTag.Rows[num6].Cells[3].Value = this.dataSetBase.DData.Rows[j]["Quality"].ToString();
+                    int index = this.DGVDataTag.Rows.Add();
+                    this.DGVDataTag.Rows[index].Cells[0].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
+                    this.DGVDataTag.Rows[index].Cells[1].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
+                    this.DGVDataTag.Rows[index].Cells[2].Value = this.dataSetBase.DData.Rows[j]["Value"].ToString();
+                    this.DGVDataTag.Rows[index].Cells[3].Value = this.dataSetBase.DData.Rows[j]["Quality"].ToString();
                 }
             }
         }
@@ -259,15 +259,15 @@ namespace OPCClient
                 for (int i = 0; i < rowCount; i++)
                 {
                     int index = this.DGVDataTag.Rows.Add();
-                    object obj2 = this.dataSetBase.Data.Rows[i]["Value"];
-                    if (!Convert.IsDBNull(obj2))
+                    object value = this.dataSetBase.Data.Rows[i]["Value"];
+                    if (!Convert.IsDBNull(value))
                     {
                         string strVal;
                         if (this.CurData.FullName.IndexOf("Состояние прибора") >= 0)
                         {
                             // The unboxing requires the Value column to hold a double. The
                             // fraction is truncated, so 12.0 gives error code 12.
-                            double zn = (double) obj2;
+                            double zn = (double) value;
                             int errcode = (int) zn;
                             // The meter model in FullName selects which error-text table decodes
                             // the code.
@@ -294,14 +294,14 @@ namespace OPCClient
             else
             {
                 this.dDataTableAdapter.FillByItemID(this.dataSetBase.DData, tag.DBCode);
-                int num4 = this.dataSetBase.DData.Rows.Count;
-                for (int j = 0; j < num4; j++)
+                int rowCount = this.dataSetBase.DData.Rows.Count;
+                for (int j = 0; j < rowCount; j++)
                 {
-                    int num5 = this.DGVDataTag.Rows.Add();
-                    this.DGVDataTag.Rows[num5].Cells[0].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
-                    this.DGVDataTag.Rows[num5].Cells[1].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
-                    this.DGVDataTag.Rows[num5].Cells[2].Value = this.dataSetBase.DData.Rows[j]["Value"].ToString();
-                    this.DGVDataTag.Rows[num5].Cells[3].Value = this.dataSetBase.DData.Rows[j]["Quality"].ToString();
+                    int index = this.DGVDataTag.Rows.Add();
+                    this.DGVDataTag.Rows[index].Cells[0].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
+                    this.DGVDataTag.Rows[index].Cells[1].Value = (DateTime) this.dataSetBase.DData.Rows[j]["Time"];
+                    this.DGVDataTag.Rows[index].Cells[2].Value = this.dataSetBase.DData.Rows[j]["Value"].ToString();
+                    this.DGVDataTag.Rows[index].Cells[3].Value = this.dataSetBase.DData.Rows[j]["Quality"].ToString();
                 }
             }
         }
