@@ -650,7 +650,6 @@ namespace OPCClient
         private void BPrintVedom_Click(object sender, EventArgs e)
         {
             CurProject.DoReportMonth();
-            int j = LVRepMonth.Items.Count;
         }
 
         private void BSetVedom_Click(object sender, EventArgs e)

@@ -88,18 +88,15 @@ namespace OPCClient
 
         private void TWTreeMain_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            TreeNode node = e.Node;
         }
 
         private void TVHDAItem_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            Point location = e.Location;
         }
 
         private void TVHDAItem_AfterCheck(object sender, TreeViewEventArgs e)
         {
             TreeNode root = e.Node;
-            TreeViewAction action = e.Action;
             // Detach the handler while parents are unchecked, so that setting Parent.Checked does
             // not run this handler again and push the unchecked state down to the siblings through
             // SetCheck.
@@ -148,7 +145,6 @@ namespace OPCClient
         private void TVDAItem_AfterCheck(object sender, TreeViewEventArgs e)
         {
             TreeNode root = e.Node;
-            TreeViewAction action = e.Action;
             // Root nodes never uncheck a parent, so the handler stays attached for them and only
             // the downward copy runs.
             if (root.Parent != null)
@@ -227,15 +223,11 @@ namespace OPCClient
             }
             if (this.CurData.TypeArh > 0)
             {
-                TreeData tag = (TreeData) this.MyNode.Tag;
-                string repname = rep;
-                this.CurProject.DoReport(this.MyNode, repname, this.DTPBeg.Value, this.DTPEnd.Value, 1);
+                this.CurProject.DoReport(this.MyNode, rep, this.DTPBeg.Value, this.DTPEnd.Value, 1);
             }
             else
             {
-                TreeData tag = (TreeData) this.MyNode.Tag;
-                string repcname = rep;
-                this.CurProject.DoReportCurr(this.MyNode, repcname, this.DTPBeg.Value, this.DTPEnd.Value);
+                this.CurProject.DoReportCurr(this.MyNode, rep, this.DTPBeg.Value, this.DTPEnd.Value);
             }
         }
 
@@ -388,15 +380,11 @@ namespace OPCClient
             }
             if (this.CurData.TypeArh > 0)
             {
-                TreeData tag = (TreeData) this.MyNode.Tag;
-                string repname = rep;
-                this.CurProject.DoReportEdit(this.MyNode, repname, this.DTPBeg.Value, this.DTPEnd.Value, 1);
+                this.CurProject.DoReportEdit(this.MyNode, rep, this.DTPBeg.Value, this.DTPEnd.Value, 1);
             }
             else
             {
-                TreeData tag = (TreeData) this.MyNode.Tag;
-                string repcname = rep;
-                this.CurProject.DoReportCurrEdit(this.MyNode, repcname, this.DTPBeg.Value, this.DTPEnd.Value);
+                this.CurProject.DoReportCurrEdit(this.MyNode, rep, this.DTPBeg.Value, this.DTPEnd.Value);
             }
         }
 
@@ -422,9 +410,6 @@ namespace OPCClient
             {
                 this.GetPeriodtext((TreeData) this.MyNode.Tag);
             }
-            TreeData tag = (TreeData) this.MyNode.Tag;
-            new DateTime(2000, 1, 1);
-            new NPlot.LinearAxis(0.0, 100.0);
             this.BReadBlank.Enabled = true;
             // Archive nodes whose parent text lacks "КМ" use mode 1. Current data and "КМ" nodes
             // use mode 2.
@@ -767,10 +752,6 @@ namespace OPCClient
 
         private void BuildGraph(PaintEventArgs e)
         {
-            Size size = this.plotSurface2D1.Size;
-            int height = size.Height;
-            int width = this.plotSurface2D1.Size.Width;
-            new DateTime(2009, 1, 1);
             NPlot.PointPlot plot = new NPlot.PointPlot {
                 AbscissaData = this.GraphDateBeg.AddDays(1.0),
                 OrdinateData = 50,
@@ -798,7 +779,6 @@ namespace OPCClient
             };
             this.plotSurface2D1.Add(grid);
             this.plotSurface2D1.Legend = new NPlot.Legend();
-            new Random();
             System.Collections.ArrayList arrayList = this.CurProject.ListPlots;
             int count = arrayList.Count;
             for (int i = 0; i < count; i++)
