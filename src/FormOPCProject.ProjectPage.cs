@@ -65,7 +65,7 @@ namespace OPCClient
                 {
                     if (Node.Nodes[j].Text == st)
                     {
-                        ((TreeView)TWTreeMain).SelectedNode = Node.Nodes[j];
+                        TWTreeMain.SelectedNode = Node.Nodes[j];
                         break;
                     }
                 }
@@ -981,7 +981,7 @@ namespace OPCClient
         /// </summary>
         public void SelProj()
         {
-            ((TreeView)TWTreeMain).SelectedNode = ((TreeView)TWTreeMain).Nodes[0];
+            TWTreeMain.SelectedNode = TWTreeMain.Nodes[0];
         }
 
 

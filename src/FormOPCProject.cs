@@ -139,7 +139,7 @@ namespace OPCClient
 
         private void TSMDeletetem_Click(object sender, EventArgs e)
         {
-            ((TreeView)this.TWTreeMain).Nodes.Remove(this.MyNode);
+            this.TWTreeMain.Nodes.Remove(this.MyNode);
         }
 
         private void TVDAItem_AfterCheck(object sender, TreeViewEventArgs e)
@@ -207,8 +207,7 @@ namespace OPCClient
                     };
                     if (fdlg.ShowDialog(this) == DialogResult.OK)
                     {
-                        string rpath = fdlg.FileName;
-                        this.CurData.SReport1 = rpath;
+                        this.CurData.SReport1 = fdlg.FileName;
                     }
                     else
                     {
@@ -460,8 +459,7 @@ namespace OPCClient
                 // Clearing BIntRet makes it run once per request.
                 if (DateTime.Now.AddSeconds(-2.0) > this.DateRet)
                 {
-                    int statusReq = this.GetStatusReq(this.MyNode);
-                    this.SetStatusLabel(statusReq);
+                    this.SetStatusLabel(this.GetStatusReq(this.MyNode));
                     this.BIntRet = 0;
                     // TypeArh 10 refreshes the last meter time. TypeArh 1 to 5 refreshes the last
                     // archive time.
@@ -512,7 +510,7 @@ namespace OPCClient
         {
             TreeData tag = (TreeData) this.MyNode.Tag;
             this.refPropertyTypeTableAdapter.Fill(this.dataSetPribor.refPropertyType);
-            this.refPropertyTableAdapter.FillBy(this.dataSetPribor.refProperty, new int?(tag.DataCode));
+            this.refPropertyTableAdapter.FillBy(this.dataSetPribor.refProperty, tag.DataCode);
             // Creates a property row for every property type with a non-null ObjectType that the
             // object does not yet have. Existing rows only get their name refreshed.
             int rowCount = this.dataSetPribor.refPropertyType.Rows.Count;
@@ -677,8 +675,7 @@ namespace OPCClient
                 object o = rowArray[0]["PropValueS"];
                 if (!Convert.IsDBNull(o) && (((string) o) != ""))
                 {
-                    string str2 = (string) o;
-                    this.MyNode.Text = this.CurData.OrigName + " (" + str2 + ")";
+                    this.MyNode.Text = this.CurData.OrigName + " (" + (string) o + ")";
                 }
                 else
                 {
