@@ -516,13 +516,13 @@ namespace OPCClient
             int rowCount = this.dataSetPribor.refPropertyType.Rows.Count;
             for (int i = 0; i < rowCount; i++)
             {
-                int num4 = (int) this.dataSetPribor.refPropertyType.Rows[i]["PropTypeCode"];
+                int typeCode = (int) this.dataSetPribor.refPropertyType.Rows[i]["PropTypeCode"];
                 object o = this.dataSetPribor.refPropertyType.Rows[i]["ObjectType"];
                 if (!Convert.IsDBNull(o))
                 {
-                    int num3 = (int) o;
-                    string str = (string) this.dataSetPribor.refPropertyType.Rows[i]["PropTypeName"];
-                    DataRow[] rowArray = this.dataSetPribor.refProperty.Select("PropTypeCode=" + num4.ToString());
+                    int objectType = (int) o;
+                    string typeName = (string) this.dataSetPribor.refPropertyType.Rows[i]["PropTypeName"];
+                    DataRow[] rowArray = this.dataSetPribor.refProperty.Select("PropTypeCode=" + typeCode.ToString());
                     if (rowArray.Length == 0)
                     {
                         // -1 means no code has been taken yet. The maximum is queried once, then
@@ -533,10 +533,10 @@ namespace OPCClient
                             this.PropNewCode = Convert.ToInt32(this.refPropertyTableAdapter.QMAXCode()) + 1;
                         }
                         DataRow row = this.dataSetPribor.refProperty.NewrefPropertyRow();
-                        row["PropTypeCode"] = num4;
+                        row["PropTypeCode"] = typeCode;
                         row["ObjectCode"] = tag.DataCode;
-                        row["ObjectType"] = num3;
-                        row["PropName"] = str;
+                        row["ObjectType"] = objectType;
+                        row["PropName"] = typeName;
                         row["DateChange"] = DateTime.Today;
                         row["PropCode"] = this.PropNewCode;
                         this.PropNewCode++;
@@ -544,7 +544,7 @@ namespace OPCClient
                     }
                     else
                     {
-                        rowArray[0]["PropName"] = str;
+                        rowArray[0]["PropName"] = typeName;
                     }
                 }
             }
@@ -563,9 +563,9 @@ namespace OPCClient
             this.refPropertyTypeTableAdapter.Fill(this.dataSetPribor.refPropertyType);
             for (int i = rowIndex; i < (rowIndex + rowCount); i++)
             {
-                DataRow row3 = ((DataRowView) this.DGVProp.Rows[i].DataBoundItem).Row;
+                DataRow propRow = ((DataRowView) this.DGVProp.Rows[i].DataBoundItem).Row;
                 string propname = "";
-                int code = (int) row3["PropTypeCode"];
+                int code = (int) propRow["PropTypeCode"];
                 DataRow row = this.dataSetPribor.refPropertyType.FindByPropTypeCode(code);
                 int vtype = 0;
                 if (row != null)
@@ -611,39 +611,39 @@ namespace OPCClient
                 // value becomes 0, 0.0 or "". Any other type is shown as integer 0.
                 if (vtype == 3)
                 {
-                    object obj2 = row3["PropValueI"];
-                    int num6 = 0;
-                    if (!Convert.IsDBNull(obj2))
+                    object value = propRow["PropValueI"];
+                    int intValue = 0;
+                    if (!Convert.IsDBNull(value))
                     {
-                        num6 = (int) obj2;
+                        intValue = (int) value;
                     }
                     else
                     {
-                        num6 = 0;
+                        intValue = 0;
                     }
-                    cell.Value = new UTProperty(1, propname, code, 3, num6, this.ListTypeconnected, combo);
+                    cell.Value = new UTProperty(1, propname, code, 3, intValue, this.ListTypeconnected, combo);
                 }
                 else if (vtype == 4)
                 {
-                    object obj3 = row3["PropValueF"];
-                    double num7 = 0.0;
-                    if (!Convert.IsDBNull(obj3))
+                    object value = propRow["PropValueF"];
+                    double doubleValue = 0.0;
+                    if (!Convert.IsDBNull(value))
                     {
-                        num7 = (double) obj3;
+                        doubleValue = (double) value;
                     }
                     else
                     {
-                        num7 = 0.0;
+                        doubleValue = 0.0;
                     }
-                    cell.Value = new UTProperty(1, propname, code, 4, num7, null, false);
+                    cell.Value = new UTProperty(1, propname, code, 4, doubleValue, null, false);
                 }
                 else if (vtype == 5)
                 {
-                    object obj4 = row3["PropValueS"];
+                    object value = propRow["PropValueS"];
                     string propval = "";
-                    if (!Convert.IsDBNull(obj4))
+                    if (!Convert.IsDBNull(value))
                     {
-                        propval = (string) obj4;
+                        propval = (string) value;
                     }
                     else
                     {
