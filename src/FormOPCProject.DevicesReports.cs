@@ -1031,7 +1031,7 @@ namespace OPCClient
 
                     // Types 4 and 3 must parse as a float under the current culture. Otherwise the
                     // edit is kept open until it is corrected.
-                    if (IntMode == 4)
+                    if (IntMode == (int)ManualTypeUnion.VeDouble)
                     {
                         try
                         {
@@ -1044,7 +1044,7 @@ namespace OPCClient
                             e.Cancel = true;
                         }
                     }
-                    else if (IntMode == 3)
+                    else if (IntMode == (int)ManualTypeUnion.VeInteger)
                     {
                         try
                         {

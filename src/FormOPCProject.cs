@@ -577,12 +577,12 @@ namespace OPCClient
                     }
                     else
                     {
-                        vtype = 5;
+                        vtype = (int)ManualTypeUnion.VeChar;
                     }
                     // A missing or zero VarType is treated as 5, a string property.
                     if (vtype == 0)
                     {
-                        vtype = 5;
+                        vtype = (int)ManualTypeUnion.VeChar;
                     }
                     propname = (string) row["PropTypeName"];
                     o = row["Combo"];
@@ -596,7 +596,7 @@ namespace OPCClient
                     }
                     // Choice lists are built only for integer properties flagged as Combo, from
                     // refPropertyTypeCombo rows with the same type code.
-                    if ((vtype == 3) && combo)
+                    if ((vtype == (int)ManualTypeUnion.VeInteger) && combo)
                     {
                         this.ListTypeconnected = new ArrayList();
                         DataRow[] rowArray = this.dataSetPribor.refPropertyTypeCombo.Select("PropTypeCode = " + code.ToString());
@@ -609,7 +609,7 @@ namespace OPCClient
                 DataGridViewUTPropertyCell cell = (DataGridViewUTPropertyCell) this.DGVProp.Rows[i].Cells[1];
                 // VarType 3 reads PropValueI, 4 reads PropValueF, and 5 reads PropValueS. A null
                 // value becomes 0, 0.0 or "". Any other type is shown as integer 0.
-                if (vtype == 3)
+                if (vtype == (int)ManualTypeUnion.VeInteger)
                 {
                     object value = propRow["PropValueI"];
                     int intValue = 0;
@@ -621,9 +621,9 @@ namespace OPCClient
                     {
                         intValue = 0;
                     }
-                    cell.Value = new UTProperty(1, propname, code, 3, intValue, this.ListTypeconnected, combo);
+                    cell.Value = new UTProperty(1, propname, code, (int)ManualTypeUnion.VeInteger, intValue, this.ListTypeconnected, combo);
                 }
-                else if (vtype == 4)
+                else if (vtype == (int)ManualTypeUnion.VeDouble)
                 {
                     object value = propRow["PropValueF"];
                     double doubleValue = 0.0;
@@ -635,9 +635,9 @@ namespace OPCClient
                     {
                         doubleValue = 0.0;
                     }
-                    cell.Value = new UTProperty(1, propname, code, 4, doubleValue, null, false);
+                    cell.Value = new UTProperty(1, propname, code, (int)ManualTypeUnion.VeDouble, doubleValue, null, false);
                 }
-                else if (vtype == 5)
+                else if (vtype == (int)ManualTypeUnion.VeChar)
                 {
                     object value = propRow["PropValueS"];
                     string propval = "";
@@ -649,11 +649,11 @@ namespace OPCClient
                     {
                         propval = "";
                     }
-                    cell.Value = new UTProperty(1, propname, code, 5, propval, this.ListTypeconnected, false);
+                    cell.Value = new UTProperty(1, propname, code, (int)ManualTypeUnion.VeChar, propval, this.ListTypeconnected, false);
                 }
                 else
                 {
-                    cell.Value = new UTProperty(1, propname, code, 3, 0, null, false);
+                    cell.Value = new UTProperty(1, propname, code, (int)ManualTypeUnion.VeInteger, 0, null, false);
                 }
             }
         }
