@@ -761,13 +761,13 @@ namespace OPCClient
             this.LVPlots.Clear();
             this.LVPlots.Items.Clear();
             this.plotSurface2D1.Clear();
-            NPlot.LinearAxis xAxis = new NPlot.LinearAxis(0.0, 100.0);
-            NPlot.DateTimeAxis axis2 = new NPlot.DateTimeAxis(this.GraphDateBeg, this.GraphDateEnd) {
+            NPlot.LinearAxis yAxis = new NPlot.LinearAxis(0.0, 100.0);
+            NPlot.DateTimeAxis xAxis = new NPlot.DateTimeAxis(this.GraphDateBeg, this.GraphDateEnd) {
                 NumberFormat = "MM/dd/yyyy",
                 TicksAngle = 30f
             };
-            this.plotSurface2D1.XAxis1 = axis2;
-            this.plotSurface2D1.YAxis1 = xAxis;
+            this.plotSurface2D1.XAxis1 = xAxis;
+            this.plotSurface2D1.YAxis1 = yAxis;
             this.plotSurface2D1.XAxis1.Label = "Время";
             this.plotSurface2D1.YAxis1.Label = "Значения";
             NPlot.Grid grid = new NPlot.Grid {
@@ -782,11 +782,11 @@ namespace OPCClient
             {
                 RecPlot plot = (RecPlot) arrayList[i];
                 // The image index depends on whether the label contains "Причины ненаработки": 70
-                // if it does, 0x43 (67) otherwise.
+                // if it does, 67 otherwise.
                 ListViewItem item = this.LVPlots.Items.Add(plot.Label);
                 if (plot.Label.IndexOf("Причины ненаработки") == -1)
                 {
-                    item.ImageIndex = 0x43;
+                    item.ImageIndex = 67;
                 }
                 else
                 {
@@ -806,8 +806,8 @@ namespace OPCClient
             // The main window is minimized while the add-meter dialog runs and maximized
             // afterwards. The sleep and DoEvents let it repaint before the reconnect.
             this.CurProject.MyMainForm.WindowState = FormWindowState.Minimized;
-            int num3;
-            this.MyConfig.fAddPribor(out num3);
+            int errors;
+            this.MyConfig.fAddPribor(out errors);
             this.CurProject.MyMainForm.WindowState = FormWindowState.Maximized;
             Thread.Sleep(100);
             Application.DoEvents();
@@ -817,7 +817,7 @@ namespace OPCClient
             // the parent/child cascade.
             this.TVHDAItem.AfterCheck -= new TreeViewEventHandler(this.TVHDAItem_AfterCheck);
             shda.Connect();
-            int num = shda.GCGen;
+            int gcGen = shda.GCGen;
             shda.GetTree(this.TVHDAItem);
             this.TVHDAItem.AfterCheck += new TreeViewEventHandler(this.TVHDAItem_AfterCheck);
             this.TVHDAItem.TopNode.Expand();
@@ -827,7 +827,7 @@ namespace OPCClient
                 shda.Disconnect();
             }
             // Collects up to the generation reported by GCGen after the tree rebuild.
-            GC.Collect(num, GCCollectionMode.Forced);
+            GC.Collect(gcGen, GCCollectionMode.Forced);
         }
 
         private void FormOPCProject_MinimumSizeChanged(object sender, EventArgs e)
