@@ -307,7 +307,7 @@ namespace OPCClient
                     MemoHeader.VAlign = MemoTDate.VAlign;
                     MemoHeader.HAlign = MemoTDate.HAlign;
 
-                    // Добавляем данные в polosu daннyх MasterData
+                    // Добавляем данные в полосу данных MasterData
                     double dHeight;
                     dHeight = (MasterData as IfrxComponent).Height;
                     IfrxMemoView MemoData;
