@@ -228,7 +228,6 @@ namespace OPCClient
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             // Задать начальный каталог
             saveFileDialog.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            saveFileDialog.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Задать расширение при сохранении (фильтр)
             saveFileDialog.Filter = "Отчет Карат Експресс 3 (*.fr3)|*.fr3";
             // Выбрать заголовок окна диалога
@@ -660,8 +659,7 @@ namespace OPCClient
             GBOneDayM.ForeColor = Color.Black;
             if (e.KeyChar == '\r')
             {
-                TreeData CurData = (TreeData)MyNode.Tag;
-                GetPeriodtext(CurData);
+                GetPeriodtext((TreeData)MyNode.Tag);
                 BReqData_Click(BReqData , e);
             }
         }
@@ -687,7 +685,6 @@ namespace OPCClient
             GraphDateEnd = System.DateTime.Now;
             // Type 2 or 0 counts the entered number in hours.
             if (pTreeData.TypeArh == 2 ||
-                pTreeData.TypeArh == 0 ||
                 pTreeData.TypeArh == 0)
             {
                 GraphDateBeg = System.DateTime.Now.AddHours(-TBHoursI);
