@@ -685,17 +685,14 @@ namespace OPCClient
             string FullFile = "MonthVed";
             string Build = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Reports";
             FullFile = Build + "\\" + FullFile + ".fr3";
-            SaveFileDialog OpenFileDialog1 = new SaveFileDialog();
-            OpenFileDialog1.InitialDirectory
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.InitialDirectory
                 = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-
-            OpenFileDialog1.InitialDirectory
-                = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            OpenFileDialog1.Filter = "Отчет Пример Експресс 3 (*.fr3)|*.fr3";
-            OpenFileDialog1.Title = "Выберите имя ведомости за месяц";
-            if (OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+            saveFileDialog.Filter = "Отчет Пример Експресс 3 (*.fr3)|*.fr3";
+            saveFileDialog.Title = "Выберите имя ведомости за месяц";
+            if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                string FileName = OpenFileDialog1.FileName;
+                string FileName = saveFileDialog.FileName;
                 // The copy overwrites an existing file with the chosen name without asking again.
                 System.IO.File.Copy(FullFile, FileName, true);
                 LMonthVed.Text = FileName;
