@@ -776,11 +776,11 @@ namespace OPCClient
             };
             this.plotSurface2D1.Add(grid);
             this.plotSurface2D1.Legend = new NPlot.Legend();
-            System.Collections.ArrayList arrayList = this.CurProject.ListPlots;
-            int count = arrayList.Count;
+            System.Collections.ArrayList plots = this.CurProject.ListPlots;
+            int count = plots.Count;
             for (int i = 0; i < count; i++)
             {
-                RecPlot plot = (RecPlot) arrayList[i];
+                RecPlot plot = (RecPlot) plots[i];
                 // The image index depends on whether the label contains "Причины ненаработки": 70
                 // if it does, 67 otherwise.
                 ListViewItem item = this.LVPlots.Items.Add(plot.Label);
