@@ -78,7 +78,7 @@ namespace OPCClient
 
 		}
         public UTProperty()
-            : this(1, "000000",1,3,1,null, false)
+            : this(1, "000000",1,(int)ManualTypeUnion.VeInteger,1,null, false)
         {
         }
     }
