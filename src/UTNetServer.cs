@@ -25,25 +25,25 @@ namespace OPCClient
 
         public UTNetServer()
         {
-            int Flag = 0; 
+            int Started = 0; 
             do
             {
                 try
                 {
                     lst = new TcpListener(NumPort);
                     lst.Start();
-                    Flag = 1;
+                    Started = 1;
                 }
                 catch
                 {
-                    Flag = 0;
+                    Started = 0;
                     NumPort++;
                 }            
-            } while (Flag==0 && NumPort<=System.Net.IPEndPoint.MaxPort);          
+            } while (Started==0 && NumPort<=System.Net.IPEndPoint.MaxPort);          
 
             // Свободного порта до последнего порта TCP нет (или заданный порт больше него, и lst
             // не создан) - сервер не слушает, проект открывается без него
-            if (Flag==1)
+            if (Started==1)
             {
                 lst.BeginAcceptTcpClient(new AsyncCallback(ClientReceivedCallback), null);
             }
