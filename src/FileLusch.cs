@@ -151,7 +151,7 @@ namespace OPCClient
         public bool ReadFromFileLuch(string pFileName, int Mode, int SystCode)
         {
 
-            double xx;
+            double DateValue;
             byte[] bImenaPrb;    //Временный массив Имен параметров
             byte ByteCount;      //Длина имени параметра
             int PCode, BitCount;
@@ -328,19 +328,19 @@ namespace OPCClient
             DateEnd = DateTime.MinValue;
             for (int i = 0; i < iCount; i++)
             {
-                xx = lReader.ReadDouble();
+                DateValue = lReader.ReadDouble();
 
                 // The integer part counts days from 30 Dec 1899 and the fraction is the time of
                 // day, so 45000.5 gives day 45000 plus 12 hours.
-                int xxx = (int)Math.Truncate(xx);
-                double yy = xx - xxx;
-                NHour = (int)Math.Truncate(yy * 24);
-                double zz=yy * 24;
+                int Days = (int)Math.Truncate(DateValue);
+                double DayPart = DateValue - Days;
+                NHour = (int)Math.Truncate(DayPart * 24);
+                double Hours=DayPart * 24;
                 // Rounding replaces the truncated value above, so only whole hours are kept;
                 // minutes and seconds are dropped, and 0.999 of a day rounds to hour 24 and moves
                 // into the next day.
-                NHour = (int)Math.Round(zz);
-                MParam[0].DValue[i] = new DateTime(1899, 12, 30).AddDays(xxx);
+                NHour = (int)Math.Round(Hours);
+                MParam[0].DValue[i] = new DateTime(1899, 12, 30).AddDays(Days);
                 MParam[0].DValue[i] = MParam[0].DValue[i].AddHours(NHour);
                 if (MParam[0].DValue[i] < DateBeg)
                 {
@@ -374,32 +374,32 @@ namespace OPCClient
                     // "Er"; every other value is read as a plain double.
                     if ((MParam[ParIndex].ParamName.IndexOf("Er") >= 0) && (LTypePrb == 1))
                     {
-                        double xx1;
-                        uint uu = 0;
-                        float fx;
-                        xx1 = lReader.ReadDouble();
+                        double RawValue;
+                        uint Bits = 0;
+                        float FValue;
+                        RawValue = lReader.ReadDouble();
                         try
                         {
-                            fx = Convert.ToSingle(xx1);
-                            byte[] bb = BitConverter.GetBytes(fx);
-                            byte[] bb1 = new byte[4];
+                            FValue = Convert.ToSingle(RawValue);
+                            byte[] MBytes = BitConverter.GetBytes(FValue);
+                            byte[] MRevBytes = new byte[4];
 
                             // The four bytes are reversed before being read back as an unsigned
                             // integer, so the stored value is the float's bit pattern in reversed
                             // byte order, not its numeric value.
                             for (int i1 = 0; i1 < 4; i1++)
                             {
-                                bb1[3-i1] = bb[i1];
+                                MRevBytes[3-i1] = MBytes[i1];
                             }
-                            uu = BitConverter.ToUInt32(bb1, 0);
+                            Bits = BitConverter.ToUInt32(MRevBytes, 0);
                         }
                         catch
                         {
                             // On a failed conversion the value stored is the 0 set above, not this
                             // 100.
-                            fx = 100;
+                            FValue = 100;
                         }
-                        MParam[ParIndex].MValue[i]= uu;
+                        MParam[ParIndex].MValue[i]= Bits;
                     }
                         else
                        MParam[ParIndex].MValue[i] = lReader.ReadDouble();
