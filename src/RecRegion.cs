@@ -138,13 +138,11 @@ namespace OPCClient
 		}
 		private void InitYear(ComboBox CBox)
 		{
-			int y;
 			// Covers the current year minus 2 through plus 2, so index 2 is always the current
 			// year.
 			for(int i=0; i<5; i++)
 			{
-				y = DateTime.Today.Year - 2 + i;
-				CBox.Items.Add(y.ToString());
+				CBox.Items.Add((DateTime.Today.Year - 2 + i).ToString());
 			}
 		}
 
@@ -166,34 +164,28 @@ namespace OPCClient
 
 		public DateTime GetDateBegin()
 		{
-			DateTime dt;
 			if(this.RegType==1)
 			{
-				dt = this.DTPBegin.Value;
 				// .Date drops the time of day the picker holds.
-				return dt.Date;
+				return this.DTPBegin.Value.Date;
 			}
 			else
 			{
 				// Index 0 maps to the current year minus 2, and the result is the first day of the
 				// chosen month. The combos take no typed text, so each keeps a selection.
-				dt = new DateTime((YBeg.SelectedIndex + DateTime.Today.Year-2), MBeg.SelectedIndex + 1, 1);
-				return dt;
+				return new DateTime((YBeg.SelectedIndex + DateTime.Today.Year-2), MBeg.SelectedIndex + 1, 1);
 			}
 		}
 		public DateTime GetDateEnd()
 		{
-			DateTime dt;
 			if(this.RegType==1)
 			{
-				dt = this.DTPEnd.Value;
-				return dt.Date;
+				return this.DTPEnd.Value.Date;
 			}
 			else
 			{
 				// The end date is also the first day of its month, not the last day.
-				dt = new DateTime((YEnd.SelectedIndex + DateTime.Today.Year-2), MEnd.SelectedIndex + 1, 1);
-				return dt;
+				return new DateTime((YEnd.SelectedIndex + DateTime.Today.Year-2), MEnd.SelectedIndex + 1, 1);
 			}
 		}
 		
