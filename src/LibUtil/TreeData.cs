@@ -326,10 +326,7 @@ namespace OPCClient.LibUtil
 
 			if (o is string)
 			{
-				object o1 = (object)o;
-
-				object o2 = (object)string.Copy((string)o1);
-				result = (T)o2;
+				result = (T)(object)string.Copy((string)(object)o);
 			}
 			else if (o is TreeNode || o is ValueType)
 			{
@@ -925,8 +922,7 @@ namespace OPCClient.LibUtil
 			// Returns the value with the latest timestamp; throws on an empty list. The
 			// five-argument constructor leaves CArrayVal null, so AddValue and this method then
 			// fail.
-			UTValue LastV = CArrayVal.Values[CArrayVal.Count - 1];
-			return LastV;
+			return CArrayVal.Values[CArrayVal.Count - 1];
 		}
 	}
 
@@ -1134,12 +1130,10 @@ namespace OPCClient.LibUtil
 
 		public void ReadXML(XmlDocument pXMLDoc)
 		{
-			string S;
 			XmlNode TmpNode;
 			// Settings are read by position, not by name: the first child of the root must hold
 			// five elements in the order volume, temperature, pressure, mass, energy, each with a
 			// text child; a missing node throws rather than falling back to the defaults.
-			S = pXMLDoc.DocumentElement.ChildNodes[0].Name;
 			TmpNode = pXMLDoc.DocumentElement.ChildNodes[0];
 
 			VolPrec = Convert.ToInt32(TmpNode.ChildNodes[0].ChildNodes[0].Value);
@@ -1147,7 +1141,6 @@ namespace OPCClient.LibUtil
 			PressPrec = Convert.ToInt32(TmpNode.ChildNodes[2].ChildNodes[0].Value);
 			MassPrec = Convert.ToInt32(TmpNode.ChildNodes[3].ChildNodes[0].Value);
 			EnergyPrec = Convert.ToInt32(TmpNode.ChildNodes[4].ChildNodes[0].Value);
-			S = TmpNode.Name;
 		}
 		//ReadXML
 
