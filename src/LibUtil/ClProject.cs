@@ -652,11 +652,11 @@ namespace OPCClient.LibUtil
             if (iMax > MaxDataCode) MaxDataCode = iMax;
             MaxDataCode++;
 
-            ((Control)CPForm.TWTreeMain).Select();
-            ((TreeView)CPForm.TWTreeMain).SelectedNode = ((TreeView)CPForm.TWTreeMain).Nodes[0];
+            CPForm.TWTreeMain.Select();
+            CPForm.TWTreeMain.SelectedNode = CPForm.TWTreeMain.Nodes[0];
             // The first tree node and the project tab are selected, so the form opens on the
             // project root.
-            CPForm.MyNode = ((TreeView)CPForm.TWTreeMain).Nodes[0];
+            CPForm.MyNode = CPForm.TWTreeMain.Nodes[0];
             CPForm.TCCom.SelectedIndex = CPForm.TCCom.TabPages.IndexOf(CPForm.PageProject);
 
             return (0);
@@ -3051,7 +3051,7 @@ namespace OPCClient.LibUtil
             iLen = pBytes[pOffset];
             pOffset+= 1;
 
-            RetS = Encoding.Unicode.GetString(pBytes, pOffset, (int)iLen);
+            RetS = Encoding.Unicode.GetString(pBytes, pOffset, iLen);
             pOffset += iLen;
             return RetS;
         }
@@ -5057,8 +5057,8 @@ namespace OPCClient.LibUtil
                                         }
                                     
 
-                                    float F1 = Sum/(float)ic;
-                                    double d1 = (double)F1;
+                                    float F1 = Sum/ic;
+                                    double d1 = F1;
                                     BRow[ColName] = d1;
                                 }
 
