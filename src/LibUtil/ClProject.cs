@@ -628,9 +628,6 @@ namespace OPCClient.LibUtil
 
             CPForm.EndUpd();
 
-            int j = CArrayDA.Count;
-            int jh = CArrayHDA.Count;
-
             MyProps.Save();
             MyProps["ConnectionString"] = "Provider=Microsoft.Jet.OLEDB.4.0;User ID=Admin;Data Source=" + NDataBase + ";Persist Security Info=False";
             MyProps["WorkConnection"] = "Provider=Microsoft.Jet.OLEDB.4.0;User ID=Admin;Data Source=" + NDataBase + ";Persist Security Info=False";
@@ -639,12 +636,6 @@ namespace OPCClient.LibUtil
             CPForm.BaseInit();
             CBase.CheckExProcs();
             CPForm.CalcCountPrb();
-
-            int i;
-            for (i = 0; i < jh; i++)
-            {
-                OPC_ProjectHDA pHDAServer = CArrayHDA.Values[i];
-            }
 
             // MaxDataCode ends one above the largest data code known to the form or read from the
             // tree, so the next new code is unused.
@@ -702,10 +693,8 @@ namespace OPCClient.LibUtil
             MDelNode.Clear();
 
             iLevel = 0;
-            DateTime DTBeg = DateTime.Now;
             WriteLog("Cохраняем дерево");
             SaveTree(ProjectNode);
-            DateTime DTEnd= DateTime.Now;
             
             // Below Mode 4 the property table is written on a background thread; otherwise it is
             // written before returning. A save thread that is still running is not started again.
@@ -725,7 +714,6 @@ namespace OPCClient.LibUtil
             }
 
             ProjectChange = 0;
-            DateTime DTEnd1 = DateTime.Now;
             WriteLog("Проект сохранен - выходим из процедуры");
 
             return (0);
@@ -945,7 +933,6 @@ namespace OPCClient.LibUtil
             }
 
             iLevel++;
-            String CName;
             int i, j, CType, CReqType, CArhType;
             TreeNode BranchNode;
 
@@ -1664,10 +1651,6 @@ namespace OPCClient.LibUtil
             int i, iDAServerCount;
             iDAServerCount = CArrayDA.Count;
             OPC_ProjectDA pDAServer;
-            
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
 
             OPC_ProjectHDA pHDAServer;
             CBase.BegUpdate();
@@ -1755,15 +1738,11 @@ namespace OPCClient.LibUtil
             {
                 MessageBox.Show("Возникла ошибка при запуске чтения. Закройте программу и попробуйте еще раз.", "Сообщение программы", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            int i, iDAServerCount, iHDAServerCount;
-            iDAServerCount = CArrayDA.Count;
+            int i, iHDAServerCount;
 
             OPC_ProjectDA pDAServer;
 
             OPC_ProjectHDA pHDAServer;
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
 
             CBase.BegUpdate();
             CBase.BegWrUpdate();
@@ -1841,10 +1820,6 @@ namespace OPCClient.LibUtil
 
             OPC_ProjectHDA pHDAServer;
 
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
-
             CBase.BegUpdate();
             CBase.BegWrUpdate();
             TreeData MyData = (TreeData)CPForm.MyNode.Tag;
@@ -1910,9 +1885,6 @@ namespace OPCClient.LibUtil
             int i, iDAServerCount, iHDAServerCount;
             iDAServerCount = CArrayDA.Count;
             OPC_ProjectDA pDAServer;
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
             CBase.BegUpdate();
             CBase.BegWrUpdate();
             for (i = 0; i < iDAServerCount; i++)
@@ -1977,20 +1949,12 @@ namespace OPCClient.LibUtil
         /// </summary>
         public void ReadNullBlank()
         {
-            DateTime CMDate = DateTime.MinValue;
-
             DTBeg = CurShowBeg;
 
             mCodeFields = new int[100];
             MValFields = new double[100];
             MValIntFields = new double[100];
             MFields = new FieldRec[100];
-
-            // Описываем дату
-            DateTimeFormatInfo mfi = new DateTimeFormatInfo();
-            mfi.DateSeparator = "/";
-
-            DateTime CTime = DateTime.MinValue;
 
             NFields = 0;
             SleepLock(LockThis);
@@ -2018,7 +1982,6 @@ namespace OPCClient.LibUtil
                 ListPlots.Clear();
                 for (i = 0; i < NFields; i++)
                 {
-                    string HeadName = MParam[i].ParamName;
                     k = mCodeFields[i];
                     TreeData MyData = (TreeData)CurShowNode.Tag;
                     if (MFields[i].FieldType != 7)
@@ -2033,7 +1996,6 @@ namespace OPCClient.LibUtil
                         j = CDSBase.DData.Rows.Count;
                     }
                     MyData = MParam[i].pData;
-                    DateTime DTNext = DateTime.MinValue;
                     DateTime DTTimeL = DateTime.MinValue;
                     for (int l = 0; l < j; l++)
                     {
@@ -2529,7 +2491,6 @@ namespace OPCClient.LibUtil
             // float (4) values in the grid. Other types are not shown.
             TreeData MyData;
             MyData = MClients[phClient];
-            TreeNode MyNode = MyData.pNode;
             if (MyData.VarType == 3)
             {
                 
@@ -2722,7 +2683,6 @@ namespace OPCClient.LibUtil
 
         public void AddHDAData(TreeData pData, RetValue pRVAlue, int UpdItems)
         {
-            int j;
             int i;
             int iTest = 0;
 
@@ -2736,9 +2696,6 @@ namespace OPCClient.LibUtil
                 {
                     for (i = 0; i < pRVAlue.CArrayVal.Count; i++)
                     {
-                        DateTimeFormatInfo MyFormatInfo = new DateTimeFormatInfo();
-                        MyFormatInfo.DateSeparator = "/";
-                        MyFormatInfo.TimeSeparator = ":";
                         iTest = 0;
                         if (iTest == 0)
                         {
@@ -2961,7 +2918,6 @@ namespace OPCClient.LibUtil
                 {
                     CBase.DeleteItem(MyData, MyData.DBCode);
                 }
-                TreeData MTreeData = (TreeData)pNode.Tag;
 
             }
         }
@@ -3003,7 +2959,6 @@ namespace OPCClient.LibUtil
             }
             else
             {
-                TreeData MTreeData = (TreeData)pNode.Tag;
                 CBase.DeleteItem(MyData, MyData.DBCode);
             }
         }
@@ -3073,7 +3028,6 @@ namespace OPCClient.LibUtil
             // Builds the period report tables, then opens the report file. pModePrint 1 creates
             // and shows a new report and frees TReport. Any other value reuses FRep, which must
             // already exist, and only prepares it.
-            TreeData TData = (TreeData)pNode.Tag;
             TReport = new DataTable();
             DTBeg = pDTBeg;
             DTEnd = pDTEnd;
@@ -3405,7 +3359,6 @@ namespace OPCClient.LibUtil
         {
             // Prepares the tables the same way as DoReport, then opens the report designer instead
             // of the viewer.
-            TreeData TData = (TreeData)pNode.Tag;
             TReport = new DataTable();
             DTBeg = pDTBeg;
             DTEnd = pDTEnd;
@@ -3597,11 +3550,6 @@ namespace OPCClient.LibUtil
             MValFields = new double[100];
             MValIntFields = new double[100];
             MFields = new FieldRec[100];
-
-            // Описываем дату
-            DateTimeFormatInfo mfi = new DateTimeFormatInfo();
-            mfi.DateSeparator = "/";
-            DateTime CMDate = DateTime.MinValue;
 
             NFields = 0;
             SleepLock(LockThis);
@@ -3849,9 +3797,6 @@ namespace OPCClient.LibUtil
                                 DTTime = DTTime.Date;
                             }
 
-                            string DTimeS = DTTime.ToString("d", mfi);
-
-
                             int bAdded = 0;
 
                             int iCount = pDGV.Rows.Count;
@@ -4077,7 +4022,6 @@ namespace OPCClient.LibUtil
             // DBCode.
             UpdateBase();
 
-            TreeData MyData = (TreeData)pNode.Tag;
             if (TReport == null)
             {
                 TReport = new DataTable();
@@ -4099,10 +4043,6 @@ namespace OPCClient.LibUtil
             // MyConnection stays open after this method. DropTable and BuildTableTitle rely on
             // that, and BuildTableTitle closes it.
             MyConnection = new OleDbConnection(MyStr);
-
-
-
-            int j = pNode.Nodes.Count;
 
             NFields = 0;
             MParam.Clear();
@@ -4265,7 +4205,6 @@ namespace OPCClient.LibUtil
 
  
 
-            System.Globalization.CultureInfo MyCultureInfo = new System.Globalization.CultureInfo("en-us");
             System.Globalization.NumberFormatInfo nfi = new System.Globalization.NumberFormatInfo();
             // A new NumberFormatInfo is culture-invariant, so "F" writes a dot as the decimal
             // point, as the SQL literals need, whatever the Windows locale.
@@ -4691,7 +4630,6 @@ namespace OPCClient.LibUtil
             mfi.DateSeparator = "/";
 
             int iType = TData.TypeArh;
-            ArrayList CBlank = new ArrayList();
             int k;
             int n;
             int l;
@@ -4738,11 +4676,6 @@ namespace OPCClient.LibUtil
                         {
                             DTLast = DTLast.Date;
                         }
-
-
-                        string SDT;
-                        SDT = DTLast.ToString("d", mfi);
-
 
                         if (DTLast > EndDT)
                         {
@@ -5095,7 +5028,7 @@ namespace OPCClient.LibUtil
             double d0=0;
             double Sum=0;
 
-            DateTime DTS, DTE;
+            DateTime DTS;
             TreeNode DevNode;
 
             TreeData TData = (TreeData)pNode.Tag;
@@ -5168,8 +5101,6 @@ namespace OPCClient.LibUtil
                     k = MyTreeData.DBCode;
 
                     CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg, DTS);
-
-                    int CTCount = CDSBase.Data.Rows.Count;
 
                     DateTime DTSeek = DTS;
                     Sum = 0;
@@ -5329,16 +5260,11 @@ namespace OPCClient.LibUtil
             DateTime CMDate;
 
             DateTime CDTOne, CDTStart, CDTEnd;
-            DateTimeFormatInfo mfi = new DateTimeFormatInfo();
-            mfi.DateSeparator = "/";
-
-            j = pNode.Nodes.Count;
 
             for (i = 0; i < NFields; i++)
             {
 
                 k = mCodeFields[i];
-                TreeData MyData = (TreeData)pNode.Tag;
                 // Whole days, as in GetItemData: from midnight of the start day to the last minute
                 // of the end day.
                 CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg.Date, DTEnd.Date.AddDays(1).AddMinutes(-1));
@@ -5351,8 +5277,6 @@ namespace OPCClient.LibUtil
                         double D = (double)oVal;
                         CMDate = (DateTime)CDSBase.Data.Rows[k]["Time"];
 
-                        string SDT;
-                        SDT = CMDate.ToString("d", mfi);
                         int m;
                         int mj = TReport.Rows.Count;
                         int bFind = 0;
@@ -5430,7 +5354,6 @@ namespace OPCClient.LibUtil
             DateTime DTE = DateTime.Now;
             DateTime DTBegDevice = DateTime.MaxValue;
             DateTime DTEndDevice = DateTime.MinValue;
-            int j;
 
             int CArhWork;
             CArhWork = 3;
@@ -5477,9 +5400,6 @@ namespace OPCClient.LibUtil
                 // Помесячный интегратор
                 if (CArhWork == 1 || CArhWork == 2)
                 {
-                    MyTD = (TreeData)MyTN.Tag;
-                    j = MyTD.TechNodes.Count;
-
                     TreeNode TNDay = SeekNode(ParentNode, "Посуточный архив");
 
                     for (int i = 0; i < NFields; i++)
@@ -6073,7 +5993,6 @@ namespace OPCClient.LibUtil
 
             if (CDTab.Rows.Count == 0) CDTab.Rows.Add(CRow);
 
-            string t = MyBuilder.GetInsertCommand().CommandText;
             MyTA.InsertCommand = MyBuilder.GetInsertCommand();
 
 
