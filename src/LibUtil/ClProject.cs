@@ -1166,12 +1166,12 @@ namespace OPCClient.LibUtil
             pData.TypeReq = 3;
             object oVal;
 
-            OPC_ProjectHDA pDAServer = new OPC_ProjectHDA();
+            OPC_ProjectHDA pHDAServer = new OPC_ProjectHDA();
 
-            pDAServer.pNode = pData.pNode;
-            pDAServer.CurProject = this;
-            CurHDAServer = pDAServer;
-            CArrayHDA.Add(pData.MyIndex, pDAServer);
+            pHDAServer.pNode = pData.pNode;
+            pHDAServer.CurProject = this;
+            CurHDAServer = pHDAServer;
+            CArrayHDA.Add(pData.MyIndex, pHDAServer);
             
             DataRow[] TreeRows = CDSBase.TTreeProp.Select("ElemCode = " + pData.ElemCode.ToString(), "ElemPropType");
 
@@ -1195,7 +1195,7 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueS"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.sGuid = (string)oVal;
+                        pHDAServer.sGuid = (string)oVal;
                     }
                 }
 
@@ -1205,7 +1205,7 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueI"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.FirstIntervalHour = (int)oVal;
+                        pHDAServer.FirstIntervalHour = (int)oVal;
                         
                     }
                 }
@@ -1216,7 +1216,7 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueI"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.FirstIntervalDay = (int)oVal;
+                        pHDAServer.FirstIntervalDay = (int)oVal;
 
                     }
                 }
@@ -1227,14 +1227,14 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueI"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.FirstIntervalMonth = (int)oVal;
+                        pHDAServer.FirstIntervalMonth = (int)oVal;
                     }
                 }
 
                 oVal = TreeRows[5]["ElemPropValueI"];
                 if (!Convert.IsDBNull(oVal))
                 {
-                    pDAServer.AdvisePeriod = (int)oVal;
+                    pHDAServer.AdvisePeriod = (int)oVal;
                 }
 
                 oVal = TreeRows[6]["ElemPropValueS"];
