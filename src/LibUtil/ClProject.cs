@@ -5860,15 +5860,15 @@ namespace OPCClient.LibUtil
 
                     int VarType;
                     VarType = (int)CDSPribor.refPropertyType.Rows[i]["VarType"];
-                    if (VarType == 3)
+                    if (VarType == (int)ManualTypeUnion.VeInteger)
                     {
                         SFields = SFields + FieldName + " int";
                     }
-                    else if (VarType == 5)
+                    else if (VarType == (int)ManualTypeUnion.VeChar)
                     {
                         SFields = SFields + FieldName + " TEXT(50)";
                     }
-                    else if (VarType == 4)
+                    else if (VarType == (int)ManualTypeUnion.VeDouble)
                     {
                         SFields = SFields + FieldName + " SINGLE";
                     }
@@ -5962,7 +5962,7 @@ namespace OPCClient.LibUtil
                         {
                             iMType = 0;
                         }
-                        if (iMType == 3)
+                        if (iMType == (int)ManualTypeUnion.VeInteger)
                         {
                             oVal = CDSPribor.refProperty.Rows[i]["PropValueI"];
                             if (!Convert.IsDBNull(oVal))
@@ -5970,7 +5970,7 @@ namespace OPCClient.LibUtil
                                 CRow[FieldName] = (int)oVal;
                             }
                         }
-                        else if (iMType == 5)
+                        else if (iMType == (int)ManualTypeUnion.VeChar)
                         {
                             oVal = CDSPribor.refProperty.Rows[i]["PropValueS"];
                             if (!Convert.IsDBNull(oVal))
@@ -5978,7 +5978,7 @@ namespace OPCClient.LibUtil
                                 CRow[FieldName] = (string)oVal;
                             }
                         }
-                        else if (iMType == 4)
+                        else if (iMType == (int)ManualTypeUnion.VeDouble)
                         {
                             oVal = CDSPribor.refProperty.Rows[i]["PropValueF"];
                             if (!Convert.IsDBNull(oVal))
