@@ -55,30 +55,27 @@ namespace OPCClient.LibUtil
 
             // Creates the OPC server-list COM object; the ProgID must be registered on this
             // machine or carried by a class of the program, or CreateObject fails.
-            object o1 = Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "");
-            OpcRcw.Comn.IOPCServerList opc = (OpcRcw.Comn.IOPCServerList)o1;
+            OpcRcw.Comn.IOPCServerList opc = (OpcRcw.Comn.IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "");
 
             // Получение списка серверов
             Guid[] CategID = new Guid[1];
-            Guid[] rReqID = new Guid[1];
             Guid[] ClassIDs = new Guid[20];
 
             // Category ID passed to EnumClassesOfCategories; only servers registered under this
             // category are enumerated.
             CategID[0] = new Guid("{63D5F432-CFE4-11d1-B2C8-0060083BA1FB}");
-            rReqID[0] = new Guid("{63D5F432-CFE4-11d1-B2C8-0060083BA1FB}");
             OpcRcw.Comn.IEnumGUID rpEnumIDs;
-            int a;
+            int Cnt;
             opc.EnumClassesOfCategories(1, CategID, 0, null, out rpEnumIDs);
             // At most 20 class IDs are read in one call, so any servers beyond the first 20 are
-            // not listed; a receives the number actually returned.
-            rpEnumIDs.Next(20, ClassIDs, out a);
+            // not listed; Cnt receives the number actually returned.
+            rpEnumIDs.Next(20, ClassIDs, out Cnt);
 
             // Получение параметров серверов
-            ServersDA = new string[a];
-            ServersDAGuid = new string[a];
+            ServersDA = new string[Cnt];
+            ServersDAGuid = new string[Cnt];
 
-            for (int i = 0; i < a; i++)
+            for (int i = 0; i < Cnt; i++)
             {
                 string ProgID, UserType;
                 opc.GetClassDetails(ref ClassIDs[i], out ProgID, out UserType);
@@ -94,28 +91,25 @@ namespace OPCClient.LibUtil
         {
             // Получение списка OPC-серверов доступа к данным в прошлом
 
-            object o1 = Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "");
-            OpcRcw.Comn.IOPCServerList opc = (OpcRcw.Comn.IOPCServerList)o1;
+            OpcRcw.Comn.IOPCServerList opc = (OpcRcw.Comn.IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "");
 
             // Получение списка серверов
             Guid[] CategID = new Guid[1];
-            Guid[] rReqID = new Guid[1];
             Guid[] ClassIDs = new Guid[20];
 
             // Category ID for the historical-data servers; it differs from the one used in
             // GetListDAServers, so the two lists are enumerated separately.
             CategID[0] = new Guid("{7DE5B060-E089-11d2-A5E6-000086339399}");
-            rReqID[0] = new Guid("{7DE5B060-E089-11d2-A5E6-000086339399}");
             OpcRcw.Comn.IEnumGUID rpEnumIDs;
-            int a;
+            int Cnt;
             opc.EnumClassesOfCategories(1, CategID, 0, null, out rpEnumIDs);
-            rpEnumIDs.Next(20, ClassIDs, out a);
+            rpEnumIDs.Next(20, ClassIDs, out Cnt);
 
             // Получение параметров серверов
-            ServersHDA = new string[a];
-            ServersHDAGuid = new string[a];
+            ServersHDA = new string[Cnt];
+            ServersHDAGuid = new string[Cnt];
 
-            for (int i = 0; i < a; i++)
+            for (int i = 0; i < Cnt; i++)
             {
                 // A failure on one server is swallowed so the remaining ones are still listed; its
                 // slots in ServersHDA and ServersHDAGuid stay null.
