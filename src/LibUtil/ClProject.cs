@@ -17,6 +17,7 @@ using DataSetBaseTableAdapters = OPCClient.DataSets.DataSetBaseTableAdapters;
 using DataSetPriborTableAdapters = OPCClient.DataSets.DataSetPriborTableAdapters;
 using OPCClient.OPC_Lib;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using OPCClient.CommonLib;
 using FastReport;
 
@@ -1984,7 +1985,7 @@ namespace OPCClient.LibUtil
                 {
                     k = mCodeFields[i];
                     TreeData MyData = (TreeData)CurShowNode.Tag;
-                    if (MFields[i].FieldType != 7)
+                    if (MFields[i].FieldType != (int)VarEnum.VT_DATE)
                     {
                         CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg, CurShowEnd);
                         j = CDSBase.Data.Rows.Count;
@@ -1999,7 +2000,7 @@ namespace OPCClient.LibUtil
                     DateTime DTTimeL = DateTime.MinValue;
                     for (int l = 0; l < j; l++)
                     {
-                        if (MFields[i].FieldType != 7)
+                        if (MFields[i].FieldType != (int)VarEnum.VT_DATE)
                         {
                             oVal = CDSBase.Data.Rows[l]["Value"];
                             DTTimeL = (DateTime)CDSBase.Data.Rows[l]["Time"];
@@ -2491,13 +2492,13 @@ namespace OPCClient.LibUtil
             // float (4) values in the grid. Other types are not shown.
             TreeData MyData;
             MyData = MClients[phClient];
-            if (MyData.VarType == 3)
+            if (MyData.VarType == (int)VarEnum.VT_I4)
             {
                 
                 CPForm.DGVAdd(MyData.Name, pValue.ToString());
             }
             else
-            if (MyData.VarType == 4)
+            if (MyData.VarType == (int)VarEnum.VT_R4)
             {
 
                 CPForm.DGVAdd(MyData.Name, pValue.ToString());
@@ -2611,7 +2612,7 @@ namespace OPCClient.LibUtil
              // and 19 (VT_UI4) are stored as doubles, 7 (VT_DATE) as dates, and 11 (VT_BOOL) as
              // integers. Values of other types are not stored, though the form's last-data time is
              // still updated. A null value is stored as an empty reading.
-             if (pData.VarType == 3 || pData.VarType==4 || pData.VarType == 19)
+             if (pData.VarType == (int)VarEnum.VT_I4 || pData.VarType == (int)VarEnum.VT_R4 || pData.VarType == (int)VarEnum.VT_UI4)
              {
                  double? dVal;
                  if (pRVAlue.Value != null)
@@ -2630,7 +2631,7 @@ namespace OPCClient.LibUtil
                      CBase.EndAdd(1, pData.DBCode, pRVAlue.Time, pRVAlue.CurTime);
                  }                
              }
-             else if (pData.VarType == 7)
+             else if (pData.VarType == (int)VarEnum.VT_DATE)
              {
                  DateTime? dtVal;
 
@@ -2651,7 +2652,7 @@ namespace OPCClient.LibUtil
                  }
              }
              else
-             if (pData.VarType == 11)
+             if (pData.VarType == (int)VarEnum.VT_BOOL)
              {
                  int? dVal;
                  if (pRVAlue.Value != null)
@@ -2689,7 +2690,7 @@ namespace OPCClient.LibUtil
             DateTime DTEnd = DateTime.MinValue;
             // Numbers (3, 4, 19), dates (7) and strings (8, VT_BSTR) are written value by value
             // under one lock. For numbers, DTEnd tracks the latest time in the batch.
-            if (pData.VarType == 3 || pData.VarType == 4 || pData.VarType == 19)
+            if (pData.VarType == (int)VarEnum.VT_I4 || pData.VarType == (int)VarEnum.VT_R4 || pData.VarType == (int)VarEnum.VT_UI4)
             {
                 SleepLock(LockThis);
                 lock (LockThis)
@@ -2730,7 +2731,7 @@ namespace OPCClient.LibUtil
                     WriteLog("HDAAdvise Конец записи чисел");
                 }
             }
-            else if (pData.VarType == 7)
+            else if (pData.VarType == (int)VarEnum.VT_DATE)
             {
                 SleepLock(LockThis);
                 lock (LockThis)
@@ -2751,7 +2752,7 @@ namespace OPCClient.LibUtil
                     WriteLog("HDAAdvise Конец записи дат");
                 }
             }
-            else if (pData.VarType == 8)
+            else if (pData.VarType == (int)VarEnum.VT_BSTR)
             {
                 SleepLock(LockThis);
                 lock (LockThis)
@@ -3596,7 +3597,7 @@ namespace OPCClient.LibUtil
                     string HeadName = MParam[i].ParamName;
                     // Date (7) and text (8) fields get no plot series, and RP is used only on the
                     // numeric path.
-                    if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                    if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                     {
                         RP = new RecPlot();
                         ListPlots.Add(RP);
@@ -3607,7 +3608,7 @@ namespace OPCClient.LibUtil
                     pDGV.Columns[MParam[i].ParamName].Width = CProjectLib.MColWidth.GetWidth(HeadName);
                     k = mCodeFields[i];
                     TreeData MyData = (TreeData)pNode.Tag;
-                    if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                    if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                     {
                         if (bType == 1)
                         {
@@ -3620,7 +3621,7 @@ namespace OPCClient.LibUtil
                         S = CProjectLib.MColWidth.GetFormat(HeadName);
                         j = CDSBase.Data.Rows.Count;
                     }
-                    else if (MFields[i].FieldType == 7)
+                    else if (MFields[i].FieldType == (int)VarEnum.VT_DATE)
                     {
                         S = "";
                         if (bType == 1)
@@ -3634,7 +3635,7 @@ namespace OPCClient.LibUtil
 
                         j = CDSBase.DData.Rows.Count;
                     }
-                    else if (MFields[i].FieldType == 8)
+                    else if (MFields[i].FieldType == (int)VarEnum.VT_BSTR)
                     {
                         S = "";
                         if (bType == 1)
@@ -3652,11 +3653,11 @@ namespace OPCClient.LibUtil
                     for(int l=0; l< j; l++) 
                     {
 
-                        if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                        if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                         {
                             oVal = CDSBase.Data.Rows[l]["Value"];
                         }
-                        else if (MFields[i].FieldType == 7)
+                        else if (MFields[i].FieldType == (int)VarEnum.VT_DATE)
                         {
                             oVal = CDSBase.DData.Rows[l]["Value"];
                         }
@@ -3667,7 +3668,7 @@ namespace OPCClient.LibUtil
                         if (!Convert.IsDBNull(oVal))
                         {
                             string SValue = "";
-                            if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                            if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                             {
                                 d = (double)oVal;
                                 if (bType == 1)
@@ -3773,7 +3774,7 @@ namespace OPCClient.LibUtil
                                 }
 
                             }
-                            else if (MFields[i].FieldType == 7)
+                            else if (MFields[i].FieldType == (int)VarEnum.VT_DATE)
                             {
                                 CTime = (DateTime)oVal;
                                 SValue = CTime.ToString(S);
