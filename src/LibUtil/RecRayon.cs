@@ -20,7 +20,7 @@ namespace OPCClient.LibUtil
 
         public void Dispose()
         {
-            for (int i = DCount, ii = 0; ii < DCount; ii++)
+            for (int ii = 0; ii < DCount; ii++)
             {
                 MDom[ii].Dispose();
             }
