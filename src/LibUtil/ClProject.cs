@@ -17,6 +17,7 @@ using DataSetBaseTableAdapters = OPCClient.DataSets.DataSetBaseTableAdapters;
 using DataSetPriborTableAdapters = OPCClient.DataSets.DataSetPriborTableAdapters;
 using OPCClient.OPC_Lib;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using OPCClient.CommonLib;
 using FastReport;
 
@@ -628,9 +629,6 @@ namespace OPCClient.LibUtil
 
             CPForm.EndUpd();
 
-            int j = CArrayDA.Count;
-            int jh = CArrayHDA.Count;
-
             MyProps.Save();
             MyProps["ConnectionString"] = "Provider=Microsoft.Jet.OLEDB.4.0;User ID=Admin;Data Source=" + NDataBase + ";Persist Security Info=False";
             MyProps["WorkConnection"] = "Provider=Microsoft.Jet.OLEDB.4.0;User ID=Admin;Data Source=" + NDataBase + ";Persist Security Info=False";
@@ -640,23 +638,17 @@ namespace OPCClient.LibUtil
             CBase.CheckExProcs();
             CPForm.CalcCountPrb();
 
-            int i;
-            for (i = 0; i < jh; i++)
-            {
-                OPC_ProjectHDA pHDAServer = CArrayHDA.Values[i];
-            }
-
             // MaxDataCode ends one above the largest data code known to the form or read from the
             // tree, so the next new code is unused.
             int iMax = CPForm.GetMaxCode();
             if (iMax > MaxDataCode) MaxDataCode = iMax;
             MaxDataCode++;
 
-            ((Control)CPForm.TWTreeMain).Select();
-            ((TreeView)CPForm.TWTreeMain).SelectedNode = ((TreeView)CPForm.TWTreeMain).Nodes[0];
+            CPForm.TWTreeMain.Select();
+            CPForm.TWTreeMain.SelectedNode = CPForm.TWTreeMain.Nodes[0];
             // The first tree node and the project tab are selected, so the form opens on the
             // project root.
-            CPForm.MyNode = ((TreeView)CPForm.TWTreeMain).Nodes[0];
+            CPForm.MyNode = CPForm.TWTreeMain.Nodes[0];
             CPForm.TCCom.SelectedIndex = CPForm.TCCom.TabPages.IndexOf(CPForm.PageProject);
 
             return (0);
@@ -702,10 +694,8 @@ namespace OPCClient.LibUtil
             MDelNode.Clear();
 
             iLevel = 0;
-            DateTime DTBeg = DateTime.Now;
             WriteLog("Cохраняем дерево");
             SaveTree(ProjectNode);
-            DateTime DTEnd= DateTime.Now;
             
             // Below Mode 4 the property table is written on a background thread; otherwise it is
             // written before returning. A save thread that is still running is not started again.
@@ -725,7 +715,6 @@ namespace OPCClient.LibUtil
             }
 
             ProjectChange = 0;
-            DateTime DTEnd1 = DateTime.Now;
             WriteLog("Проект сохранен - выходим из процедуры");
 
             return (0);
@@ -945,7 +934,6 @@ namespace OPCClient.LibUtil
             }
 
             iLevel++;
-            String CName;
             int i, j, CType, CReqType, CArhType;
             TreeNode BranchNode;
 
@@ -1179,12 +1167,12 @@ namespace OPCClient.LibUtil
             pData.TypeReq = 3;
             object oVal;
 
-            OPC_ProjectHDA pDAServer = new OPC_ProjectHDA();
+            OPC_ProjectHDA pHDAServer = new OPC_ProjectHDA();
 
-            pDAServer.pNode = pData.pNode;
-            pDAServer.CurProject = this;
-            CurHDAServer = pDAServer;
-            CArrayHDA.Add(pData.MyIndex, pDAServer);
+            pHDAServer.pNode = pData.pNode;
+            pHDAServer.CurProject = this;
+            CurHDAServer = pHDAServer;
+            CArrayHDA.Add(pData.MyIndex, pHDAServer);
             
             DataRow[] TreeRows = CDSBase.TTreeProp.Select("ElemCode = " + pData.ElemCode.ToString(), "ElemPropType");
 
@@ -1208,7 +1196,7 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueS"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.sGuid = (string)oVal;
+                        pHDAServer.sGuid = (string)oVal;
                     }
                 }
 
@@ -1218,7 +1206,7 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueI"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.FirstIntervalHour = (int)oVal;
+                        pHDAServer.FirstIntervalHour = (int)oVal;
                         
                     }
                 }
@@ -1229,7 +1217,7 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueI"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.FirstIntervalDay = (int)oVal;
+                        pHDAServer.FirstIntervalDay = (int)oVal;
 
                     }
                 }
@@ -1240,14 +1228,14 @@ namespace OPCClient.LibUtil
                     oVal = MyRow["ElemPropValueI"];
                     if (!Convert.IsDBNull(oVal))
                     {
-                        pDAServer.FirstIntervalMonth = (int)oVal;
+                        pHDAServer.FirstIntervalMonth = (int)oVal;
                     }
                 }
 
                 oVal = TreeRows[5]["ElemPropValueI"];
                 if (!Convert.IsDBNull(oVal))
                 {
-                    pDAServer.AdvisePeriod = (int)oVal;
+                    pHDAServer.AdvisePeriod = (int)oVal;
                 }
 
                 oVal = TreeRows[6]["ElemPropValueS"];
@@ -1664,10 +1652,6 @@ namespace OPCClient.LibUtil
             int i, iDAServerCount;
             iDAServerCount = CArrayDA.Count;
             OPC_ProjectDA pDAServer;
-            
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
 
             OPC_ProjectHDA pHDAServer;
             CBase.BegUpdate();
@@ -1755,15 +1739,11 @@ namespace OPCClient.LibUtil
             {
                 MessageBox.Show("Возникла ошибка при запуске чтения. Закройте программу и попробуйте еще раз.", "Сообщение программы", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            int i, iDAServerCount, iHDAServerCount;
-            iDAServerCount = CArrayDA.Count;
+            int i, iHDAServerCount;
 
             OPC_ProjectDA pDAServer;
 
             OPC_ProjectHDA pHDAServer;
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
 
             CBase.BegUpdate();
             CBase.BegWrUpdate();
@@ -1841,10 +1821,6 @@ namespace OPCClient.LibUtil
 
             OPC_ProjectHDA pHDAServer;
 
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
-
             CBase.BegUpdate();
             CBase.BegWrUpdate();
             TreeData MyData = (TreeData)CPForm.MyNode.Tag;
@@ -1910,9 +1886,6 @@ namespace OPCClient.LibUtil
             int i, iDAServerCount, iHDAServerCount;
             iDAServerCount = CArrayDA.Count;
             OPC_ProjectDA pDAServer;
-            int? SaveAddress = 2;
-            int? TManage = 0;
-            int? WriteAddress = 0;
             CBase.BegUpdate();
             CBase.BegWrUpdate();
             for (i = 0; i < iDAServerCount; i++)
@@ -1977,20 +1950,12 @@ namespace OPCClient.LibUtil
         /// </summary>
         public void ReadNullBlank()
         {
-            DateTime CMDate = DateTime.MinValue;
-
             DTBeg = CurShowBeg;
 
             mCodeFields = new int[100];
             MValFields = new double[100];
             MValIntFields = new double[100];
             MFields = new FieldRec[100];
-
-            // Описываем дату
-            DateTimeFormatInfo mfi = new DateTimeFormatInfo();
-            mfi.DateSeparator = "/";
-
-            DateTime CTime = DateTime.MinValue;
 
             NFields = 0;
             SleepLock(LockThis);
@@ -2018,10 +1983,9 @@ namespace OPCClient.LibUtil
                 ListPlots.Clear();
                 for (i = 0; i < NFields; i++)
                 {
-                    string HeadName = MParam[i].ParamName;
                     k = mCodeFields[i];
                     TreeData MyData = (TreeData)CurShowNode.Tag;
-                    if (MFields[i].FieldType != 7)
+                    if (MFields[i].FieldType != (int)VarEnum.VT_DATE)
                     {
                         CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg, CurShowEnd);
                         j = CDSBase.Data.Rows.Count;
@@ -2033,11 +1997,10 @@ namespace OPCClient.LibUtil
                         j = CDSBase.DData.Rows.Count;
                     }
                     MyData = MParam[i].pData;
-                    DateTime DTNext = DateTime.MinValue;
                     DateTime DTTimeL = DateTime.MinValue;
                     for (int l = 0; l < j; l++)
                     {
-                        if (MFields[i].FieldType != 7)
+                        if (MFields[i].FieldType != (int)VarEnum.VT_DATE)
                         {
                             oVal = CDSBase.Data.Rows[l]["Value"];
                             DTTimeL = (DateTime)CDSBase.Data.Rows[l]["Time"];
@@ -2529,14 +2492,13 @@ namespace OPCClient.LibUtil
             // float (4) values in the grid. Other types are not shown.
             TreeData MyData;
             MyData = MClients[phClient];
-            TreeNode MyNode = MyData.pNode;
-            if (MyData.VarType == 3)
+            if (MyData.VarType == (int)VarEnum.VT_I4)
             {
                 
                 CPForm.DGVAdd(MyData.Name, pValue.ToString());
             }
             else
-            if (MyData.VarType == 4)
+            if (MyData.VarType == (int)VarEnum.VT_R4)
             {
 
                 CPForm.DGVAdd(MyData.Name, pValue.ToString());
@@ -2650,7 +2612,7 @@ namespace OPCClient.LibUtil
              // and 19 (VT_UI4) are stored as doubles, 7 (VT_DATE) as dates, and 11 (VT_BOOL) as
              // integers. Values of other types are not stored, though the form's last-data time is
              // still updated. A null value is stored as an empty reading.
-             if (pData.VarType == 3 || pData.VarType==4 || pData.VarType == 19)
+             if (pData.VarType == (int)VarEnum.VT_I4 || pData.VarType == (int)VarEnum.VT_R4 || pData.VarType == (int)VarEnum.VT_UI4)
              {
                  double? dVal;
                  if (pRVAlue.Value != null)
@@ -2669,7 +2631,7 @@ namespace OPCClient.LibUtil
                      CBase.EndAdd(1, pData.DBCode, pRVAlue.Time, pRVAlue.CurTime);
                  }                
              }
-             else if (pData.VarType == 7)
+             else if (pData.VarType == (int)VarEnum.VT_DATE)
              {
                  DateTime? dtVal;
 
@@ -2690,7 +2652,7 @@ namespace OPCClient.LibUtil
                  }
              }
              else
-             if (pData.VarType == 11)
+             if (pData.VarType == (int)VarEnum.VT_BOOL)
              {
                  int? dVal;
                  if (pRVAlue.Value != null)
@@ -2722,23 +2684,19 @@ namespace OPCClient.LibUtil
 
         public void AddHDAData(TreeData pData, RetValue pRVAlue, int UpdItems)
         {
-            int j;
             int i;
             int iTest = 0;
 
             DateTime DTEnd = DateTime.MinValue;
             // Numbers (3, 4, 19), dates (7) and strings (8, VT_BSTR) are written value by value
             // under one lock. For numbers, DTEnd tracks the latest time in the batch.
-            if (pData.VarType == 3 || pData.VarType == 4 || pData.VarType == 19)
+            if (pData.VarType == (int)VarEnum.VT_I4 || pData.VarType == (int)VarEnum.VT_R4 || pData.VarType == (int)VarEnum.VT_UI4)
             {
                 SleepLock(LockThis);
                 lock (LockThis)
                 {
                     for (i = 0; i < pRVAlue.CArrayVal.Count; i++)
                     {
-                        DateTimeFormatInfo MyFormatInfo = new DateTimeFormatInfo();
-                        MyFormatInfo.DateSeparator = "/";
-                        MyFormatInfo.TimeSeparator = ":";
                         iTest = 0;
                         if (iTest == 0)
                         {
@@ -2773,7 +2731,7 @@ namespace OPCClient.LibUtil
                     WriteLog("HDAAdvise Конец записи чисел");
                 }
             }
-            else if (pData.VarType == 7)
+            else if (pData.VarType == (int)VarEnum.VT_DATE)
             {
                 SleepLock(LockThis);
                 lock (LockThis)
@@ -2794,7 +2752,7 @@ namespace OPCClient.LibUtil
                     WriteLog("HDAAdvise Конец записи дат");
                 }
             }
-            else if (pData.VarType == 8)
+            else if (pData.VarType == (int)VarEnum.VT_BSTR)
             {
                 SleepLock(LockThis);
                 lock (LockThis)
@@ -2961,7 +2919,6 @@ namespace OPCClient.LibUtil
                 {
                     CBase.DeleteItem(MyData, MyData.DBCode);
                 }
-                TreeData MTreeData = (TreeData)pNode.Tag;
 
             }
         }
@@ -3003,7 +2960,6 @@ namespace OPCClient.LibUtil
             }
             else
             {
-                TreeData MTreeData = (TreeData)pNode.Tag;
                 CBase.DeleteItem(MyData, MyData.DBCode);
             }
         }
@@ -3051,7 +3007,7 @@ namespace OPCClient.LibUtil
             iLen = pBytes[pOffset];
             pOffset+= 1;
 
-            RetS = Encoding.Unicode.GetString(pBytes, pOffset, (int)iLen);
+            RetS = Encoding.Unicode.GetString(pBytes, pOffset, iLen);
             pOffset += iLen;
             return RetS;
         }
@@ -3073,7 +3029,6 @@ namespace OPCClient.LibUtil
             // Builds the period report tables, then opens the report file. pModePrint 1 creates
             // and shows a new report and frees TReport. Any other value reuses FRep, which must
             // already exist, and only prepares it.
-            TreeData TData = (TreeData)pNode.Tag;
             TReport = new DataTable();
             DTBeg = pDTBeg;
             DTEnd = pDTEnd;
@@ -3405,7 +3360,6 @@ namespace OPCClient.LibUtil
         {
             // Prepares the tables the same way as DoReport, then opens the report designer instead
             // of the viewer.
-            TreeData TData = (TreeData)pNode.Tag;
             TReport = new DataTable();
             DTBeg = pDTBeg;
             DTEnd = pDTEnd;
@@ -3598,11 +3552,6 @@ namespace OPCClient.LibUtil
             MValIntFields = new double[100];
             MFields = new FieldRec[100];
 
-            // Описываем дату
-            DateTimeFormatInfo mfi = new DateTimeFormatInfo();
-            mfi.DateSeparator = "/";
-            DateTime CMDate = DateTime.MinValue;
-
             NFields = 0;
             SleepLock(LockThis);
             lock (LockThis)
@@ -3648,7 +3597,7 @@ namespace OPCClient.LibUtil
                     string HeadName = MParam[i].ParamName;
                     // Date (7) and text (8) fields get no plot series, and RP is used only on the
                     // numeric path.
-                    if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                    if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                     {
                         RP = new RecPlot();
                         ListPlots.Add(RP);
@@ -3659,7 +3608,7 @@ namespace OPCClient.LibUtil
                     pDGV.Columns[MParam[i].ParamName].Width = CProjectLib.MColWidth.GetWidth(HeadName);
                     k = mCodeFields[i];
                     TreeData MyData = (TreeData)pNode.Tag;
-                    if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                    if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                     {
                         if (bType == 1)
                         {
@@ -3672,7 +3621,7 @@ namespace OPCClient.LibUtil
                         S = CProjectLib.MColWidth.GetFormat(HeadName);
                         j = CDSBase.Data.Rows.Count;
                     }
-                    else if (MFields[i].FieldType == 7)
+                    else if (MFields[i].FieldType == (int)VarEnum.VT_DATE)
                     {
                         S = "";
                         if (bType == 1)
@@ -3686,7 +3635,7 @@ namespace OPCClient.LibUtil
 
                         j = CDSBase.DData.Rows.Count;
                     }
-                    else if (MFields[i].FieldType == 8)
+                    else if (MFields[i].FieldType == (int)VarEnum.VT_BSTR)
                     {
                         S = "";
                         if (bType == 1)
@@ -3704,11 +3653,11 @@ namespace OPCClient.LibUtil
                     for(int l=0; l< j; l++) 
                     {
 
-                        if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                        if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                         {
                             oVal = CDSBase.Data.Rows[l]["Value"];
                         }
-                        else if (MFields[i].FieldType == 7)
+                        else if (MFields[i].FieldType == (int)VarEnum.VT_DATE)
                         {
                             oVal = CDSBase.DData.Rows[l]["Value"];
                         }
@@ -3719,7 +3668,7 @@ namespace OPCClient.LibUtil
                         if (!Convert.IsDBNull(oVal))
                         {
                             string SValue = "";
-                            if (MFields[i].FieldType != 7 && MFields[i].FieldType != 8)
+                            if (MFields[i].FieldType != (int)VarEnum.VT_DATE && MFields[i].FieldType != (int)VarEnum.VT_BSTR)
                             {
                                 d = (double)oVal;
                                 if (bType == 1)
@@ -3825,7 +3774,7 @@ namespace OPCClient.LibUtil
                                 }
 
                             }
-                            else if (MFields[i].FieldType == 7)
+                            else if (MFields[i].FieldType == (int)VarEnum.VT_DATE)
                             {
                                 CTime = (DateTime)oVal;
                                 SValue = CTime.ToString(S);
@@ -3848,9 +3797,6 @@ namespace OPCClient.LibUtil
                             {
                                 DTTime = DTTime.Date;
                             }
-
-                            string DTimeS = DTTime.ToString("d", mfi);
-
 
                             int bAdded = 0;
 
@@ -4077,7 +4023,6 @@ namespace OPCClient.LibUtil
             // DBCode.
             UpdateBase();
 
-            TreeData MyData = (TreeData)pNode.Tag;
             if (TReport == null)
             {
                 TReport = new DataTable();
@@ -4099,10 +4044,6 @@ namespace OPCClient.LibUtil
             // MyConnection stays open after this method. DropTable and BuildTableTitle rely on
             // that, and BuildTableTitle closes it.
             MyConnection = new OleDbConnection(MyStr);
-
-
-
-            int j = pNode.Nodes.Count;
 
             NFields = 0;
             MParam.Clear();
@@ -4265,7 +4206,6 @@ namespace OPCClient.LibUtil
 
  
 
-            System.Globalization.CultureInfo MyCultureInfo = new System.Globalization.CultureInfo("en-us");
             System.Globalization.NumberFormatInfo nfi = new System.Globalization.NumberFormatInfo();
             // A new NumberFormatInfo is culture-invariant, so "F" writes a dot as the decimal
             // point, as the SQL literals need, whatever the Windows locale.
@@ -4691,7 +4631,6 @@ namespace OPCClient.LibUtil
             mfi.DateSeparator = "/";
 
             int iType = TData.TypeArh;
-            ArrayList CBlank = new ArrayList();
             int k;
             int n;
             int l;
@@ -4738,11 +4677,6 @@ namespace OPCClient.LibUtil
                         {
                             DTLast = DTLast.Date;
                         }
-
-
-                        string SDT;
-                        SDT = DTLast.ToString("d", mfi);
-
 
                         if (DTLast > EndDT)
                         {
@@ -5057,8 +4991,8 @@ namespace OPCClient.LibUtil
                                         }
                                     
 
-                                    float F1 = Sum/(float)ic;
-                                    double d1 = (double)F1;
+                                    float F1 = Sum/ic;
+                                    double d1 = F1;
                                     BRow[ColName] = d1;
                                 }
 
@@ -5095,7 +5029,7 @@ namespace OPCClient.LibUtil
             double d0=0;
             double Sum=0;
 
-            DateTime DTS, DTE;
+            DateTime DTS;
             TreeNode DevNode;
 
             TreeData TData = (TreeData)pNode.Tag;
@@ -5168,8 +5102,6 @@ namespace OPCClient.LibUtil
                     k = MyTreeData.DBCode;
 
                     CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg, DTS);
-
-                    int CTCount = CDSBase.Data.Rows.Count;
 
                     DateTime DTSeek = DTS;
                     Sum = 0;
@@ -5329,16 +5261,11 @@ namespace OPCClient.LibUtil
             DateTime CMDate;
 
             DateTime CDTOne, CDTStart, CDTEnd;
-            DateTimeFormatInfo mfi = new DateTimeFormatInfo();
-            mfi.DateSeparator = "/";
-
-            j = pNode.Nodes.Count;
 
             for (i = 0; i < NFields; i++)
             {
 
                 k = mCodeFields[i];
-                TreeData MyData = (TreeData)pNode.Tag;
                 // Whole days, as in GetItemData: from midnight of the start day to the last minute
                 // of the end day.
                 CTDataTA.FillByItamTime(CDSBase.Data, k, DTBeg.Date, DTEnd.Date.AddDays(1).AddMinutes(-1));
@@ -5351,8 +5278,6 @@ namespace OPCClient.LibUtil
                         double D = (double)oVal;
                         CMDate = (DateTime)CDSBase.Data.Rows[k]["Time"];
 
-                        string SDT;
-                        SDT = CMDate.ToString("d", mfi);
                         int m;
                         int mj = TReport.Rows.Count;
                         int bFind = 0;
@@ -5430,7 +5355,6 @@ namespace OPCClient.LibUtil
             DateTime DTE = DateTime.Now;
             DateTime DTBegDevice = DateTime.MaxValue;
             DateTime DTEndDevice = DateTime.MinValue;
-            int j;
 
             int CArhWork;
             CArhWork = 3;
@@ -5477,9 +5401,6 @@ namespace OPCClient.LibUtil
                 // Помесячный интегратор
                 if (CArhWork == 1 || CArhWork == 2)
                 {
-                    MyTD = (TreeData)MyTN.Tag;
-                    j = MyTD.TechNodes.Count;
-
                     TreeNode TNDay = SeekNode(ParentNode, "Посуточный архив");
 
                     for (int i = 0; i < NFields; i++)
@@ -5940,15 +5861,15 @@ namespace OPCClient.LibUtil
 
                     int VarType;
                     VarType = (int)CDSPribor.refPropertyType.Rows[i]["VarType"];
-                    if (VarType == 3)
+                    if (VarType == (int)ManualTypeUnion.VeInteger)
                     {
                         SFields = SFields + FieldName + " int";
                     }
-                    else if (VarType == 5)
+                    else if (VarType == (int)ManualTypeUnion.VeChar)
                     {
                         SFields = SFields + FieldName + " TEXT(50)";
                     }
-                    else if (VarType == 4)
+                    else if (VarType == (int)ManualTypeUnion.VeDouble)
                     {
                         SFields = SFields + FieldName + " SINGLE";
                     }
@@ -6042,7 +5963,7 @@ namespace OPCClient.LibUtil
                         {
                             iMType = 0;
                         }
-                        if (iMType == 3)
+                        if (iMType == (int)ManualTypeUnion.VeInteger)
                         {
                             oVal = CDSPribor.refProperty.Rows[i]["PropValueI"];
                             if (!Convert.IsDBNull(oVal))
@@ -6050,7 +5971,7 @@ namespace OPCClient.LibUtil
                                 CRow[FieldName] = (int)oVal;
                             }
                         }
-                        else if (iMType == 5)
+                        else if (iMType == (int)ManualTypeUnion.VeChar)
                         {
                             oVal = CDSPribor.refProperty.Rows[i]["PropValueS"];
                             if (!Convert.IsDBNull(oVal))
@@ -6058,7 +5979,7 @@ namespace OPCClient.LibUtil
                                 CRow[FieldName] = (string)oVal;
                             }
                         }
-                        else if (iMType == 4)
+                        else if (iMType == (int)ManualTypeUnion.VeDouble)
                         {
                             oVal = CDSPribor.refProperty.Rows[i]["PropValueF"];
                             if (!Convert.IsDBNull(oVal))
@@ -6073,7 +5994,6 @@ namespace OPCClient.LibUtil
 
             if (CDTab.Rows.Count == 0) CDTab.Rows.Add(CRow);
 
-            string t = MyBuilder.GetInsertCommand().CommandText;
             MyTA.InsertCommand = MyBuilder.GetInsertCommand();
 
 
