@@ -763,8 +763,8 @@ private void CBDisconnect( Object state )
             HNew.dwLowDateTime = (int)(newTime & 0xFFFFFFFF);
             int[] ph_server = new int[1];
             ph_server[0] = pData.hServerHDA;
-            int ppErrors;
-            IntPtr pResult;
+            int pCancelID;
+            IntPtr ppErrors;
             TreeDataRet LData;
             try
             {
@@ -773,13 +773,13 @@ private void CBDisconnect( Object state )
                 lock (LockThis)
                 {
                     LData = new TreeDataRet(4, TransID, pData);
-                    MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out ppErrors, out pResult);
+                    MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 3;
-                    LData.CancelID = ppErrors;
+                    LData.CancelID = pCancelID;
                     pData.RTransID = TransID;
-                    pData.RCancelID = ppErrors;
+                    pData.RCancelID = pCancelID;
                     pData.pDataRet = LData;
                     TransID++;
                 }
@@ -815,8 +815,8 @@ private void CBDisconnect( Object state )
             ttEnd.ftTime.dwLowDateTime = (int)(System.DateTime.Now.ToFileTime() & 0xFFFFFFFF);
             int[] ph_server = new int[1];
             ph_server[0] = pData.hServerHDA;
-            int ppErrors;
-            IntPtr pResult;
+            int pCancelID;
+            IntPtr ppErrors;
             Int32 pCode;
             // The value 240 is passed as the maximum value count of this ReadRaw request.
             pCode = 240;
@@ -830,13 +830,13 @@ private void CBDisconnect( Object state )
                     // TransID is taken and advanced under it too, as the read callback issues
                     // subscriptions (AsyncReadAdvise) meanwhile.
                     LData = new TreeDataRet(pMode, TransID, pData);
-                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
+                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 1;
-                    LData.CancelID = ppErrors;
+                    LData.CancelID = pCancelID;
                     pData.RTransID = TransID;
-                    pData.RCancelID = ppErrors;
+                    pData.RCancelID = pCancelID;
                     pData.pDataRet = LData;
                     TransID++;
                 }
@@ -873,8 +873,8 @@ private void CBDisconnect( Object state )
             ttEnd.ftTime.dwLowDateTime = (int)(pDEnd.ToFileTime() & 0xFFFFFFFF);
             int[] ph_server = new int[1];
             ph_server[0] = pData.hServerHDA;
-            int ppErrors;
-            IntPtr pResult;
+            int pCancelID;
+            IntPtr ppErrors;
             Int32 pCode;
             pCode = 240;
             TreeDataRet LData;
@@ -883,13 +883,13 @@ private void CBDisconnect( Object state )
                 lock (LockThis)
                 {
                     LData = new TreeDataRet(pMode, TransID, pData);
-                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
+                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 1;
-                    LData.CancelID = ppErrors;
+                    LData.CancelID = pCancelID;
                     pData.RTransID = TransID;
-                    pData.RCancelID = ppErrors;
+                    pData.RCancelID = pCancelID;
                     pData.pDataRet = LData;
                     TransID++;
                 }
