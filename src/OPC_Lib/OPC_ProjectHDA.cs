@@ -817,9 +817,9 @@ private void CBDisconnect( Object state )
             ph_server[0] = pData.hServerHDA;
             int pCancelID;
             IntPtr ppErrors;
-            Int32 pCode;
+            Int32 nNumValues;
             // The value 240 is passed as the maximum value count of this ReadRaw request.
-            pCode = 240;
+            nNumValues = 240;
            TreeDataRet LData;
             try
             {
@@ -830,7 +830,7 @@ private void CBDisconnect( Object state )
                     // TransID is taken and advanced under it too, as the read callback issues
                     // subscriptions (AsyncReadAdvise) meanwhile.
                     LData = new TreeDataRet(pMode, TransID, pData);
-                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out pCancelID, out ppErrors);
+                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, nNumValues, 1, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 1;
@@ -875,15 +875,15 @@ private void CBDisconnect( Object state )
             ph_server[0] = pData.hServerHDA;
             int pCancelID;
             IntPtr ppErrors;
-            Int32 pCode;
-            pCode = 240;
+            Int32 nNumValues;
+            nNumValues = 240;
             TreeDataRet LData;
             try
             {
                 lock (LockThis)
                 {
                     LData = new TreeDataRet(pMode, TransID, pData);
-                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out pCancelID, out ppErrors);
+                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, nNumValues, 1, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 1;
