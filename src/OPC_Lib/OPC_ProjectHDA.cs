@@ -192,12 +192,12 @@ private void CBDisconnect( Object state )
             int[] dwAccrss = new int[0];
             OPCHDA_OPERATORCODES[] hOperType = new OPCHDA_OPERATORCODES[0];
             object[] filDat = new object[0];
-            IntPtr buf1 ;
-            buf1 = new IntPtr();
+            IntPtr ppErrors ;
+            ppErrors = new IntPtr();
             pTV.Nodes.Clear();
             try
             {
-                MyOPCServer.CreateBrowse(0, dwAccrss, hOperType, filDat, out MyBrows, out buf1);
+                MyOPCServer.CreateBrowse(0, dwAccrss, hOperType, filDat, out MyBrows, out ppErrors);
                 MyBrows.ChangeBrowsePosition(OPCHDA_BROWSEDIRECTION.OPCHDA_BROWSE_DIRECT, "");
             }
             catch
@@ -486,8 +486,8 @@ private void CBDisconnect( Object state )
             Int32 dwCount, pdwCount ;
             Int64 pAddress1, pAddress2;
             Int32 i;
-            IntPtr pAttr, ppHarndles, ppDatatypes, ppErrors;
-            MyOPCServer.GetItemAttributes(out dwCount, out pAttr, out ppHarndles, out ppErrors, out ppDatatypes);
+            IntPtr pAttr, ppAttrNames, ppDatatypes, ppAttrDescs;
+            MyOPCServer.GetItemAttributes(out dwCount, out pAttr, out ppAttrNames, out ppAttrDescs, out ppDatatypes);
             pAddress1 = pAttr.ToInt64();
             pAddress2 = ppDatatypes.ToInt64();
             for (i = 0; i < dwCount; i++)
@@ -522,13 +522,13 @@ private void CBDisconnect( Object state )
             OPCCallBack = new MyCallBackHDA();
             ((MyCallBackHDA)OPCCallBack).MyProjectHDA = this;
             // This IID is the connection point the callback sink is advised on.
-            Guid UserDefinedIID = new Guid("{1F1217B9-DEE0-11D2-A5E5-000086339399}");
+            Guid IidOPCHDA_DataCallback = new Guid("{1F1217B9-DEE0-11D2-A5E5-000086339399}");
             try
             {
                 MySyncRead = MyOPCServer as OpcRcw.Hda.IOPCHDA_SyncRead;
                 MyAsyncRead = MyOPCServer as OpcRcw.Hda.IOPCHDA_AsyncRead;
                 CPContainer = MyAsyncRead as OpcRcw.Comn.IConnectionPointContainer;
-                CPContainer.FindConnectionPoint(ref UserDefinedIID, out CP);
+                CPContainer.FindConnectionPoint(ref IidOPCHDA_DataCallback, out CP);
                 if (CP != null)
                 {
                     CP.Advise(OPCCallBack, out AsyncConnection);
