@@ -257,13 +257,13 @@ private void CBDisconnect( Object state )
             }
             // Each browse level lists at most 1000 branches and 1000 items. Anything beyond that
             // is not shown.
-            String[] szString1 = new String[1000];
-            String[] szString2 = new String[1000];
-            int pulCount,pulCount1 ;
+            String[] szBranches = new String[1000];
+            String[] szItems = new String[1000];
+            int pulCount,pulItemCount ;
             pulCount = 0;
             try
             {
-                enumClient.RemoteNext(1000, szString1, out pulCount);
+                enumClient.RemoteNext(1000, szBranches, out pulCount);
             }
             catch
             {
@@ -281,13 +281,13 @@ private void CBDisconnect( Object state )
                 tData.TechNodes = new ArrayList();
                 if (pData.TechType == 1)
                 {
-                    tNode = pNode.Nodes.Add(szString1[i]);
+                    tNode = pNode.Nodes.Add(szBranches[i]);
                     szResHDAString = "";
                 }
                 else
                 {
                     pData.TechType = 2;
-                    tNode = new TreeNode(szString1[i]);
+                    tNode = new TreeNode(szBranches[i]);
                     pData.TechNodes.Add(tNode);
                 }
 
@@ -296,7 +296,7 @@ private void CBDisconnect( Object state )
                 szResHDAString = "";
                 try
                 {
-                    MyBrows.GetItemID(szString1[i], out szResHDAString);
+                    MyBrows.GetItemID(szBranches[i], out szResHDAString);
                 }
                 catch
                 {
@@ -305,18 +305,18 @@ private void CBDisconnect( Object state )
                 tData.TechType = pData.TechType;
             }
                
-            pulCount1 = 0;
+            pulItemCount = 0;
 
             try
             {
                 MyBrows.GetEnum(OPCHDA_BROWSETYPE.OPCHDA_ITEMS, out enumClient);
-                enumClient.RemoteNext(1000, szString2, out pulCount1);
+                enumClient.RemoteNext(1000, szItems, out pulItemCount);
             }
             catch { }
              nodescount = 0;
-             for (i = 0; i < pulCount1; i++)
+             for (i = 0; i < pulItemCount; i++)
              {
-                 if (szString2[i].IndexOf("КМ") < 0)
+                 if (szItems[i].IndexOf("КМ") < 0)
                  {
                     tData = new TreeData(CurProject, 6, 1);
                  }
@@ -326,12 +326,12 @@ private void CBDisconnect( Object state )
                  }
                 tData.DBCode = -1;
                 tData.TechNodes = new ArrayList();
-                MyBrows.GetItemID(szString2[i], out szResHDAString);
+                MyBrows.GetItemID(szItems[i], out szResHDAString);
                 if (pData.TechType == 1)
                 {
                     if (pData.TechType == 1)
                     {
-                        tNode = pNode.Nodes.Add(szString2[i]);
+                        tNode = pNode.Nodes.Add(szItems[i]);
                     }
                     else
                     {
@@ -344,8 +344,8 @@ private void CBDisconnect( Object state )
                     // unchecks its parent.
                     if (ExNode != null)
                     {
-                        int HDAzCount = ExNode.Nodes.Count;
-                        for (j = 0; j < HDAzCount; j++)
+                        int nExCount = ExNode.Nodes.Count;
+                        for (j = 0; j < nExCount; j++)
                         {
                             eData = (TreeData)ExNode.Nodes[j].Tag;
                             if (tNode.Text == eData.OrigName)
@@ -382,7 +382,7 @@ private void CBDisconnect( Object state )
                 }
                  else
                 {
-                    tNode = new TreeNode(szString2[i]);
+                    tNode = new TreeNode(szItems[i]);
                     pData.TechNodes.Add(tNode);      
                 }
                 tNode.Tag = tData;
@@ -409,8 +409,8 @@ private void CBDisconnect( Object state )
                 tData.DataCode = -1;
                 if (ExNode != null)
                 {
-                    int HDAzCount = ExNode.Nodes.Count;
-                    for (j = 0; j < HDAzCount; j++)
+                    int nExCount = ExNode.Nodes.Count;
+                    for (j = 0; j < nExCount; j++)
                     {
                         eData = (TreeData)ExNode.Nodes[j].Tag;
                         if (tNode.Text == eData.OrigName)
