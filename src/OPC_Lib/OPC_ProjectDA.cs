@@ -21,7 +21,7 @@ namespace OPCClient.OPC_Lib
         {
 
         }
-        public void OnReadComplete(System.Int32 dwTransID, System.Int32 hGroup, System.Int32 inthrMasterquality, System.Int32 inthrMastererror,
+        public void OnReadComplete(System.Int32 dwTransID, System.Int32 hGroup, System.Int32 hrMasterquality, System.Int32 hrMastererror,
                 System.Int32 dwCount, System.Int32[] phClientItems, System.Object[] pvValues,
                 System.Int16[] pwQualities, OpcRcw.Da.FILETIME[] pftTimeStamps, System.Int32[] pErrors)
         {
@@ -172,17 +172,17 @@ namespace OPCClient.OPC_Lib
         }
         public void Connect()
         {
-            Guid p1;
+            Guid CLSID_OPCServer;
             // A server that is already connected is kept. On failure MyOPCServer stays null and a
             // message box is shown.
             if (MyOPCServer == null)
             {
                 try
                 {
-                    p1 = new Guid(sGuid);
+                    CLSID_OPCServer = new Guid(sGuid);
                     // The OPC server list gives the ProgID of the CLSID, and the server is created by it.
                     string ProgID, UserType;
-                    ((IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "")).GetClassDetails(ref p1, out ProgID, out UserType);
+                    ((IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "")).GetClassDetails(ref CLSID_OPCServer, out ProgID, out UserType);
                     object SrvObj = Microsoft.VisualBasic.Interaction.CreateObject(ProgID, "");
                     MyOPCServer = (OpcRcw.Da.IOPCServer)SrvObj;
 
@@ -241,19 +241,19 @@ namespace OPCClient.OPC_Lib
         }
         public void AddGroup(string GroupName)
         {
-            int hGroup;
-            IntPtr p1 = new IntPtr(0);
-            IntPtr p2 = new IntPtr(0);
+            int RevisedUpdateRate;
+            IntPtr pTimeBias = new IntPtr(0);
+            IntPtr pPercentDeadband = new IntPtr(0);
             if (MyOPCMgt == null)
             {
-                Guid p4 = new System.Guid("{39C13A54-011E-11D0-9675-0020AFD8ADB3}");
+                Guid IidOPCItemMgt = new System.Guid("{39C13A54-011E-11D0-9675-0020AFD8ADB3}");
 
                 if (MyOPCServer != null)
                 {
                     object pGroupUnk;
                     // The update rate is 1000 ms, the group is created inactive, and the client
                     // handle is a counter. The group is created only once, while MyOPCMgt is null.
-                    MyOPCServer.AddGroup(GroupName, 0, 1000, cClientGroup, p1, p2, 0, out hSrvGroup, out hGroup, ref p4, out pGroupUnk);
+                    MyOPCServer.AddGroup(GroupName, 0, 1000, cClientGroup, pTimeBias, pPercentDeadband, 0, out hSrvGroup, out RevisedUpdateRate, ref IidOPCItemMgt, out pGroupUnk);
                     cClientGroup++;
                     MyOPCMgt = pGroupUnk as IOPCItemMgt;
                 }
@@ -302,7 +302,7 @@ namespace OPCClient.OPC_Lib
         private void ReqNodes(TreeNode SubNode, TreeNode ExNode)
         {
             String[] sTeg = new String[1000];
-            String[] sBranch = new String[1000];
+            String[] sLeaves = new String[1000];
             String sPath;
             Int32 n;
             TreeNode mNode;
@@ -345,8 +345,8 @@ namespace OPCClient.OPC_Lib
                 pTData.DataCode = -1;
                 if (ExNode != null)
                 {
-                    Int32 n1 = ExNode.Nodes.Count;
-                    for (int j = 0; j < n1; j++)
+                    Int32 nExCount = ExNode.Nodes.Count;
+                    for (int j = 0; j < nExCount; j++)
                     {
                         pTData3 = (TreeData)ExNode.Nodes[j].Tag;
                         // Branches are matched to saved nodes by OrigName, and leaves below by
@@ -391,8 +391,8 @@ namespace OPCClient.OPC_Lib
             }
 
             MyBrows.BrowseOPCItemIDs(OPCBROWSETYPE.OPC_LEAF, "", 1, 1, out penumItem);
-            sBranch = new String[1000];
-            penumItem.RemoteNext(64, sBranch, out n);
+            sLeaves = new String[1000];
+            penumItem.RemoteNext(64, sLeaves, out n);
             for (int i = 0; i < n; i++)
             {
                 pTData = new TreeData(CurProject, 6, 1);
@@ -401,19 +401,19 @@ namespace OPCClient.OPC_Lib
 
                 if (pTData2.TechType == 1)
                 {
-                    mNode = SubNode.Nodes.Add(sBranch[i]);
+                    mNode = SubNode.Nodes.Add(sLeaves[i]);
                 }
                 else
                 {
-                    mNode = new TreeNode(sBranch[i]);
+                    mNode = new TreeNode(sLeaves[i]);
                     pTData2.TechNodes.Add(mNode);
                 }
 
                 SecNode = null;
                 if (ExNode != null)
                 {
-                    Int32 n1 = ExNode.Nodes.Count;
-                    for (int j = 0; j < n1; j++)
+                    Int32 nExCount = ExNode.Nodes.Count;
+                    for (int j = 0; j < nExCount; j++)
                     {
                         if (mNode.Text == ExNode.Nodes[j].Text)
                         {
@@ -431,7 +431,7 @@ namespace OPCClient.OPC_Lib
                     }
                 }
 
-                MyBrows.GetItemID(sBranch[i], out sPath);
+                MyBrows.GetItemID(sLeaves[i], out sPath);
                 mNode.Tag = pTData;
                 pTData.FullName = sPath;
                 pTData.TechType = pTData2.TechType;
@@ -444,18 +444,18 @@ namespace OPCClient.OPC_Lib
         }
         public void AddItem(string ItemName, OPCITEMDEF[] pMItems, out OPCITEMRESULT pAddREsults)
         {
-            IntPtr p3, p4;
-            MyOPCMgt.AddItems(1, pMItems, out p3, out p4);
+            IntPtr ppAddResults, ppErrors;
+            MyOPCMgt.AddItems(1, pMItems, out ppAddResults, out ppErrors);
 
             OPCITEMRESULT CAddREsults;
 
-            IntPtr pointer = p3;
+            IntPtr pointer = ppAddResults;
             // Only the first OPCITEMRESULT is marshalled, which matches the single item passed to
             // AddItems.
             CAddREsults = (OPCITEMRESULT)Marshal.PtrToStructure(pointer, typeof(OPCITEMRESULT));
             // The result and error arrays are allocated by the server and freed by the client.
-            Marshal.FreeCoTaskMem(p3);
-            Marshal.FreeCoTaskMem(p4);
+            Marshal.FreeCoTaskMem(ppAddResults);
+            Marshal.FreeCoTaskMem(ppErrors);
 
             pAddREsults = CAddREsults;
         }
