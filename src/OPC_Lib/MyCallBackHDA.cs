@@ -40,7 +40,7 @@ namespace OPCClient.OPC_Lib
             /// Modified reads, annotations, playback and updates are accepted and dropped, so the
             /// project never sees them.
             /// </summary>
-            public void OnReadModifiedComplete(int b, int c, int c1, OPCHDA_MODIFIEDITEM[] d, int[] e) { }
+            public void OnReadModifiedComplete(int dwTransactionID, int hrStatus, int dwNumItems, OPCHDA_MODIFIEDITEM[] pItemValues, int[] phrErrors) { }
 
             public  void OnReadAttributeComplete(int dwTransactionID,int hrStatus,  int hClient,   int dwNumItems, OPCHDA_ATTRIBUTE[] pAttributeValues,   int[] phrErrors)
             {
@@ -53,11 +53,11 @@ namespace OPCClient.OPC_Lib
                 }
             }
 
-            public void OnReadAnnotations(int b, int c, int c1, OPCHDA_ANNOTATION[] d, int[] e) { }
-            public void OnInsertAnnotations(int b, int c, int c1, int[] c2, int[] d) { }
+            public void OnReadAnnotations(int dwTransactionID, int hrStatus, int dwNumItems, OPCHDA_ANNOTATION[] pAnnotationValues, int[] phrErrors) { }
+            public void OnInsertAnnotations(int dwTransactionID, int hrStatus, int dwCount, int[] phClients, int[] phrErrors) { }
 
-            public void OnPlayback(int b, int c, int c1, IntPtr d, int[] e) { }
-            public void OnUpdateComplete(int b, int c, int c1, int[] d, int[] e) { }
+            public void OnPlayback(int dwTransactionID, int hrStatus, int dwNumItems, IntPtr ppItemValues, int[] phrErrors) { }
+            public void OnUpdateComplete(int dwTransactionID, int hrStatus, int dwCount, int[] phClients, int[] phrErrors) { }
 
            public void OnCancelComplete(int dwCancelID)
             {
