@@ -1221,7 +1221,7 @@ private void CBDisconnect( Object state )
         private void ProcValues(OPCHDA_ITEM pItem, TreeData pData, out RetValue MyValue)
         {
             DateTime timeStamp;
-            int it, i1;
+            int nValues, iStrWord;
             // Item data is read through 64-bit addresses. A VARIANT takes 8 bytes of type tag and
             // reserved words and two pointer-sized words: 16 bytes in a 32-bit process, 24 in a
             // 64-bit one.
@@ -1229,7 +1229,7 @@ private void CBDisconnect( Object state )
             long tStamp = pItem.pftTimeStamps.ToInt64();
             long dQ = pItem.pvDataValues.ToInt64();
             int VariantSize = 8 + 2 * IntPtr.Size;
-            it = pItem.dwCount;
+            nValues = pItem.dwCount;
 
             Int32 i;
             UInt64 HW , LV;
@@ -1244,18 +1244,18 @@ private void CBDisconnect( Object state )
             IntPtr[] iVals = null;
             if (pData.VarType == 8)
             {
-                iVals = new IntPtr[it * VariantSize / IntPtr.Size];
-                if (it > 0)
+                iVals = new IntPtr[nValues * VariantSize / IntPtr.Size];
+                if (nValues > 0)
                 {
                     Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
                 }
             }
-            i1 = 8 / IntPtr.Size;
+            iStrWord = 8 / IntPtr.Size;
             MyValue = new RetValue();
             // Per sample the buffers advance in fixed strides: 4 bytes per quality, 8 bytes per
             // FILETIME and VariantSize bytes per VARIANT. Sample 2 (index 2) sits at iQ+8,
             // tStamp+16 and dQ+2*VariantSize.
-            for (i = 0; i < it; i++)
+            for (i = 0; i < nValues; i++)
             {
                 Object val;
 
@@ -1319,10 +1319,10 @@ private void CBDisconnect( Object state )
                         long pIntp = dQ + 8 * 1;
                         String sval = dQ.ToString();
                         // iVals holds the pointer-sized words of all string VARIANTs copied at
-                        // once. i1 starts at the word at offset 8 and grows by the words of one
+                        // once. iStrWord starts at the word at offset 8 and grows by the words of one
                         // VARIANT per sample, so each lookup picks the BSTR (UTF-16) pointer of
                         // that sample's VARIANT.
-                        String sval1 = Marshal.PtrToStringUni(iVals[i1]);
+                        String sval1 = Marshal.PtrToStringUni(iVals[iStrWord]);
                         CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval1);
                     }
@@ -1354,7 +1354,7 @@ private void CBDisconnect( Object state )
                 else
                     dQ += VariantSize;
                 tStamp += 8;
-                i1 += VariantSize / IntPtr.Size;
+                iStrWord += VariantSize / IntPtr.Size;
             }
         }
 
