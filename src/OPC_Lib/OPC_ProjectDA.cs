@@ -311,7 +311,7 @@ namespace OPCClient.OPC_Lib
             TreeData pTData2;
             TreeData pTData3;
             OpcRcw.Da.IEnumString penumItem;
-            MyBrows.BrowseOPCItemIDs(OPCBROWSETYPE.OPC_BRANCH, "", (Int16)1, 1, out penumItem);
+            MyBrows.BrowseOPCItemIDs(OPCBROWSETYPE.OPC_BRANCH, "", 1, 1, out penumItem);
             penumItem.RemoteNext(1000, sTeg, out n);
 
             pTData2 = (TreeData)SubNode.Tag;
@@ -737,7 +737,7 @@ namespace OPCClient.OPC_Lib
                                 CurData.StReq = 5;
                             }
                         }
-                        CurValue = new RetValue(CurData.VarType, (Int32)pwQualities[0], LocTime, DateTime.Now, pValInt);
+                        CurValue = new RetValue(CurData.VarType, pwQualities[0], LocTime, DateTime.Now, pValInt);
 
                         CurProject.WriteLog(DateTime.Now.ToString() + " DA запись в базу: " + CurData.FullName + " - " + Convert.ToString(pValInt) + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
 

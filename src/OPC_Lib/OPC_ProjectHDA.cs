@@ -511,7 +511,7 @@ private void CBDisconnect( Object state )
             nCout = QList.Count;
             for (i = 0; i < nCout; i++)
             {
-                TreeDataRet pItem1 = (TreeDataRet)QList.Values[i];
+                TreeDataRet pItem1 = QList.Values[i];
             }
 
             return 0;
@@ -703,7 +703,7 @@ private void CBDisconnect( Object state )
                 CurProject.WriteLog("Информация HDA. Заданий: " + nCout.ToString());
                 for (i = 0; i < nCout; i++)
                 {
-                    DataRet = (TreeDataRet)QList.Values[i];
+                    DataRet = QList.Values[i];
                     data = (TreeData)DataRet.TreeDataList.GetByIndex(0);
                     CurProject.WriteLog("Задание " + i.ToString() + ": " + data.FullName);
                 }
@@ -1087,7 +1087,7 @@ private void CBDisconnect( Object state )
                 {
                     // Index 0 is always used because RemoveAt(0) shifts the list each pass. The
                     // loop bound is the count taken before removal.
-                    TreeDataRet pItem1 = (TreeDataRet)QList.Values[0];
+                    TreeDataRet pItem1 = QList.Values[0];
                     if (pItem1 != null)
                     {
                         try
