@@ -161,10 +161,8 @@ namespace OPCClient.OPC_Lib
 
         public void ProcConnect()
         {
-            Object SrvObj;
             // This creates the server by ProgID. Connect uses the CLSID in sGuid instead.
-            SrvObj = Microsoft.VisualBasic.Interaction.CreateObject(ServerName, "");
-            MyOPCServer = (IOPCServer)SrvObj;
+            MyOPCServer = (IOPCServer)Microsoft.VisualBasic.Interaction.CreateObject(ServerName, "");
         }
         public void SetNull()
         {
@@ -183,8 +181,7 @@ namespace OPCClient.OPC_Lib
                     // The OPC server list gives the ProgID of the CLSID, and the server is created by it.
                     string ProgID, UserType;
                     ((IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "")).GetClassDetails(ref CLSID_OPCServer, out ProgID, out UserType);
-                    object SrvObj = Microsoft.VisualBasic.Interaction.CreateObject(ProgID, "");
-                    MyOPCServer = (OpcRcw.Da.IOPCServer)SrvObj;
+                    MyOPCServer = (OpcRcw.Da.IOPCServer)Microsoft.VisualBasic.Interaction.CreateObject(ProgID, "");
 
                     GCGen = GC.GetGeneration(MyOPCServer);
                 }
@@ -449,10 +446,9 @@ namespace OPCClient.OPC_Lib
 
             OPCITEMRESULT CAddREsults;
 
-            IntPtr pointer = ppAddResults;
             // Only the first OPCITEMRESULT is marshalled, which matches the single item passed to
             // AddItems.
-            CAddREsults = (OPCITEMRESULT)Marshal.PtrToStructure(pointer, typeof(OPCITEMRESULT));
+            CAddREsults = (OPCITEMRESULT)Marshal.PtrToStructure(ppAddResults, typeof(OPCITEMRESULT));
             // The result and error arrays are allocated by the server and freed by the client.
             Marshal.FreeCoTaskMem(ppAddResults);
             Marshal.FreeCoTaskMem(ppErrors);

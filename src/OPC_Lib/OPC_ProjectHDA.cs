@@ -738,8 +738,7 @@ private void CBDisconnect( Object state )
 
        public int StartAdvise(TreeData pData)
         {
-            int ret = AsyncReadRaw(3, pData);
-            return ret;
+            return AsyncReadRaw(3, pData);
            
         }
 
@@ -755,7 +754,6 @@ private void CBDisconnect( Object state )
             // as a 64-bit FILETIME split into high and low 32-bit words.
             ttStart.ftTime.dwHighDateTime = (int)(pData.LastTime.AddHours(-nUTC).ToFileTimeUtc() >> 32);
             ttStart.ftTime.dwLowDateTime = (int)(pData.LastTime.AddHours(-nUTC).ToFileTimeUtc() & 0xFFFFFFFF);
-            TimeSpan ts = new TimeSpan(0, AdvisePeriod, 0);
             // AdvisePeriod is in minutes and FILETIME counts 100 ns ticks. 1 minute = 600,000,000
             // ticks, so 5 minutes gives 3,000,000,000.
             long newTime = AdvisePeriod * 600000000L;
@@ -931,8 +929,7 @@ private void CBDisconnect( Object state )
                 return;
             }
 
-            object al = Marshal.PtrToStructure(pAttr, typeof(OpcRcw.Hda.OPCHDA_ATTRIBUTE));
-            OPCHDA_ATTRIBUTE LAttr = (OPCHDA_ATTRIBUTE)al;
+            OPCHDA_ATTRIBUTE LAttr = (OPCHDA_ATTRIBUTE)Marshal.PtrToStructure(pAttr, typeof(OpcRcw.Hda.OPCHDA_ATTRIBUTE));
             Int64 pvAttrValues = LAttr.vAttributeValues.ToInt64();
 
             int pvAttrValues1 = (int)Marshal.PtrToStructure(new IntPtr(pvAttrValues), typeof(Int32));
@@ -1308,16 +1305,13 @@ private void CBDisconnect( Object state )
                         Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
                         // For VarType 4 (VT_R4) the 4-byte float is read from offset 8 of the
                         // VARIANT, after the type tag and reserved words.
-                        long val8 = dQ + 8 * 1;
-                        double dval = (float)Marshal.PtrToStructure(new IntPtr(val8), typeof(float));
+                        double dval = (float)Marshal.PtrToStructure(new IntPtr(dQ + 8 * 1), typeof(float));
                         CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, dval);
                     }
                     else if (pData.VarType == 8)
                     {
-                        long pIntp = dQ + 8 * 1;
-                        String sval = dQ.ToString();
                         // iVals holds the pointer-sized words of all string VARIANTs copied at
                         // once. iStrWord starts at the word at offset 8 and grows by the words of one
                         // VARIANT per sample, so each lookup picks the BSTR (UTF-16) pointer of
@@ -1330,9 +1324,7 @@ private void CBDisconnect( Object state )
                     {
                         iVals = new IntPtr[VariantSize / IntPtr.Size];
                         Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
-                        long pIntp = dQ;
-                        String sval = dQ.ToString();
-                        String sval1 = Marshal.PtrToStringAuto(new IntPtr(pIntp));
+                        String sval1 = Marshal.PtrToStringAuto(new IntPtr(dQ));
                         CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval1);
 
