@@ -119,7 +119,6 @@ namespace OPCClient.OPC_Lib
                 CurProject.WriteLog("HDA Нет задач:" + QList.Count);
                 if (MyOPCServer != null)
                 {
-                    GC.GetGeneration(MyOPCServer);
                     if (AsyncConnection >= 0 && CP != null)
                     {
                         try
@@ -1373,9 +1372,6 @@ private void CBDisconnect( Object state )
                         CurProject.WriteLog("HDA возврат подписки " + LTData.FullName);
                         NumItems = pItemValues[0].dwCount;
                         pOItem = pItemValues[0];
-                        pOItem.pdwQualities.ToInt64();
-                        pOItem.pftTimeStamps.ToInt64();
-                        pOItem.pvDataValues.ToInt64();
 
                         // A subscription callback uses the same codes as OnReadComplete, but "no
                         // data" with 1074008066 maps to state 7 instead of 5.
