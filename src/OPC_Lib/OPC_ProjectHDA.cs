@@ -510,7 +510,7 @@ private void CBDisconnect( Object state )
             nCout = QList.Count;
             for (i = 0; i < nCout; i++)
             {
-                TreeDataRet pItem1 = QList.Values[i];
+                TreeDataRet pReq = QList.Values[i];
             }
 
             return 0;
@@ -1083,33 +1083,33 @@ private void CBDisconnect( Object state )
                 {
                     // Index 0 is always used because RemoveAt(0) shifts the list each pass. The
                     // loop bound is the count taken before removal.
-                    TreeDataRet pItem1 = QList.Values[0];
-                    if (pItem1 != null)
+                    TreeDataRet pReq = QList.Values[0];
+                    if (pReq != null)
                     {
                         try
                         {
                             lock (LockThis)
                             {
-                                CurProject.WriteLog("HDA отмена задания " + pItem1.CurData.FullName);
-                                MyAsyncRead.Cancel((int)pItem1.CancelID);
+                                CurProject.WriteLog("HDA отмена задания " + pReq.CurData.FullName);
+                                MyAsyncRead.Cancel((int)pReq.CancelID);
                             }
                         }
                         catch
                         {
                         }
-                        pItem1.CurData.BRun = 0;
+                        pReq.CurData.BRun = 0;
                         // When a subscription is cancelled its last result is preserved: 31 becomes
                         // "data read" (2), 32 becomes "no data" (5), and any other state resets to 0.
-                        if (pItem1.CurData.StReq == 31)
+                        if (pReq.CurData.StReq == 31)
                         {
-                            pItem1.CurData.StReq = 2;
+                            pReq.CurData.StReq = 2;
                         }
-                        else if (pItem1.CurData.StReq == 32)
+                        else if (pReq.CurData.StReq == 32)
                         {
-                            pItem1.CurData.StReq = 5;
+                            pReq.CurData.StReq = 5;
                         }
                         else
-                            pItem1.CurData.StReq = 0;
+                            pReq.CurData.StReq = 0;
                     }
                     QList.RemoveAt(0);
 
@@ -1230,7 +1230,7 @@ private void CBDisconnect( Object state )
             Int32 i;
             UInt64 HW , LV;
             OPCHDA_FILETIME CurTms;
-            Int64 val1;
+            Int64 ftValue;
             DateTime dtUTC = DateTime.UtcNow;
             DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
@@ -1265,8 +1265,8 @@ private void CBDisconnect( Object state )
                 HW = ((UInt64)((UInt32)CurTms.dwHighDateTime))<<32;
                 // The low word is widened through UInt32 first so that a low word with its top bit
                 // set is not sign-extended into the high half.
-                val1 = (Int64)(HW+LV);
-                timeStamp = DateTime.FromFileTimeUtc(val1);
+                ftValue = (Int64)(HW+LV);
+                timeStamp = DateTime.FromFileTimeUtc(ftValue);
                 // Server timestamps are UTC and are shifted by the whole-hour local offset. With
                 // UTC+5, 10:00 UTC is stored as 15:00.
                 timeStamp = timeStamp.AddHours(nUTC);
@@ -1282,7 +1282,7 @@ private void CBDisconnect( Object state )
                         val = lResv[2];
 
                         Int32 pvAttrValues2 = (Int32)Marshal.PtrToStructure(new IntPtr(dQ + 4), typeof(Int32));
-                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
+                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, val);
                     }
@@ -1293,7 +1293,7 @@ private void CBDisconnect( Object state )
                         val = lResv[2];
 
 
-                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
+                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, val);
                     }
@@ -1305,7 +1305,7 @@ private void CBDisconnect( Object state )
                         // For VarType 4 (VT_R4) the 4-byte float is read from offset 8 of the
                         // VARIANT, after the type tag and reserved words.
                         double dval = (float)Marshal.PtrToStructure(new IntPtr(dQ + 8 * 1), typeof(float));
-                        CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
+                        CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, dval);
                     }
@@ -1315,17 +1315,17 @@ private void CBDisconnect( Object state )
                         // once. iStrWord starts at the word at offset 8 and grows by the words of one
                         // VARIANT per sample, so each lookup picks the BSTR (UTF-16) pointer of
                         // that sample's VARIANT.
-                        String sval1 = Marshal.PtrToStringUni(iVals[iStrWord]);
-                        CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
-                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval1);
+                        String sval = Marshal.PtrToStringUni(iVals[iStrWord]);
+                        CurProject.WriteLog("Значение HDA:" + sval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
+                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval);
                     }
                     else if (pData.VarType == 256)
                     {
                         iVals = new IntPtr[VariantSize / IntPtr.Size];
                         Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
-                        String sval1 = Marshal.PtrToStringAuto(new IntPtr(dQ));
-                        CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
-                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval1);
+                        String sval = Marshal.PtrToStringAuto(new IntPtr(dQ));
+                        CurProject.WriteLog("Значение HDA:" + sval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
+                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval);
 
                     }
                     else
