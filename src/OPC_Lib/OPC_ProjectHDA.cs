@@ -1128,18 +1128,18 @@ private void CBDisconnect( Object state )
             int  NumItems;
 
             // The request is looked up under the lock its registration and removal take.
-            TreeDataRet pTData = null;
+            TreeDataRet pReq = null;
             lock (LockThis)
             {
                 i = QList.IndexOfKey(pTransID);
-                if (i >= 0) pTData = QList.Values[i];
+                if (i >= 0) pReq = QList.Values[i];
             }
             CurProject.WriteLogHdr("HDA возврат дынных " + i.ToString());
             {
                 if (i >= 0)
                 {
                     TreeData LTData;
-                    LTData = pTData.CurData;
+                    LTData = pReq.CurData;
                     int ires;
                     // This status code, and 1074008066 below, are compared as unsigned values
                     // against the first item's error. They move the tag to state 4 or 5 before the
@@ -1147,7 +1147,7 @@ private void CBDisconnect( Object state )
                     int iTCode = 1074003985;
                     NumItems = pItemValues[0].dwCount;
                     OPCHDA_ITEM pOItem = pItemValues[0];
-                    LTData = (TreeData)pTData.TreeDataList[pOItem.hClient];
+                    LTData = (TreeData)pReq.TreeDataList[pOItem.hClient];
                     if ((uint)pErrors[0] == iTCode)
                     {
                         LTData.StReq = 4; //Считывание завершено - нет сохраненных данных за данный период
@@ -1199,7 +1199,7 @@ private void CBDisconnect( Object state )
                     }
                     // Mode 3 reads chain straight into an AdviseRaw subscription for the same tag,
                     // starting from its LastTime.
-                    if (pTData.Mode == 3)
+                    if (pReq.Mode == 3)
                     {
                         AsyncReadAdvise(LTData);
                     }
@@ -1364,11 +1364,11 @@ private void CBDisconnect( Object state )
                         int ires;
                         int iTCode = 1074003985;
                         Int32 NumItems;
-                        TreeDataRet pTData;
+                        TreeDataRet pReq;
                         TreeData LTData;
                         OPCHDA_ITEM pOItem;
-                        pTData = QList[pTransID];
-                        LTData = pTData.CurData;
+                        pReq = QList[pTransID];
+                        LTData = pReq.CurData;
                         CurProject.WriteLog("HDA возврат подписки " + LTData.FullName);
                         NumItems = pItemValues[0].dwCount;
                         pOItem = pItemValues[0];
@@ -1450,7 +1450,7 @@ private void CBDisconnect( Object state )
             if (i >= 0)
             {
                 OPCHDA_ATTRIBUTE LAttr = pAttributeValues[0];
-                TreeDataRet pTData = QList[dwTransactionID];
+                TreeDataRet pReq = QList[dwTransactionID];
                 Int64 pvAttrValues = LAttr.vAttributeValues.ToInt64();
                 Int32 aa = System.Runtime.InteropServices.Marshal.ReadInt32(LAttr.vAttributeValues);
                 Int32 pvAttrValues1 = (Int32)Marshal.PtrToStructure(new IntPtr(pvAttrValues), typeof(Int32));
@@ -1468,7 +1468,7 @@ private void CBDisconnect( Object state )
                 Marshal.Copy(LAttr.vAttributeValues, lResv, 0, 5);
                 // Element 2 of the attribute VARIANT words (offset 8) holds the tag's data type
                 // code, which ProcValues uses to choose the decoder.
-                pTData.CurData.VarType = lResv[2];
+                pReq.CurData.VarType = lResv[2];
                 lock (LockThis)
                 {
                     QList.Remove(dwTransactionID);
