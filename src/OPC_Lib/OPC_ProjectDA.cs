@@ -305,17 +305,17 @@ namespace OPCClient.OPC_Lib
             TreeNode mNode;
             TreeNode SecNode;
             TreeData pTData;
-            TreeData pTData2;
-            TreeData pTData3;
+            TreeData pParentData;
+            TreeData pExData;
             OpcRcw.Da.IEnumString penumItem;
             MyBrows.BrowseOPCItemIDs(OPCBROWSETYPE.OPC_BRANCH, "", 1, 1, out penumItem);
             penumItem.RemoteNext(1000, sTeg, out n);
 
-            pTData2 = (TreeData)SubNode.Tag;
+            pParentData = (TreeData)SubNode.Tag;
 
-            if (pTData2.TechType == 1)
+            if (pParentData.TechType == 1)
             {
-                pTData2.TechType = GetTypeArh(SubNode.Text);
+                pParentData.TechType = GetTypeArh(SubNode.Text);
             }
 
             for (int i = 0; i < n; i++)
@@ -327,15 +327,15 @@ namespace OPCClient.OPC_Lib
                 // Under a node with TechType 1 the children go into the visible tree. Otherwise
                 // they are kept only in the parent's TechNodes list and are never added to the
                 // TreeView.
-                if (pTData2.TechType == 1)
+                if (pParentData.TechType == 1)
                 {
                     mNode = SubNode.Nodes.Add(sTeg[i]);
                 }
                 else
                 {
-                    pTData2.TechType = 2;
+                    pParentData.TechType = 2;
                     mNode = new TreeNode(sTeg[i]);
-                    pTData2.TechNodes.Add(mNode);
+                    pParentData.TechNodes.Add(mNode);
                 }
 
                 SecNode = null;
@@ -345,23 +345,23 @@ namespace OPCClient.OPC_Lib
                     Int32 nExCount = ExNode.Nodes.Count;
                     for (int j = 0; j < nExCount; j++)
                     {
-                        pTData3 = (TreeData)ExNode.Nodes[j].Tag;
+                        pExData = (TreeData)ExNode.Nodes[j].Tag;
                         // Branches are matched to saved nodes by OrigName, and leaves below by
                         // node text. The first match wins.
-                        if (mNode.Text == pTData3.OrigName)
+                        if (mNode.Text == pExData.OrigName)
                         {
                             mNode.Checked = true;
                             SecNode = ExNode.Nodes[j];
-                            pTData.DataCode = pTData3.DataCode;
-                            pTData.TypeArh = pTData3.TypeArh;
-                            pTData.PropSys = pTData3.PropSys;
+                            pTData.DataCode = pExData.DataCode;
+                            pTData.TypeArh = pExData.TypeArh;
+                            pTData.PropSys = pExData.PropSys;
 
-                            if (pTData3.TypeArh == 10)
+                            if (pExData.TypeArh == 10)
                             {
                                 pTData.TreeIndex = SecNode.Index;
                             }
 
-                            if (pTData3.PParent.TypeArh == 10)
+                            if (pExData.PParent.TypeArh == 10)
                             {
                                 mNode.Parent.Expand();
                             }
@@ -370,7 +370,7 @@ namespace OPCClient.OPC_Lib
                     }
 
                     // In the visible tree, one unmatched child clears the check on its parent.
-                    if (!mNode.Checked && pTData2.TechType == 1)
+                    if (!mNode.Checked && pParentData.TechType == 1)
                     {
                         SubNode.Checked = false;
                     }
@@ -379,7 +379,7 @@ namespace OPCClient.OPC_Lib
                 MyBrows.GetItemID(sTeg[i], out sPath);
                 mNode.Tag = pTData;
                 pTData.FullName = sPath;
-                pTData.TechType = pTData2.TechType;
+                pTData.TechType = pParentData.TechType;
                 // Each child's recursion starts by moving down into it. The matching move up
                 // happens at the end of that call, except under the root node "Устройства", which
                 // keeps the position in step.
@@ -396,14 +396,14 @@ namespace OPCClient.OPC_Lib
                 pTData.DBCode = -1;
                 pTData.TechNodes = new System.Collections.ArrayList();
 
-                if (pTData2.TechType == 1)
+                if (pParentData.TechType == 1)
                 {
                     mNode = SubNode.Nodes.Add(sLeaves[i]);
                 }
                 else
                 {
                     mNode = new TreeNode(sLeaves[i]);
-                    pTData2.TechNodes.Add(mNode);
+                    pParentData.TechNodes.Add(mNode);
                 }
 
                 SecNode = null;
@@ -414,11 +414,11 @@ namespace OPCClient.OPC_Lib
                     {
                         if (mNode.Text == ExNode.Nodes[j].Text)
                         {
-                            pTData3 = (TreeData)ExNode.Nodes[j].Tag;
+                            pExData = (TreeData)ExNode.Nodes[j].Tag;
                             mNode.Checked = true;
-                            pTData.DataCode = pTData3.DataCode;
-                            pTData.PropSys = pTData3.PropSys;
-                            if (pTData3.PParent.TypeArh == 10)
+                            pTData.DataCode = pExData.DataCode;
+                            pTData.PropSys = pExData.PropSys;
+                            if (pExData.PParent.TypeArh == 10)
                             {
                                 mNode.Parent.Expand();
                             }
@@ -431,7 +431,7 @@ namespace OPCClient.OPC_Lib
                 MyBrows.GetItemID(sLeaves[i], out sPath);
                 mNode.Tag = pTData;
                 pTData.FullName = sPath;
-                pTData.TechType = pTData2.TechType;
+                pTData.TechType = pParentData.TechType;
                 // A leaf has no children, and the server refuses a move down into it.
             }
             if (SubNode.Text != "Устройства")
@@ -551,7 +551,7 @@ namespace OPCClient.OPC_Lib
             int i, n;
             TreeNode mNode;
             TreeData pTData;
-            TreeData pTData2;
+            TreeData pChildData;
             Int32 DataCode = pDataCode;
             pTData = (TreeData)pNode.Tag;
             // A node with TypeReq 0 is skipped together with its whole subtree.
@@ -581,7 +581,7 @@ namespace OPCClient.OPC_Lib
                         mNode = (TreeNode)pTData.TechNodes[i];
                     }
 
-                    pTData2 = (TreeData)mNode.Tag;
+                    pChildData = (TreeData)mNode.Tag;
                     // Below StartMode 4 every child is walked; in mode 4 (ReadSelect) only the
                     // children whose BSelRead is set. The status label is refreshed on each
                     // iteration either way.
@@ -599,7 +599,7 @@ namespace OPCClient.OPC_Lib
                                     if (CurProject.GetMayStart(DataCode) == 1)
                                     {
                                         StartNode(mNode, DataCode);
-                                        pTData2.LastTimeReq = DateTime.Now;
+                                        pChildData.LastTimeReq = DateTime.Now;
                                     }
                                 }
                                 else
@@ -618,7 +618,7 @@ namespace OPCClient.OPC_Lib
                             StartNode(mNode, DataCode);
                         }
                     }
-                    else if (pTData2.BSelRead != 0)
+                    else if (pChildData.BSelRead != 0)
                     {
                         StartNode(mNode, DataCode);
                     }
