@@ -21,7 +21,7 @@ namespace OPCClient.OPC_Lib
         {
 
         }
-        public void OnReadComplete(System.Int32 dwTransID, System.Int32 hGroup, System.Int32 inthrMasterquality, System.Int32 inthrMastererror,
+        public void OnReadComplete(System.Int32 dwTransID, System.Int32 hGroup, System.Int32 hrMasterquality, System.Int32 hrMastererror,
                 System.Int32 dwCount, System.Int32[] phClientItems, System.Object[] pvValues,
                 System.Int16[] pwQualities, OpcRcw.Da.FILETIME[] pftTimeStamps, System.Int32[] pErrors)
         {
@@ -161,10 +161,8 @@ namespace OPCClient.OPC_Lib
 
         public void ProcConnect()
         {
-            Object SrvObj;
             // This creates the server by ProgID. Connect uses the CLSID in sGuid instead.
-            SrvObj = Microsoft.VisualBasic.Interaction.CreateObject(ServerName, "");
-            MyOPCServer = (IOPCServer)SrvObj;
+            MyOPCServer = (IOPCServer)Microsoft.VisualBasic.Interaction.CreateObject(ServerName, "");
         }
         public void SetNull()
         {
@@ -172,19 +170,18 @@ namespace OPCClient.OPC_Lib
         }
         public void Connect()
         {
-            Guid p1;
+            Guid CLSID_OPCServer;
             // A server that is already connected is kept. On failure MyOPCServer stays null and a
             // message box is shown.
             if (MyOPCServer == null)
             {
                 try
                 {
-                    p1 = new Guid(sGuid);
+                    CLSID_OPCServer = new Guid(sGuid);
                     // The OPC server list gives the ProgID of the CLSID, and the server is created by it.
                     string ProgID, UserType;
-                    ((IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "")).GetClassDetails(ref p1, out ProgID, out UserType);
-                    object SrvObj = Microsoft.VisualBasic.Interaction.CreateObject(ProgID, "");
-                    MyOPCServer = (OpcRcw.Da.IOPCServer)SrvObj;
+                    ((IOPCServerList)Microsoft.VisualBasic.Interaction.CreateObject("OPC.ServerList.1", "")).GetClassDetails(ref CLSID_OPCServer, out ProgID, out UserType);
+                    MyOPCServer = (OpcRcw.Da.IOPCServer)Microsoft.VisualBasic.Interaction.CreateObject(ProgID, "");
 
                     GCGen = GC.GetGeneration(MyOPCServer);
                 }
@@ -241,19 +238,19 @@ namespace OPCClient.OPC_Lib
         }
         public void AddGroup(string GroupName)
         {
-            int hGroup;
-            IntPtr p1 = new IntPtr(0);
-            IntPtr p2 = new IntPtr(0);
+            int RevisedUpdateRate;
+            IntPtr pTimeBias = new IntPtr(0);
+            IntPtr pPercentDeadband = new IntPtr(0);
             if (MyOPCMgt == null)
             {
-                Guid p4 = new System.Guid("{39C13A54-011E-11D0-9675-0020AFD8ADB3}");
+                Guid IidOPCItemMgt = new System.Guid("{39C13A54-011E-11D0-9675-0020AFD8ADB3}");
 
                 if (MyOPCServer != null)
                 {
                     object pGroupUnk;
                     // The update rate is 1000 ms, the group is created inactive, and the client
                     // handle is a counter. The group is created only once, while MyOPCMgt is null.
-                    MyOPCServer.AddGroup(GroupName, 0, 1000, cClientGroup, p1, p2, 0, out hSrvGroup, out hGroup, ref p4, out pGroupUnk);
+                    MyOPCServer.AddGroup(GroupName, 0, 1000, cClientGroup, pTimeBias, pPercentDeadband, 0, out hSrvGroup, out RevisedUpdateRate, ref IidOPCItemMgt, out pGroupUnk);
                     cClientGroup++;
                     MyOPCMgt = pGroupUnk as IOPCItemMgt;
                 }
@@ -302,23 +299,23 @@ namespace OPCClient.OPC_Lib
         private void ReqNodes(TreeNode SubNode, TreeNode ExNode)
         {
             String[] sTeg = new String[1000];
-            String[] sBranch = new String[1000];
+            String[] sLeaves = new String[1000];
             String sPath;
             Int32 n;
             TreeNode mNode;
             TreeNode SecNode;
             TreeData pTData;
-            TreeData pTData2;
-            TreeData pTData3;
+            TreeData pParentData;
+            TreeData pExData;
             OpcRcw.Da.IEnumString penumItem;
-            MyBrows.BrowseOPCItemIDs(OPCBROWSETYPE.OPC_BRANCH, "", (Int16)1, 1, out penumItem);
+            MyBrows.BrowseOPCItemIDs(OPCBROWSETYPE.OPC_BRANCH, "", 1, 1, out penumItem);
             penumItem.RemoteNext(1000, sTeg, out n);
 
-            pTData2 = (TreeData)SubNode.Tag;
+            pParentData = (TreeData)SubNode.Tag;
 
-            if (pTData2.TechType == 1)
+            if (pParentData.TechType == 1)
             {
-                pTData2.TechType = GetTypeArh(SubNode.Text);
+                pParentData.TechType = GetTypeArh(SubNode.Text);
             }
 
             for (int i = 0; i < n; i++)
@@ -330,41 +327,41 @@ namespace OPCClient.OPC_Lib
                 // Under a node with TechType 1 the children go into the visible tree. Otherwise
                 // they are kept only in the parent's TechNodes list and are never added to the
                 // TreeView.
-                if (pTData2.TechType == 1)
+                if (pParentData.TechType == 1)
                 {
                     mNode = SubNode.Nodes.Add(sTeg[i]);
                 }
                 else
                 {
-                    pTData2.TechType = 2;
+                    pParentData.TechType = 2;
                     mNode = new TreeNode(sTeg[i]);
-                    pTData2.TechNodes.Add(mNode);
+                    pParentData.TechNodes.Add(mNode);
                 }
 
                 SecNode = null;
                 pTData.DataCode = -1;
                 if (ExNode != null)
                 {
-                    Int32 n1 = ExNode.Nodes.Count;
-                    for (int j = 0; j < n1; j++)
+                    Int32 nExCount = ExNode.Nodes.Count;
+                    for (int j = 0; j < nExCount; j++)
                     {
-                        pTData3 = (TreeData)ExNode.Nodes[j].Tag;
+                        pExData = (TreeData)ExNode.Nodes[j].Tag;
                         // Branches are matched to saved nodes by OrigName, and leaves below by
                         // node text. The first match wins.
-                        if (mNode.Text == pTData3.OrigName)
+                        if (mNode.Text == pExData.OrigName)
                         {
                             mNode.Checked = true;
                             SecNode = ExNode.Nodes[j];
-                            pTData.DataCode = pTData3.DataCode;
-                            pTData.TypeArh = pTData3.TypeArh;
-                            pTData.PropSys = pTData3.PropSys;
+                            pTData.DataCode = pExData.DataCode;
+                            pTData.TypeArh = pExData.TypeArh;
+                            pTData.PropSys = pExData.PropSys;
 
-                            if (pTData3.TypeArh == 10)
+                            if (pExData.TypeArh == 10)
                             {
                                 pTData.TreeIndex = SecNode.Index;
                             }
 
-                            if (pTData3.PParent.TypeArh == 10)
+                            if (pExData.PParent.TypeArh == 10)
                             {
                                 mNode.Parent.Expand();
                             }
@@ -373,7 +370,7 @@ namespace OPCClient.OPC_Lib
                     }
 
                     // In the visible tree, one unmatched child clears the check on its parent.
-                    if (!mNode.Checked && pTData2.TechType == 1)
+                    if (!mNode.Checked && pParentData.TechType == 1)
                     {
                         SubNode.Checked = false;
                     }
@@ -382,7 +379,7 @@ namespace OPCClient.OPC_Lib
                 MyBrows.GetItemID(sTeg[i], out sPath);
                 mNode.Tag = pTData;
                 pTData.FullName = sPath;
-                pTData.TechType = pTData2.TechType;
+                pTData.TechType = pParentData.TechType;
                 // Each child's recursion starts by moving down into it. The matching move up
                 // happens at the end of that call, except under the root node "Устройства", which
                 // keeps the position in step.
@@ -391,37 +388,37 @@ namespace OPCClient.OPC_Lib
             }
 
             MyBrows.BrowseOPCItemIDs(OPCBROWSETYPE.OPC_LEAF, "", 1, 1, out penumItem);
-            sBranch = new String[1000];
-            penumItem.RemoteNext(64, sBranch, out n);
+            sLeaves = new String[1000];
+            penumItem.RemoteNext(64, sLeaves, out n);
             for (int i = 0; i < n; i++)
             {
                 pTData = new TreeData(CurProject, 6, 1);
                 pTData.DBCode = -1;
                 pTData.TechNodes = new System.Collections.ArrayList();
 
-                if (pTData2.TechType == 1)
+                if (pParentData.TechType == 1)
                 {
-                    mNode = SubNode.Nodes.Add(sBranch[i]);
+                    mNode = SubNode.Nodes.Add(sLeaves[i]);
                 }
                 else
                 {
-                    mNode = new TreeNode(sBranch[i]);
-                    pTData2.TechNodes.Add(mNode);
+                    mNode = new TreeNode(sLeaves[i]);
+                    pParentData.TechNodes.Add(mNode);
                 }
 
                 SecNode = null;
                 if (ExNode != null)
                 {
-                    Int32 n1 = ExNode.Nodes.Count;
-                    for (int j = 0; j < n1; j++)
+                    Int32 nExCount = ExNode.Nodes.Count;
+                    for (int j = 0; j < nExCount; j++)
                     {
                         if (mNode.Text == ExNode.Nodes[j].Text)
                         {
-                            pTData3 = (TreeData)ExNode.Nodes[j].Tag;
+                            pExData = (TreeData)ExNode.Nodes[j].Tag;
                             mNode.Checked = true;
-                            pTData.DataCode = pTData3.DataCode;
-                            pTData.PropSys = pTData3.PropSys;
-                            if (pTData3.PParent.TypeArh == 10)
+                            pTData.DataCode = pExData.DataCode;
+                            pTData.PropSys = pExData.PropSys;
+                            if (pExData.PParent.TypeArh == 10)
                             {
                                 mNode.Parent.Expand();
                             }
@@ -431,10 +428,10 @@ namespace OPCClient.OPC_Lib
                     }
                 }
 
-                MyBrows.GetItemID(sBranch[i], out sPath);
+                MyBrows.GetItemID(sLeaves[i], out sPath);
                 mNode.Tag = pTData;
                 pTData.FullName = sPath;
-                pTData.TechType = pTData2.TechType;
+                pTData.TechType = pParentData.TechType;
                 // A leaf has no children, and the server refuses a move down into it.
             }
             if (SubNode.Text != "Устройства")
@@ -444,18 +441,17 @@ namespace OPCClient.OPC_Lib
         }
         public void AddItem(string ItemName, OPCITEMDEF[] pMItems, out OPCITEMRESULT pAddREsults)
         {
-            IntPtr p3, p4;
-            MyOPCMgt.AddItems(1, pMItems, out p3, out p4);
+            IntPtr ppAddResults, ppErrors;
+            MyOPCMgt.AddItems(1, pMItems, out ppAddResults, out ppErrors);
 
             OPCITEMRESULT CAddREsults;
 
-            IntPtr pointer = p3;
             // Only the first OPCITEMRESULT is marshalled, which matches the single item passed to
             // AddItems.
-            CAddREsults = (OPCITEMRESULT)Marshal.PtrToStructure(pointer, typeof(OPCITEMRESULT));
+            CAddREsults = (OPCITEMRESULT)Marshal.PtrToStructure(ppAddResults, typeof(OPCITEMRESULT));
             // The result and error arrays are allocated by the server and freed by the client.
-            Marshal.FreeCoTaskMem(p3);
-            Marshal.FreeCoTaskMem(p4);
+            Marshal.FreeCoTaskMem(ppAddResults);
+            Marshal.FreeCoTaskMem(ppErrors);
 
             pAddREsults = CAddREsults;
         }
@@ -555,7 +551,7 @@ namespace OPCClient.OPC_Lib
             int i, n;
             TreeNode mNode;
             TreeData pTData;
-            TreeData pTData2;
+            TreeData pChildData;
             Int32 DataCode = pDataCode;
             pTData = (TreeData)pNode.Tag;
             // A node with TypeReq 0 is skipped together with its whole subtree.
@@ -585,7 +581,7 @@ namespace OPCClient.OPC_Lib
                         mNode = (TreeNode)pTData.TechNodes[i];
                     }
 
-                    pTData2 = (TreeData)mNode.Tag;
+                    pChildData = (TreeData)mNode.Tag;
                     // Below StartMode 4 every child is walked; in mode 4 (ReadSelect) only the
                     // children whose BSelRead is set. The status label is refreshed on each
                     // iteration either way.
@@ -603,7 +599,7 @@ namespace OPCClient.OPC_Lib
                                     if (CurProject.GetMayStart(DataCode) == 1)
                                     {
                                         StartNode(mNode, DataCode);
-                                        pTData2.LastTimeReq = DateTime.Now;
+                                        pChildData.LastTimeReq = DateTime.Now;
                                     }
                                 }
                                 else
@@ -622,7 +618,7 @@ namespace OPCClient.OPC_Lib
                             StartNode(mNode, DataCode);
                         }
                     }
-                    else if (pTData2.BSelRead != 0)
+                    else if (pChildData.BSelRead != 0)
                     {
                         StartNode(mNode, DataCode);
                     }
@@ -737,7 +733,7 @@ namespace OPCClient.OPC_Lib
                                 CurData.StReq = 5;
                             }
                         }
-                        CurValue = new RetValue(CurData.VarType, (Int32)pwQualities[0], LocTime, DateTime.Now, pValInt);
+                        CurValue = new RetValue(CurData.VarType, pwQualities[0], LocTime, DateTime.Now, pValInt);
 
                         CurProject.WriteLog(DateTime.Now.ToString() + " DA запись в базу: " + CurData.FullName + " - " + Convert.ToString(pValInt) + " - " + LocTime.ToString() + " в " + DateTime.Now.ToString());
 

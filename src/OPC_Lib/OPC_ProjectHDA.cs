@@ -119,7 +119,6 @@ namespace OPCClient.OPC_Lib
                 CurProject.WriteLog("HDA Нет задач:" + QList.Count);
                 if (MyOPCServer != null)
                 {
-                    GC.GetGeneration(MyOPCServer);
                     if (AsyncConnection >= 0 && CP != null)
                     {
                         try
@@ -192,12 +191,12 @@ private void CBDisconnect( Object state )
             int[] dwAccrss = new int[0];
             OPCHDA_OPERATORCODES[] hOperType = new OPCHDA_OPERATORCODES[0];
             object[] filDat = new object[0];
-            IntPtr buf1 ;
-            buf1 = new IntPtr();
+            IntPtr ppErrors ;
+            ppErrors = new IntPtr();
             pTV.Nodes.Clear();
             try
             {
-                MyOPCServer.CreateBrowse(0, dwAccrss, hOperType, filDat, out MyBrows, out buf1);
+                MyOPCServer.CreateBrowse(0, dwAccrss, hOperType, filDat, out MyBrows, out ppErrors);
                 MyBrows.ChangeBrowsePosition(OPCHDA_BROWSEDIRECTION.OPCHDA_BROWSE_DIRECT, "");
             }
             catch
@@ -257,13 +256,13 @@ private void CBDisconnect( Object state )
             }
             // Each browse level lists at most 1000 branches and 1000 items. Anything beyond that
             // is not shown.
-            String[] szString1 = new String[1000];
-            String[] szString2 = new String[1000];
-            int pulCount,pulCount1 ;
+            String[] szBranches = new String[1000];
+            String[] szItems = new String[1000];
+            int pulCount,pulItemCount ;
             pulCount = 0;
             try
             {
-                enumClient.RemoteNext(1000, szString1, out pulCount);
+                enumClient.RemoteNext(1000, szBranches, out pulCount);
             }
             catch
             {
@@ -281,13 +280,13 @@ private void CBDisconnect( Object state )
                 tData.TechNodes = new ArrayList();
                 if (pData.TechType == 1)
                 {
-                    tNode = pNode.Nodes.Add(szString1[i]);
+                    tNode = pNode.Nodes.Add(szBranches[i]);
                     szResHDAString = "";
                 }
                 else
                 {
                     pData.TechType = 2;
-                    tNode = new TreeNode(szString1[i]);
+                    tNode = new TreeNode(szBranches[i]);
                     pData.TechNodes.Add(tNode);
                 }
 
@@ -296,7 +295,7 @@ private void CBDisconnect( Object state )
                 szResHDAString = "";
                 try
                 {
-                    MyBrows.GetItemID(szString1[i], out szResHDAString);
+                    MyBrows.GetItemID(szBranches[i], out szResHDAString);
                 }
                 catch
                 {
@@ -305,18 +304,18 @@ private void CBDisconnect( Object state )
                 tData.TechType = pData.TechType;
             }
                
-            pulCount1 = 0;
+            pulItemCount = 0;
 
             try
             {
                 MyBrows.GetEnum(OPCHDA_BROWSETYPE.OPCHDA_ITEMS, out enumClient);
-                enumClient.RemoteNext(1000, szString2, out pulCount1);
+                enumClient.RemoteNext(1000, szItems, out pulItemCount);
             }
             catch { }
              nodescount = 0;
-             for (i = 0; i < pulCount1; i++)
+             for (i = 0; i < pulItemCount; i++)
              {
-                 if (szString2[i].IndexOf("КМ") < 0)
+                 if (szItems[i].IndexOf("КМ") < 0)
                  {
                     tData = new TreeData(CurProject, 6, 1);
                  }
@@ -326,12 +325,12 @@ private void CBDisconnect( Object state )
                  }
                 tData.DBCode = -1;
                 tData.TechNodes = new ArrayList();
-                MyBrows.GetItemID(szString2[i], out szResHDAString);
+                MyBrows.GetItemID(szItems[i], out szResHDAString);
                 if (pData.TechType == 1)
                 {
                     if (pData.TechType == 1)
                     {
-                        tNode = pNode.Nodes.Add(szString2[i]);
+                        tNode = pNode.Nodes.Add(szItems[i]);
                     }
                     else
                     {
@@ -344,8 +343,8 @@ private void CBDisconnect( Object state )
                     // unchecks its parent.
                     if (ExNode != null)
                     {
-                        int HDAzCount = ExNode.Nodes.Count;
-                        for (j = 0; j < HDAzCount; j++)
+                        int nExCount = ExNode.Nodes.Count;
+                        for (j = 0; j < nExCount; j++)
                         {
                             eData = (TreeData)ExNode.Nodes[j].Tag;
                             if (tNode.Text == eData.OrigName)
@@ -382,7 +381,7 @@ private void CBDisconnect( Object state )
                 }
                  else
                 {
-                    tNode = new TreeNode(szString2[i]);
+                    tNode = new TreeNode(szItems[i]);
                     pData.TechNodes.Add(tNode);      
                 }
                 tNode.Tag = tData;
@@ -409,8 +408,8 @@ private void CBDisconnect( Object state )
                 tData.DataCode = -1;
                 if (ExNode != null)
                 {
-                    int HDAzCount = ExNode.Nodes.Count;
-                    for (j = 0; j < HDAzCount; j++)
+                    int nExCount = ExNode.Nodes.Count;
+                    for (j = 0; j < nExCount; j++)
                     {
                         eData = (TreeData)ExNode.Nodes[j].Tag;
                         if (tNode.Text == eData.OrigName)
@@ -486,8 +485,8 @@ private void CBDisconnect( Object state )
             Int32 dwCount, pdwCount ;
             Int64 pAddress1, pAddress2;
             Int32 i;
-            IntPtr pAttr, ppHarndles, ppDatatypes, ppErrors;
-            MyOPCServer.GetItemAttributes(out dwCount, out pAttr, out ppHarndles, out ppErrors, out ppDatatypes);
+            IntPtr pAttr, ppAttrNames, ppDatatypes, ppAttrDescs;
+            MyOPCServer.GetItemAttributes(out dwCount, out pAttr, out ppAttrNames, out ppAttrDescs, out ppDatatypes);
             pAddress1 = pAttr.ToInt64();
             pAddress2 = ppDatatypes.ToInt64();
             for (i = 0; i < dwCount; i++)
@@ -511,7 +510,7 @@ private void CBDisconnect( Object state )
             nCout = QList.Count;
             for (i = 0; i < nCout; i++)
             {
-                TreeDataRet pItem1 = (TreeDataRet)QList.Values[i];
+                TreeDataRet pReq = QList.Values[i];
             }
 
             return 0;
@@ -522,13 +521,13 @@ private void CBDisconnect( Object state )
             OPCCallBack = new MyCallBackHDA();
             ((MyCallBackHDA)OPCCallBack).MyProjectHDA = this;
             // This IID is the connection point the callback sink is advised on.
-            Guid UserDefinedIID = new Guid("{1F1217B9-DEE0-11D2-A5E5-000086339399}");
+            Guid IidOPCHDA_DataCallback = new Guid("{1F1217B9-DEE0-11D2-A5E5-000086339399}");
             try
             {
                 MySyncRead = MyOPCServer as OpcRcw.Hda.IOPCHDA_SyncRead;
                 MyAsyncRead = MyOPCServer as OpcRcw.Hda.IOPCHDA_AsyncRead;
                 CPContainer = MyAsyncRead as OpcRcw.Comn.IConnectionPointContainer;
-                CPContainer.FindConnectionPoint(ref UserDefinedIID, out CP);
+                CPContainer.FindConnectionPoint(ref IidOPCHDA_DataCallback, out CP);
                 if (CP != null)
                 {
                     CP.Advise(OPCCallBack, out AsyncConnection);
@@ -703,7 +702,7 @@ private void CBDisconnect( Object state )
                 CurProject.WriteLog("Информация HDA. Заданий: " + nCout.ToString());
                 for (i = 0; i < nCout; i++)
                 {
-                    DataRet = (TreeDataRet)QList.Values[i];
+                    DataRet = QList.Values[i];
                     data = (TreeData)DataRet.TreeDataList.GetByIndex(0);
                     CurProject.WriteLog("Задание " + i.ToString() + ": " + data.FullName);
                 }
@@ -738,8 +737,7 @@ private void CBDisconnect( Object state )
 
        public int StartAdvise(TreeData pData)
         {
-            int ret = AsyncReadRaw(3, pData);
-            return ret;
+            return AsyncReadRaw(3, pData);
            
         }
 
@@ -755,7 +753,6 @@ private void CBDisconnect( Object state )
             // as a 64-bit FILETIME split into high and low 32-bit words.
             ttStart.ftTime.dwHighDateTime = (int)(pData.LastTime.AddHours(-nUTC).ToFileTimeUtc() >> 32);
             ttStart.ftTime.dwLowDateTime = (int)(pData.LastTime.AddHours(-nUTC).ToFileTimeUtc() & 0xFFFFFFFF);
-            TimeSpan ts = new TimeSpan(0, AdvisePeriod, 0);
             // AdvisePeriod is in minutes and FILETIME counts 100 ns ticks. 1 minute = 600,000,000
             // ticks, so 5 minutes gives 3,000,000,000.
             long newTime = AdvisePeriod * 600000000L;
@@ -763,8 +760,8 @@ private void CBDisconnect( Object state )
             HNew.dwLowDateTime = (int)(newTime & 0xFFFFFFFF);
             int[] ph_server = new int[1];
             ph_server[0] = pData.hServerHDA;
-            int ppErrors;
-            IntPtr pResult;
+            int pCancelID;
+            IntPtr ppErrors;
             TreeDataRet LData;
             try
             {
@@ -773,13 +770,13 @@ private void CBDisconnect( Object state )
                 lock (LockThis)
                 {
                     LData = new TreeDataRet(4, TransID, pData);
-                    MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out ppErrors, out pResult);
+                    MyAsyncRead.AdviseRaw(TransID, ref ttStart, HNew, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 3;
-                    LData.CancelID = ppErrors;
+                    LData.CancelID = pCancelID;
                     pData.RTransID = TransID;
-                    pData.RCancelID = ppErrors;
+                    pData.RCancelID = pCancelID;
                     pData.pDataRet = LData;
                     TransID++;
                 }
@@ -815,11 +812,11 @@ private void CBDisconnect( Object state )
             ttEnd.ftTime.dwLowDateTime = (int)(System.DateTime.Now.ToFileTime() & 0xFFFFFFFF);
             int[] ph_server = new int[1];
             ph_server[0] = pData.hServerHDA;
-            int ppErrors;
-            IntPtr pResult;
-            Int32 pCode;
+            int pCancelID;
+            IntPtr ppErrors;
+            Int32 nNumValues;
             // The value 240 is passed as the maximum value count of this ReadRaw request.
-            pCode = 240;
+            nNumValues = 240;
            TreeDataRet LData;
             try
             {
@@ -830,13 +827,13 @@ private void CBDisconnect( Object state )
                     // TransID is taken and advanced under it too, as the read callback issues
                     // subscriptions (AsyncReadAdvise) meanwhile.
                     LData = new TreeDataRet(pMode, TransID, pData);
-                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
+                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, nNumValues, 1, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 1;
-                    LData.CancelID = ppErrors;
+                    LData.CancelID = pCancelID;
                     pData.RTransID = TransID;
-                    pData.RCancelID = ppErrors;
+                    pData.RCancelID = pCancelID;
                     pData.pDataRet = LData;
                     TransID++;
                 }
@@ -873,23 +870,23 @@ private void CBDisconnect( Object state )
             ttEnd.ftTime.dwLowDateTime = (int)(pDEnd.ToFileTime() & 0xFFFFFFFF);
             int[] ph_server = new int[1];
             ph_server[0] = pData.hServerHDA;
-            int ppErrors;
-            IntPtr pResult;
-            Int32 pCode;
-            pCode = 240;
+            int pCancelID;
+            IntPtr ppErrors;
+            Int32 nNumValues;
+            nNumValues = 240;
             TreeDataRet LData;
             try
             {
                 lock (LockThis)
                 {
                     LData = new TreeDataRet(pMode, TransID, pData);
-                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, pCode, 1, 1, ph_server, out ppErrors, out pResult);
+                    MyAsyncRead.ReadRaw(TransID, ref ttStart, ref ttEnd, nNumValues, 1, 1, ph_server, out pCancelID, out ppErrors);
                     QList.Add(TransID, LData);
                     LData.TreeDataList.Add(pData.hClientHDA, pData);
                     pData.StReq = 1;
-                    LData.CancelID = ppErrors;
+                    LData.CancelID = pCancelID;
                     pData.RTransID = TransID;
-                    pData.RCancelID = ppErrors;
+                    pData.RCancelID = pCancelID;
                     pData.pDataRet = LData;
                     TransID++;
                 }
@@ -931,8 +928,7 @@ private void CBDisconnect( Object state )
                 return;
             }
 
-            object al = Marshal.PtrToStructure(pAttr, typeof(OpcRcw.Hda.OPCHDA_ATTRIBUTE));
-            OPCHDA_ATTRIBUTE LAttr = (OPCHDA_ATTRIBUTE)al;
+            OPCHDA_ATTRIBUTE LAttr = (OPCHDA_ATTRIBUTE)Marshal.PtrToStructure(pAttr, typeof(OpcRcw.Hda.OPCHDA_ATTRIBUTE));
             Int64 pvAttrValues = LAttr.vAttributeValues.ToInt64();
 
             int pvAttrValues1 = (int)Marshal.PtrToStructure(new IntPtr(pvAttrValues), typeof(Int32));
@@ -1087,33 +1083,33 @@ private void CBDisconnect( Object state )
                 {
                     // Index 0 is always used because RemoveAt(0) shifts the list each pass. The
                     // loop bound is the count taken before removal.
-                    TreeDataRet pItem1 = (TreeDataRet)QList.Values[0];
-                    if (pItem1 != null)
+                    TreeDataRet pReq = QList.Values[0];
+                    if (pReq != null)
                     {
                         try
                         {
                             lock (LockThis)
                             {
-                                CurProject.WriteLog("HDA отмена задания " + pItem1.CurData.FullName);
-                                MyAsyncRead.Cancel((int)pItem1.CancelID);
+                                CurProject.WriteLog("HDA отмена задания " + pReq.CurData.FullName);
+                                MyAsyncRead.Cancel((int)pReq.CancelID);
                             }
                         }
                         catch
                         {
                         }
-                        pItem1.CurData.BRun = 0;
+                        pReq.CurData.BRun = 0;
                         // When a subscription is cancelled its last result is preserved: 31 becomes
                         // "data read" (2), 32 becomes "no data" (5), and any other state resets to 0.
-                        if (pItem1.CurData.StReq == 31)
+                        if (pReq.CurData.StReq == 31)
                         {
-                            pItem1.CurData.StReq = 2;
+                            pReq.CurData.StReq = 2;
                         }
-                        else if (pItem1.CurData.StReq == 32)
+                        else if (pReq.CurData.StReq == 32)
                         {
-                            pItem1.CurData.StReq = 5;
+                            pReq.CurData.StReq = 5;
                         }
                         else
-                            pItem1.CurData.StReq = 0;
+                            pReq.CurData.StReq = 0;
                     }
                     QList.RemoveAt(0);
 
@@ -1132,18 +1128,18 @@ private void CBDisconnect( Object state )
             int  NumItems;
 
             // The request is looked up under the lock its registration and removal take.
-            TreeDataRet pTData = null;
+            TreeDataRet pReq = null;
             lock (LockThis)
             {
                 i = QList.IndexOfKey(pTransID);
-                if (i >= 0) pTData = QList.Values[i];
+                if (i >= 0) pReq = QList.Values[i];
             }
             CurProject.WriteLogHdr("HDA возврат дынных " + i.ToString());
             {
                 if (i >= 0)
                 {
                     TreeData LTData;
-                    LTData = pTData.CurData;
+                    LTData = pReq.CurData;
                     int ires;
                     // This status code, and 1074008066 below, are compared as unsigned values
                     // against the first item's error. They move the tag to state 4 or 5 before the
@@ -1151,7 +1147,7 @@ private void CBDisconnect( Object state )
                     int iTCode = 1074003985;
                     NumItems = pItemValues[0].dwCount;
                     OPCHDA_ITEM pOItem = pItemValues[0];
-                    LTData = (TreeData)pTData.TreeDataList[pOItem.hClient];
+                    LTData = (TreeData)pReq.TreeDataList[pOItem.hClient];
                     if ((uint)pErrors[0] == iTCode)
                     {
                         LTData.StReq = 4; //Считывание завершено - нет сохраненных данных за данный период
@@ -1203,7 +1199,7 @@ private void CBDisconnect( Object state )
                     }
                     // Mode 3 reads chain straight into an AdviseRaw subscription for the same tag,
                     // starting from its LastTime.
-                    if (pTData.Mode == 3)
+                    if (pReq.Mode == 3)
                     {
                         AsyncReadAdvise(LTData);
                     }
@@ -1221,7 +1217,7 @@ private void CBDisconnect( Object state )
         private void ProcValues(OPCHDA_ITEM pItem, TreeData pData, out RetValue MyValue)
         {
             DateTime timeStamp;
-            int it, i1;
+            int nValues, iStrWord;
             // Item data is read through 64-bit addresses. A VARIANT takes 8 bytes of type tag and
             // reserved words and two pointer-sized words: 16 bytes in a 32-bit process, 24 in a
             // 64-bit one.
@@ -1229,12 +1225,12 @@ private void CBDisconnect( Object state )
             long tStamp = pItem.pftTimeStamps.ToInt64();
             long dQ = pItem.pvDataValues.ToInt64();
             int VariantSize = 8 + 2 * IntPtr.Size;
-            it = pItem.dwCount;
+            nValues = pItem.dwCount;
 
             Int32 i;
             UInt64 HW , LV;
             OPCHDA_FILETIME CurTms;
-            Int64 val1;
+            Int64 ftValue;
             DateTime dtUTC = DateTime.UtcNow;
             DateTime dtLocl = dtUTC.ToLocalTime();
             TimeSpan dtSp = dtLocl.Subtract(dtUTC);
@@ -1244,18 +1240,18 @@ private void CBDisconnect( Object state )
             IntPtr[] iVals = null;
             if (pData.VarType == 8)
             {
-                iVals = new IntPtr[it * VariantSize / IntPtr.Size];
-                if (it > 0)
+                iVals = new IntPtr[nValues * VariantSize / IntPtr.Size];
+                if (nValues > 0)
                 {
                     Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
                 }
             }
-            i1 = 8 / IntPtr.Size;
+            iStrWord = 8 / IntPtr.Size;
             MyValue = new RetValue();
             // Per sample the buffers advance in fixed strides: 4 bytes per quality, 8 bytes per
             // FILETIME and VariantSize bytes per VARIANT. Sample 2 (index 2) sits at iQ+8,
             // tStamp+16 and dQ+2*VariantSize.
-            for (i = 0; i < it; i++)
+            for (i = 0; i < nValues; i++)
             {
                 Object val;
 
@@ -1269,8 +1265,8 @@ private void CBDisconnect( Object state )
                 HW = ((UInt64)((UInt32)CurTms.dwHighDateTime))<<32;
                 // The low word is widened through UInt32 first so that a low word with its top bit
                 // set is not sign-extended into the high half.
-                val1 = (Int64)(HW+LV);
-                timeStamp = DateTime.FromFileTimeUtc(val1);
+                ftValue = (Int64)(HW+LV);
+                timeStamp = DateTime.FromFileTimeUtc(ftValue);
                 // Server timestamps are UTC and are shifted by the whole-hour local offset. With
                 // UTC+5, 10:00 UTC is stored as 15:00.
                 timeStamp = timeStamp.AddHours(nUTC);
@@ -1286,7 +1282,7 @@ private void CBDisconnect( Object state )
                         val = lResv[2];
 
                         Int32 pvAttrValues2 = (Int32)Marshal.PtrToStructure(new IntPtr(dQ + 4), typeof(Int32));
-                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
+                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, val);
                     }
@@ -1297,7 +1293,7 @@ private void CBDisconnect( Object state )
                         val = lResv[2];
 
 
-                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
+                        CurProject.WriteLog("Значение HDA:" + val.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, val);
                     }
@@ -1308,33 +1304,28 @@ private void CBDisconnect( Object state )
                         Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
                         // For VarType 4 (VT_R4) the 4-byte float is read from offset 8 of the
                         // VARIANT, after the type tag and reserved words.
-                        long val8 = dQ + 8 * 1;
-                        double dval = (float)Marshal.PtrToStructure(new IntPtr(val8), typeof(float));
-                        CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
+                        double dval = (float)Marshal.PtrToStructure(new IntPtr(dQ + 8 * 1), typeof(float));
+                        CurProject.WriteLog("Значение HDA:" + dval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, dval);
                     }
                     else if (pData.VarType == 8)
                     {
-                        long pIntp = dQ + 8 * 1;
-                        String sval = dQ.ToString();
                         // iVals holds the pointer-sized words of all string VARIANTs copied at
-                        // once. i1 starts at the word at offset 8 and grows by the words of one
+                        // once. iStrWord starts at the word at offset 8 and grows by the words of one
                         // VARIANT per sample, so each lookup picks the BSTR (UTF-16) pointer of
                         // that sample's VARIANT.
-                        String sval1 = Marshal.PtrToStringUni(iVals[i1]);
-                        CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
-                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval1);
+                        String sval = Marshal.PtrToStringUni(iVals[iStrWord]);
+                        CurProject.WriteLog("Значение HDA:" + sval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
+                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval);
                     }
                     else if (pData.VarType == 256)
                     {
                         iVals = new IntPtr[VariantSize / IntPtr.Size];
                         Marshal.Copy(new IntPtr(dQ), iVals, 0, iVals.Length);
-                        long pIntp = dQ;
-                        String sval = dQ.ToString();
-                        String sval1 = Marshal.PtrToStringAuto(new IntPtr(pIntp));
-                        CurProject.WriteLog("Значение HDA:" + sval1.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + val1.ToString("X"));
-                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval1);
+                        String sval = Marshal.PtrToStringAuto(new IntPtr(dQ));
+                        CurProject.WriteLog("Значение HDA:" + sval.ToString() + " Дата:" + timeStamp.ToString("g") + " FileTime:" + ftValue.ToString("X"));
+                        MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, sval);
 
                     }
                     else
@@ -1354,7 +1345,7 @@ private void CBDisconnect( Object state )
                 else
                     dQ += VariantSize;
                 tStamp += 8;
-                i1 += VariantSize / IntPtr.Size;
+                iStrWord += VariantSize / IntPtr.Size;
             }
         }
 
@@ -1373,17 +1364,14 @@ private void CBDisconnect( Object state )
                         int ires;
                         int iTCode = 1074003985;
                         Int32 NumItems;
-                        TreeDataRet pTData;
+                        TreeDataRet pReq;
                         TreeData LTData;
                         OPCHDA_ITEM pOItem;
-                        pTData = QList[pTransID];
-                        LTData = pTData.CurData;
+                        pReq = QList[pTransID];
+                        LTData = pReq.CurData;
                         CurProject.WriteLog("HDA возврат подписки " + LTData.FullName);
                         NumItems = pItemValues[0].dwCount;
                         pOItem = pItemValues[0];
-                        pOItem.pdwQualities.ToInt64();
-                        pOItem.pftTimeStamps.ToInt64();
-                        pOItem.pvDataValues.ToInt64();
 
                         // A subscription callback uses the same codes as OnReadComplete, but "no
                         // data" with 1074008066 maps to state 7 instead of 5.
@@ -1462,7 +1450,7 @@ private void CBDisconnect( Object state )
             if (i >= 0)
             {
                 OPCHDA_ATTRIBUTE LAttr = pAttributeValues[0];
-                TreeDataRet pTData = QList[dwTransactionID];
+                TreeDataRet pReq = QList[dwTransactionID];
                 Int64 pvAttrValues = LAttr.vAttributeValues.ToInt64();
                 Int32 aa = System.Runtime.InteropServices.Marshal.ReadInt32(LAttr.vAttributeValues);
                 Int32 pvAttrValues1 = (Int32)Marshal.PtrToStructure(new IntPtr(pvAttrValues), typeof(Int32));
@@ -1480,7 +1468,7 @@ private void CBDisconnect( Object state )
                 Marshal.Copy(LAttr.vAttributeValues, lResv, 0, 5);
                 // Element 2 of the attribute VARIANT words (offset 8) holds the tag's data type
                 // code, which ProcValues uses to choose the decoder.
-                pTData.CurData.VarType = lResv[2];
+                pReq.CurData.VarType = lResv[2];
                 lock (LockThis)
                 {
                     QList.Remove(dwTransactionID);
