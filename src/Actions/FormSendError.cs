@@ -204,7 +204,7 @@ namespace OPCClient.Actions
             try
             {
                 // готовим строку
-                string Str = TBErrDetail.Text.ToString();
+                string Str = TBErrDetail.Text;
                 // если больше допустимого - обрезаем
                 if (Str.Length > 1970)
                 {
