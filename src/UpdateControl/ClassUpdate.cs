@@ -143,11 +143,11 @@ namespace OPCClient.UpdateControl
                     NxmlRead.ReadStartElement("Versions");          
                     NxmlRead.Read();
                     NxmlRead.MoveToAttribute("Name");                    
-                    string strVersion = Convert.ToString(NxmlRead.GetAttribute("Name"));
+                    string strVersion = NxmlRead.GetAttribute("Name");
                     NxmlRead.ReadStartElement();
                     NxmlRead.Read();
                     NxmlRead.MoveToAttribute("Name");
-                    string strFileDistr = Convert.ToString(NxmlRead.GetAttribute("Name"));
+                    string strFileDistr = NxmlRead.GetAttribute("Name");
                     SFileDistr = strFileDistr;
                     sVersion = strVersion;
                     DwLoadRes = 1; 
@@ -157,11 +157,11 @@ namespace OPCClient.UpdateControl
                     NxmlRead.ReadStartElement("OPC");      
                     NxmlRead.Read();
                     NxmlRead.MoveToAttribute("Name");                    
-                    string OPCstrVersion = Convert.ToString(NxmlRead.GetAttribute("Name"));
+                    string OPCstrVersion = NxmlRead.GetAttribute("Name");
                     NxmlRead.ReadStartElement("Version");
                     NxmlRead.Read();
                     NxmlRead.MoveToAttribute("Name");
-                    string OPCstrFileDistr = Convert.ToString(NxmlRead.GetAttribute("Name"));
+                    string OPCstrFileDistr = NxmlRead.GetAttribute("Name");
                     dwOPCVersion = OPCstrVersion;
                     OPCFileDistr = OPCstrFileDistr;
                 }
