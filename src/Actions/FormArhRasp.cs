@@ -62,7 +62,7 @@ namespace OPCClient.Actions
 					ch.Text = pData1.Name;
 					ch.Checked =bCh;
 					ch.Visible = true;
-					ch.Tag = (object)pData1;
+					ch.Tag = pData1;
 					ch.BackColor = Color.Transparent;
 
 					ArhRaspList.Add(ch);
