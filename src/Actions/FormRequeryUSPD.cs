@@ -728,9 +728,8 @@ namespace OPCClient.Actions
         {
             byte[] xByte = new byte[100000];
             byte b =0 ;
-            int i = 0;
-            int k2 = 0;
-            int k3 = 0;
+            int iCount = 0;
+            int iWait = 0;
 	    int jj =0 ; //признак получения первого символа
             do
             {
@@ -738,17 +737,17 @@ namespace OPCClient.Actions
                  {
                     b=(byte)GPRSStream.ReadByte();
                     // ответ длиннее буфера - буфер растет
-                    if (k2 == xByte.Length)
+                    if (iCount == xByte.Length)
                     {
-                        Array.Resize(ref xByte, k2 * 2);
+                        Array.Resize(ref xByte, iCount * 2);
                     }
-                    xByte[k2] = b;
-                    k2++;
+                    xByte[iCount] = b;
+                    iCount++;
                     jj=1;
                  }
                  else
                  {
-                      k3++ ;
+                      iWait++ ;
 				Thread.Sleep(200);
 					if (jj>0)
 					{
@@ -759,11 +758,10 @@ namespace OPCClient.Actions
 			  		break;
 			  	}
                  }
-                i++;
            // первый байт ждем до 200 раз, дальше ответ принимается, пока он идет (конец - 16 ожиданий без данных)
-           } while (jj > 0 || k3<200);
-          byte[] xByte2 = new byte[k2];
-          for (int kk=0; kk<k2 ; kk++)
+           } while (jj > 0 || iWait<200);
+          byte[] xByte2 = new byte[iCount];
+          for (int kk=0; kk<iCount ; kk++)
           {
             xByte2[kk] = xByte[kk];
             }
