@@ -514,11 +514,9 @@ namespace OPCClient.Actions
                 xEl3.Add(xEl4);
 
                 byte[] bMess = doc2mess(xDoc);
-                int iSize = bMess.Length;
-                GPRSStream.Write(bMess, 0, iSize);
+                GPRSStream.Write(bMess, 0, bMess.Length);
                 xByte = GetInStream();
-                int iLength = xByte.Length;
-		MessageBox.Show(this,"Ответ принят. Длина пакета: "+iLength,"Сообщение программы",MessageBoxButtons.OK,MessageBoxIcon.Information);
+		MessageBox.Show(this,"Ответ принят. Длина пакета: "+xByte.Length,"Сообщение программы",MessageBoxButtons.OK,MessageBoxIcon.Information);
                 xAnswXML = System.Text.Encoding.UTF8.GetString(xByte);
                 xByte = System.Convert.FromBase64String(xAnswXML);
                 xAnswXML = System.Text.Encoding.UTF8.GetString(xByte);
@@ -634,8 +632,7 @@ namespace OPCClient.Actions
                 xEl3.Add(xEl4);
 
                 byte[] bMess = doc2mess(xDoc);
-                int iSize = bMess.Length;
-                GPRSStream.Write(bMess, 0, iSize);
+                GPRSStream.Write(bMess, 0, bMess.Length);
                 byte[] bInMess = GetInStream();
                 xAnswXML = System.Text.Encoding.UTF8.GetString(bInMess);
                 MessageBox.Show(this, "Ответ принят. Длина пакета: " + xAnswXML.Length);
@@ -650,7 +647,6 @@ namespace OPCClient.Actions
                 ZipInputStream gzi = new ZipInputStream(ms);
 
                 ZipEntry entry = gzi.GetNextEntry();
-                string name = entry.Name;
 
                 //-- Выделение пакета данных
 
@@ -667,7 +663,6 @@ namespace OPCClient.Actions
                 w.Close();
 
                 ZipEntry entry2 = gzi.GetNextEntry();
-                string name2= entry2.Name;      
                 byte[] bKey = null;
 
                 if (entry2.Size > 0)
