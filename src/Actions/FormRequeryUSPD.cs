@@ -514,11 +514,9 @@ namespace OPCClient.Actions
                 xEl3.Add(xEl4);
 
                 byte[] bMess = doc2mess(xDoc);
-                int iSize = bMess.Length;
-                GPRSStream.Write(bMess, 0, iSize);
+                GPRSStream.Write(bMess, 0, bMess.Length);
                 xByte = GetInStream();
-                int iLength = xByte.Length;
-		MessageBox.Show(this,"Ответ принят. Длина пакета: "+iLength,"Сообщение программы",MessageBoxButtons.OK,MessageBoxIcon.Information);
+		MessageBox.Show(this,"Ответ принят. Длина пакета: "+xByte.Length,"Сообщение программы",MessageBoxButtons.OK,MessageBoxIcon.Information);
                 xAnswXML = System.Text.Encoding.UTF8.GetString(xByte);
                 xByte = System.Convert.FromBase64String(xAnswXML);
                 xAnswXML = System.Text.Encoding.UTF8.GetString(xByte);
@@ -634,8 +632,7 @@ namespace OPCClient.Actions
                 xEl3.Add(xEl4);
 
                 byte[] bMess = doc2mess(xDoc);
-                int iSize = bMess.Length;
-                GPRSStream.Write(bMess, 0, iSize);
+                GPRSStream.Write(bMess, 0, bMess.Length);
                 byte[] bInMess = GetInStream();
                 xAnswXML = System.Text.Encoding.UTF8.GetString(bInMess);
                 MessageBox.Show(this, "Ответ принят. Длина пакета: " + xAnswXML.Length);
@@ -650,7 +647,6 @@ namespace OPCClient.Actions
                 ZipInputStream gzi = new ZipInputStream(ms);
 
                 ZipEntry entry = gzi.GetNextEntry();
-                string name = entry.Name;
 
                 //-- Выделение пакета данных
 
@@ -667,7 +663,6 @@ namespace OPCClient.Actions
                 w.Close();
 
                 ZipEntry entry2 = gzi.GetNextEntry();
-                string name2= entry2.Name;      
                 byte[] bKey = null;
 
                 if (entry2.Size > 0)
@@ -728,9 +723,8 @@ namespace OPCClient.Actions
         {
             byte[] xByte = new byte[100000];
             byte b =0 ;
-            int i = 0;
-            int k2 = 0;
-            int k3 = 0;
+            int iCount = 0;
+            int iWait = 0;
 	    int jj =0 ; //признак получения первого символа
             do
             {
@@ -738,17 +732,17 @@ namespace OPCClient.Actions
                  {
                     b=(byte)GPRSStream.ReadByte();
                     // ответ длиннее буфера - буфер растет
-                    if (k2 == xByte.Length)
+                    if (iCount == xByte.Length)
                     {
-                        Array.Resize(ref xByte, k2 * 2);
+                        Array.Resize(ref xByte, iCount * 2);
                     }
-                    xByte[k2] = b;
-                    k2++;
+                    xByte[iCount] = b;
+                    iCount++;
                     jj=1;
                  }
                  else
                  {
-                      k3++ ;
+                      iWait++ ;
 				Thread.Sleep(200);
 					if (jj>0)
 					{
@@ -759,11 +753,10 @@ namespace OPCClient.Actions
 			  		break;
 			  	}
                  }
-                i++;
            // первый байт ждем до 200 раз, дальше ответ принимается, пока он идет (конец - 16 ожиданий без данных)
-           } while (jj > 0 || k3<200);
-          byte[] xByte2 = new byte[k2];
-          for (int kk=0; kk<k2 ; kk++)
+           } while (jj > 0 || iWait<200);
+          byte[] xByte2 = new byte[iCount];
+          for (int kk=0; kk<iCount ; kk++)
           {
             xByte2[kk] = xByte[kk];
             }
