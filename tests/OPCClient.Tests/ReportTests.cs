@@ -375,13 +375,13 @@ namespace OPCClient.Tests
             TreeNode NDay = Node("КАРАТ-307 №1", "Посуточный архив");
             Select(NDay);
             string sFile = Path.Combine(Dir, "Из списка.fr3");
-            Action<Form> Pick = Frm =>
+            Action<Form> PickDefault = Frm =>
             {
                 FSelectTemplate Sel = (FSelectTemplate)Frm;
                 Sel.LVTemplates.FindItemWithText("Шаблон по умолчанию").Selected = true;
                 Sel.AcceptButton.PerformClick();
             };
-            Answer(() => Run("BSelectTemplate_Click"), Pick, FileName(sFile));
+            Answer(() => Run("BSelectTemplate_Click"), PickDefault, FileName(sFile));
 
             Assert.Equal(sFile, ((TreeData)NDay.Tag).SReport1);
             Assert.Equal(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Шаблон по умолчанию.fr3")), File.ReadAllText(sFile));
