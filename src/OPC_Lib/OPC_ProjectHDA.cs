@@ -1238,7 +1238,7 @@ private void CBDisconnect( Object state )
             // For VarType 8 the whole value block is copied once, VariantSize / IntPtr.Size
             // pointer-sized words per sample, before the loop that indexes into it.
             IntPtr[] iVals = null;
-            if (pData.VarType == 8)
+            if (pData.VarType == (int)VarEnum.VT_BSTR)
             {
                 iVals = new IntPtr[nValues * VariantSize / IntPtr.Size];
                 if (nValues > 0)
@@ -1272,7 +1272,7 @@ private void CBDisconnect( Object state )
                 timeStamp = timeStamp.AddHours(nUTC);
                 try
                 {
-                    if (pData.VarType == 3)
+                    if (pData.VarType == (int)VarEnum.VT_I4)
                     {
                         Int32[] lResv = new Int32[5];
                         Marshal.Copy(new IntPtr(dQ), lResv, 0, 5);
@@ -1286,7 +1286,7 @@ private void CBDisconnect( Object state )
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, val);
                     }
-                    else if (pData.VarType == 19)
+                    else if (pData.VarType == (int)VarEnum.VT_UI4)
                     {
                         Int32[] lResv = new Int32[5];
                         Marshal.Copy(new IntPtr(dQ), lResv, 0, 5);
@@ -1297,7 +1297,7 @@ private void CBDisconnect( Object state )
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, val);
                     }
-                    else if (pData.VarType == 4)
+                    else if (pData.VarType == (int)VarEnum.VT_R4)
                     {
                         iVals = new IntPtr[VariantSize / IntPtr.Size];
 
@@ -1309,7 +1309,7 @@ private void CBDisconnect( Object state )
 
                         MyValue.AddValue(pData.VarType, iFQ, timeStamp, DateTime.Now, dval);
                     }
-                    else if (pData.VarType == 8)
+                    else if (pData.VarType == (int)VarEnum.VT_BSTR)
                     {
                         // iVals holds the pointer-sized words of all string VARIANTs copied at
                         // once. iStrWord starts at the word at offset 8 and grows by the words of one
@@ -1340,7 +1340,7 @@ private void CBDisconnect( Object state )
 
                 }
                 iQ += 4;
-                if(pData.VarType!=8)
+                if(pData.VarType != (int)VarEnum.VT_BSTR)
                     dQ += VariantSize;
                 else
                     dQ += VariantSize;
