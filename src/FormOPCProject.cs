@@ -14,6 +14,7 @@ namespace OPCClient
     using System.Drawing.Printing;
     using System.Drawing.Text;
     using System.IO;
+    using System.Runtime.InteropServices;
     using System.Threading;
     using System.Windows.Forms;
 
@@ -36,7 +37,7 @@ namespace OPCClient
             DateTime now = DateTime.Now;
             // VarType 7 rows are kept in the DData table, and all other types in Data. Both tables
             // share the Time/Value/Quality columns.
-            if (tag.VarType != 7)
+            if (tag.VarType != (int)VarEnum.VT_DATE)
             {
                 this.dataTableAdapter.FillByItamTime(this.dataSetBase.Data, tag.DBCode, time, now);
                 int rowCount = this.dataSetBase.Data.Rows.Count;
@@ -243,7 +244,7 @@ namespace OPCClient
                 this.CurProject.UpdateItem(this.MyNode);
             }
             // Unlike the timed refresh, this reads every stored row for the item.
-            if (tag.VarType != 7)
+            if (tag.VarType != (int)VarEnum.VT_DATE)
             {
                 this.dataTableAdapter.FillByItem(this.dataSetBase.Data, tag.DBCode);
                 int rowCount = this.dataSetBase.Data.Rows.Count;
