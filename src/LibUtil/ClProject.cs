@@ -5294,22 +5294,22 @@ namespace OPCClient.LibUtil
                                 {
                                     if (CDTStart - CMDate < CMDate - CDTOne)
                                     {
-                                        TReport.Rows[m][MParam[i].ParamName] = D;
+                                        TReport.Rows[m][MParam[i].FieldName] = D;
                                         if (CMDate > CDTEnd)
                                         {
                                             TReport.Rows[m]["PDateEnd"] = CMDate;
                                         }
 
-                                        TReport.Rows[m][MParam[i].ParamName] = D;
+                                        TReport.Rows[m][MParam[i].FieldName] = D;
                                     }
                                     else
                                     {
-                                        TReport.Rows[m - 1][MParam[i].ParamName] = D;
+                                        TReport.Rows[m - 1][MParam[i].FieldName] = D;
                                     }
                                 }
                                 else
                                 {
-                                    TReport.Rows[m][MParam[i].ParamName] = D;
+                                    TReport.Rows[m][MParam[i].FieldName] = D;
                                 }
                                 break;
                             }
@@ -5322,7 +5322,7 @@ namespace OPCClient.LibUtil
                             MyRow = TReport.NewRow();
                             MyRow["PDate"] = CMDate;
                             MyRow["PDateEnd"] = CMDate;
-                            MyRow[MParam[i].ParamName] = D;
+                            MyRow[MParam[i].FieldName] = D;
                             TReport.Rows.Add(MyRow);
                         }
 

@@ -272,7 +272,7 @@ namespace OPCClient.Tests
             Tab("TCDAServer", 1, "tabControl2_SelectedIndexChanged");
             foreach (TreeNode N in Find<TreeView>("TVDAItem").Nodes[0].Nodes)
             {
-                N.Checked = N.Text == "КАРАТ-307 №1";
+                N.Checked = N.Text == "КАРАТ-307 №1" || N.Text == "КАРАТ-М №2";
             }
             Run("BApply_Click");
             Prj.WaitThreads(4);
@@ -283,6 +283,8 @@ namespace OPCClient.Tests
             }
             // Q прочитан только в первом опросе
             AddReading(DS, "КАРАТ-307 №1", "Текущие данные", "Q", Day1.AddHours(10), 7);
+            // У КАРАТ-М №2 есть "Код ошибки": его столбец - "Текущие данные_Код ошибки"
+            AddReading(DS, "КАРАТ-М №2", "Текущие данные", "Код ошибки", Day1.AddHours(10), 3);
             new DataTableAdapter().Update(DS.Data);
             // Данные узла после данных другого прибора: столбцы его собственные
             Select(Node("Эльф №3", "Помесячный архив"));
@@ -304,6 +306,15 @@ namespace OPCClient.Tests
             Assert.Equal(7, Convert.ToDouble(Data.Rows[0]["Q"]), 3);
             Assert.True(Convert.IsDBNull(Data.Rows[1]["Q"]));
             Assert.NotNull(Opened("Отчет"));
+
+            TreeNode NErr = Node("КАРАТ-М №2", "Текущие данные");
+            Select(NErr);
+            ((TreeData)NErr.Tag).SReport1 = ((TreeData)NCur.Tag).SReport1;
+            Find<RadioButton>("RBReport1").Checked = true;
+            Run("BReport_Click");
+            Data = Read(DBReport, "SELECT PDate, [Текущие данные_Код ошибки] FROM TableReport_Data");
+            Assert.Equal(Day1.AddHours(10), Data.Rows[0]["PDate"]);
+            Assert.Equal(3, Convert.ToDouble(Data.Rows[0][1]), 3);
         }
 
         [Fact]
