@@ -534,6 +534,7 @@ namespace OPCClient
         private void SetApplyData(TreeNode pNode, TreeData pPData, int pLevel)
         {
             TreeData CData = (TreeData)pNode.Tag;
+            pNode.Checked = false;
             CData.pNode = pNode;
             CData.PParent = pPData;
             CData.OrigName = pNode.Text;

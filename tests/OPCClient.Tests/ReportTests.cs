@@ -213,12 +213,6 @@ namespace OPCClient.Tests
 
         private static readonly Action<Form> Close = Frm => Frm.Close();
 
-        private static void Untick(TreeNode pNode)
-        {
-            pNode.Checked = false;
-            foreach (TreeNode N in pNode.Nodes) Untick(N);
-        }
-
         private static IEnumerable<Control> All(Control pParent)
         {
             foreach (Control C in pParent.Controls)
@@ -524,12 +518,13 @@ namespace OPCClient.Tests
             FExport.CBase = Prj.CBase;
             FExport.BuildTree(Prj.ProjectNode);
             TreeView TV = (TreeView)FExport.Controls.Find("TVTree", true)[0];
-            // Узлы, перенесенные из списка сервера, приходят отмеченными: отметка снимается со всех
-            Untick(TV.Nodes[0]);
-            TV.Nodes[0].Nodes[1].Nodes[0].Checked = true;
             string sFile = Path.Combine(Dir, "Выгрузка.db");
-            List<string> Texts = Answer(() => typeof(OPCClient.Actions.FormExport).GetMethod("BExport_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(FExport, new object[] { null, EventArgs.Empty }), FileName(sFile), Close);
+            Action Export = () => typeof(OPCClient.Actions.FormExport).GetMethod("BExport_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(FExport, new object[] { null, EventArgs.Empty });
+            // Приборы только что перенесены "Применить": ничего не отмечено, ничего не выгружается
+            Assert.Equal("Выгружено значений: 0", Answer(Export, FileName(Path.Combine(Dir, "Пусто.db")), Close)[1]);
+            TV.Nodes[0].Nodes[1].Nodes[0].Checked = true;
+            List<string> Texts = Answer(Export, FileName(sFile), Close);
             FExport.Dispose();
 
             Assert.Equal("Выгружено значений: 9", Texts[1]);
